@@ -3,6 +3,8 @@ using System.Text;
 using log4net;
 using System.Windows.Forms;
 
+[assembly: log4net.Config.XmlConfigurator(Watch = true)]
+
 namespace Logger
 {
     /// <summary>
