@@ -48,6 +48,25 @@ namespace Gartador.Monitor.Engine.Common
 
         public static List<System.Threading.Thread> CrawThreadList = new List<System.Threading.Thread>();
 
+        // 全网、定向监测的类型键（计数、清空用）与任务文字
+        public const string tasknamen02 = "DifferenceDirectional";
+        public const string tasknamen03 = "定向信息采集结束";
+        public const string tasknamen10 = "全网信息采集开始";
+        public const string tasknamen11 = "全网信息采集结束";
+        public const string tasknamen12 = "全网监测";
+        public const string tasknamen19 = "开始生成定向子链接";
+        public const string tasknamen20 = "开始生成全网子链接";
+        public const string tasknamen21 = "没有待采集的定向子链接";
+        public const string tasknamen22 = "没有待采集的全网子链接";
+        public const string tasknamer02 = "ProductionWhole";
+        public const string tasknamer03 = "DifferenceWhole";
+        public const string tasknamer04 = "ProductionDirectional";
+        public const string tasknamer05 = "DifferenceDirectional";
+        public const string tasknamer08 = "开始爬取定向信息";
+        public const string tasknamer09 = "全部定向信息爬取完成";
+        public const string tasknamer12 = "开始爬取全网信息";
+        public const string tasknamer13 = "全部全网信息爬取完成";
+
         /// <summary>
         /// 预警启发库
         /// </summary>
