@@ -71,16 +71,16 @@ namespace WebServiceHost
             }
             foreach (string word in alls)
             {
-                if (text.IndexOf(word, StringComparison.OrdinalIgnoreCase) == -1) return false;
+                if (text.IndexOf(word, StringComparison.Ordinal) == -1) return false;
             }
             bool hit = anys.Length == 0;
             foreach (string word in anys)
             {
-                if (text.IndexOf(word, StringComparison.OrdinalIgnoreCase) != -1) hit = true;
+                if (text.IndexOf(word, StringComparison.Ordinal) != -1) hit = true;
             }
             foreach (string word in (not ?? "").Split(Separators, StringSplitOptions.RemoveEmptyEntries))
             {
-                if (text.IndexOf(word, StringComparison.OrdinalIgnoreCase) != -1) return false;
+                if (text.IndexOf(word, StringComparison.Ordinal) != -1) return false;
             }
             return hit;
         }

@@ -237,7 +237,7 @@ namespace Gartador.Monitor.Engine.Common
             List<string> found = new List<string>();
             foreach (string word in SplitKey(all))
             {
-                if (text.IndexOf(word, StringComparison.OrdinalIgnoreCase) == -1)
+                if (text.IndexOf(word, StringComparison.Ordinal) == -1)
                 {
                     return "";
                 }
@@ -252,7 +252,7 @@ namespace Gartador.Monitor.Engine.Common
                 bool hit = false;
                 foreach (string word in anys)
                 {
-                    if (text.IndexOf(word, StringComparison.OrdinalIgnoreCase) != -1)
+                    if (text.IndexOf(word, StringComparison.Ordinal) != -1)
                     {
                         hit = true;
                         if (!found.Contains(word))
@@ -268,7 +268,7 @@ namespace Gartador.Monitor.Engine.Common
             }
             foreach (string word in SplitKey(not))
             {
-                if (text.IndexOf(word, StringComparison.OrdinalIgnoreCase) != -1)
+                if (text.IndexOf(word, StringComparison.Ordinal) != -1)
                 {
                     return "";
                 }
