@@ -297,13 +297,20 @@ namespace Gartador.Monitor.Engine.Common
         public static DateTime? GetPublishedTime(string url, string html)
         {
             string text = NoHTML(html);
+            DateTime? dateOnly = null;
             foreach (Match m in Regex.Matches(text, @"((?:19|20)\d{2})\s*[-/.年]\s*(\d{1,2})\s*[-/.月]\s*(\d{1,2})\s*日?(?:[\sT]*(\d{1,2})[:：时](\d{1,2})(?:[:：分](\d{1,2}))?)?"))
             {
                 DateTime? dt = ToDate(m);
-                if (dt != null)
+                // 带时分的日期优先，页头常有不带时间的当天日期
+                if (dt != null && m.Groups[4].Success)
                 {
                     return dt;
                 }
+                dateOnly = dateOnly ?? dt;
+            }
+            if (dateOnly != null)
+            {
+                return dateOnly;
             }
             if (!string.IsNullOrEmpty(url))
             {
