@@ -190,7 +190,7 @@ namespace WebMonitor
                                 {
                                     node.Tag = "";
                                     //刷新报表显示
-                                    wFRQRCudPv.ItemClear();
+                                    selfMadeUrl.ItemClear();
                                 }
                                 else
                                 {
@@ -230,14 +230,14 @@ namespace WebMonitor
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MenuNewsEdit_Click(object sender, System.EventArgs e)
         {
-            if (QR5Qpb8u1P.Tag is Model.tb_sitenews)
+            if (lblProMonitor.Tag is Model.tb_sitenews)
             {
-                Model.tb_sitenews news = QR5Qpb8u1P.Tag as Model.tb_sitenews;
+                Model.tb_sitenews news = lblProMonitor.Tag as Model.tb_sitenews;
                 if (news == null)
                 {
                     return;
                 }
-                CustomForm.News.NewsEdit3 update = new CustomForm.News.NewsEdit3();
+                CustomForm.News.NewsEdit update = new CustomForm.News.NewsEdit();
                 update.NewsID = news.NewsID;
                 update.update += new BaseForm.Del_Update(nuwadmO9Ii);
                 update.ShowDialog(this);
@@ -286,9 +286,9 @@ namespace WebMonitor
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void NewsOpenExternal_Click(object sender, System.EventArgs e)
         {
-            if (QR5Qpb8u1P.Tag is Model.tb_sitenews)
+            if (lblProMonitor.Tag is Model.tb_sitenews)
             {
-                Model.tb_sitenews news = QR5Qpb8u1P.Tag as Model.tb_sitenews;
+                Model.tb_sitenews news = lblProMonitor.Tag as Model.tb_sitenews;
                 if (news == null)
                 {
                     return;
@@ -454,7 +454,7 @@ namespace WebMonitor
         /// <param name="e"></param>
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void SearchResultTab_Click(object sender, System.EventArgs e)
+        private void btnWeb_Click(object sender, System.EventArgs e)
         {
             RefreshSearchResultTab(sender);
         }
@@ -487,11 +487,11 @@ namespace WebMonitor
                 return;
             }
 
-            bool blTab = UIUtility.IsContainsTab(key, zfDQlqOCf0);
+            bool blTab = UIUtility.IsContainsTab(key, superTabControl1);
             if (blTab)
             {
-                UIUtility.SelectTheTab(key, zfDQlqOCf0);
-                Control[] cont = zfDQlqOCf0.Controls.Find(string.Format("panel_{0}", key), true);
+                UIUtility.SelectTheTab(key, superTabControl1);
+                Control[] cont = superTabControl1.Controls.Find(string.Format("panel_{0}", key), true);
                 if (cont != null && cont.Length > 0 && cont[0] is MyListViewEx)
                 {
                     MyListViewEx lsview = cont[0] as MyListViewEx;
@@ -502,7 +502,7 @@ namespace WebMonitor
             else
             {
                 MyListViewEx listview = new MyListViewEx(key);
-                UIUtility.addTabControl(key, item.Text, zfDQlqOCf0, listview);
+                UIUtility.addTabControl(key, item.Text, superTabControl1, listview);
                 listview.ReLoadData();
             }
         }
@@ -620,8 +620,8 @@ namespace WebMonitor
                         oldnode.Remove();
                         roottheme[0].Nodes.Add(oldnode);
                         eYFQMab9De.SelectedNode = oldnode;
-                        u3HxqFYbhR(null, null, oldnode.Text);
-                        aT0xzu4CnJ(oldnode.CloneNode());
+                        ShowNewsList(null, null, oldnode.Text);
+                        ShowThemeDetail(oldnode.CloneNode());
                     }
                     else
                     {
@@ -666,7 +666,7 @@ namespace WebMonitor
             }
             catch (Exception)
             {
-                q7bMziMhlc(null, null);
+                LoadThemeTree(null, null);
             }
         }
 
@@ -693,7 +693,7 @@ namespace WebMonitor
             }
             catch (Exception)
             {
-                q7bMziMhlc(null, null);
+                LoadThemeTree(null, null);
             }
         }
 
@@ -706,7 +706,7 @@ namespace WebMonitor
         /// <param name="e"></param>
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void MonitorStart_Click(object sender, System.EventArgs e)
+        private void exeTask(object sender, System.EventArgs e)
         {
             #region 检查引擎注册码状态
 
@@ -724,11 +724,11 @@ namespace WebMonitor
 
                     Gartador.Monitor.Engine.Common.StaticCommon.CrawThreadList.Add(crawThreadTest);
 
-                    this.A18aCG8E1d.Enabled = false;
-                    this.FXPaK5yGw5.Enabled = true;
+                    this.btnRun.Enabled = false;
+                    this.btnStop.Enabled = true;
 
-                    this.rQ4Q8s6xuh.Enabled = true;
-                    this.NDjQ7Kgoux.Enabled = false;
+                    this.menuItemNotifyStop.Enabled = true;
+                    this.menuItemNotifyRun.Enabled = false;
                     #endregion
                 }
                 else
@@ -751,18 +751,18 @@ namespace WebMonitor
         /// <param name="e"></param>
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void MonitorStop_Click(object sender, System.EventArgs e)
+        private void btnMenuStop_Click(object sender, System.EventArgs e)
         {
             try
             {
                 Gartador.Monitor.Engine.Common.StaticCommon.station = false;
                 System.Threading.Thread offThread = new System.Threading.Thread(new System.Threading.ThreadStart(Stop));
                 offThread.Start();
-                this.A18aCG8E1d.Enabled = true;
-                this.FXPaK5yGw5.Enabled = false;
+                this.btnRun.Enabled = true;
+                this.btnStop.Enabled = false;
 
-                this.rQ4Q8s6xuh.Enabled = false;
-                this.NDjQ7Kgoux.Enabled = true;
+                this.menuItemNotifyStop.Enabled = false;
+                this.menuItemNotifyRun.Enabled = true;
             }
             catch (Exception ex)
             {
@@ -824,7 +824,7 @@ namespace WebMonitor
             try
             {
                 SystemSettings ssetting = new SystemSettings();
-                ssetting.UpdateSoftwareStyleEvent += new SystemSettings.UpdateSoftwareStyle(w5ga95hcAF);
+                ssetting.UpdateSoftwareStyleEvent += new SystemSettings.UpdateSoftwareStyle(SetManagerStyle);
                 ssetting.Owner = this;
                 ssetting.ShowDialog();
             }

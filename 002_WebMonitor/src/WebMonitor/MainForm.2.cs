@@ -46,9 +46,9 @@ namespace WebMonitor
             this.eWwQHVEZrw = string.Format(@"{0}", Environment.CurrentDirectory);
             this.O5hQjXxnR1 = new ThemeClass();
             this.J06Qq6Pv0l = new KeywordClass();
-            this.MPnQfub8B9 = string.Empty;
-            this.GhaQZTFbRG = string.Empty;
-            this.fqRQz4PcdK = string.Empty;
+            this.text1 = string.Empty;
+            this.text2 = string.Empty;
+            this.text3 = string.Empty;
             StaticCommon.ShowTask task = null;
             StaticCommon.Del_ShowMsg msg = null;
             EventHandler handler = null;
@@ -60,43 +60,43 @@ namespace WebMonitor
             EventHandler<SuperTabStripSelectedTabChangedEventArgs> handler4 = null;
             ReportSelect.Dele_ChangeReportNode node = null;
             InitializeComponent();
-            this.rbPaHjnjto.Text = string.Format(@"CC1.2.3.37", Application.ProductVersion);
+            this.labelItem1.Text = string.Format(@"CC1.2.3.37", Application.ProductVersion);
             this.tvThemeList_Refresh();
-            this.FXPaK5yGw5.Enabled = false;
+            this.btnStop.Enabled = false;
             // Each delegate local is null at this point, so every check creates the delegate. Some
             // static hooks are combined with +=, while others are plain assignments that replace
             // any earlier subscriber.
             if (task == null)
             {
-                task = new StaticCommon.ShowTask(this.OnShowTask);
+                task = new StaticCommon.ShowTask(this.ShowTaskInfo);
             }
             StaticCommon.E_ShowTask += task;
             if (msg == null)
             {
-                msg = new StaticCommon.Del_ShowMsg(this.OnShowMsg);
+                msg = new StaticCommon.Del_ShowMsg(this.ShowMsg);
             }
             StaticCommon.E_ShowMsg += msg;
             if (handler == null)
             {
-                handler = new EventHandler(this.MsgForm_ShowNewsByClickMsgTips);
+                handler = new EventHandler(this.CustomMenuItem_Click);
             }
             MsgForm.E_ShowNewsByClickMsgTips += handler;
             if (dele == null)
             {
-                dele = new Dele_ChangeColums(this.OnChangeColumns);
+                dele = new Dele_ChangeColums(this.ChangeNewsColums);
             }
             E_ChangeCloums = dele;
             Dele_ChangeCursor changeCursor = MyListViewEx.E_ChangeCursor;
             if (cursor == null)
             {
-                cursor = new Dele_ChangeCursor(this.OnChangeCursor);
+                cursor = new Dele_ChangeCursor(this.ChangeCursor);
             }
             // Delegate.Combine keeps any handlers already on the static cursor hook and adds this
             // form's handler to them.
             MyListViewEx.E_ChangeCursor = (Dele_ChangeCursor)Delegate.Combine(changeCursor, cursor);
             if (data == null)
             {
-                data = new MyListViewEx.Dele_ChangeReportData(this.OnChangeReportData);
+                data = new MyListViewEx.Dele_ChangeReportData(this.SetKeyModifyState);
             }
             MyListViewEx.E_ChangeReportData = data;
             // An empty column setting is replaced by the defaults and saved, so later readers
@@ -107,26 +107,26 @@ namespace WebMonitor
                 Settings.Default.Save();
             }
             Settings.Default.NewsColumns.Split(new char[] { ',', '，' }, StringSplitOptions.RemoveEmptyEntries);
-            TabControl tabControl = this.DfCQFKTsoP;
+            TabControl tabControl = this.tab_pannelweb;
             if (handler3 == null)
             {
-                handler3 = new TabControlEventHandler(this.tabControl1_Selected);
+                handler3 = new TabControlEventHandler(this.NewsTabControl_Selected);
             }
             tabControl.Selected += handler3;
             if (news == null)
             {
-                news = new Dele_ChangeWebBrowserNews(this.OnChangeWebBrowserNews);
+                news = new Dele_ChangeWebBrowserNews(this.ShowNewsInBrowser);
             }
             ChangeWebBrowserNews = news;
-            SuperTabControl superTabControl = this.zfDQlqOCf0;
+            SuperTabControl superTabControl = this.superTabControl1;
             if (handler4 == null)
             {
-                handler4 = new EventHandler<SuperTabStripSelectedTabChangedEventArgs>(this.tcMain_SelectedTabChanged);
+                handler4 = new EventHandler<SuperTabStripSelectedTabChangedEventArgs>(this.SuperTabControl1_SelectedTabChanged);
             }
             superTabControl.SelectedTabChanged += handler4;
             if (node == null)
             {
-                node = new ReportSelect.Dele_ChangeReportNode(this.OnChangeReportNode);
+                node = new ReportSelect.Dele_ChangeReportNode(this.UiEsDsoX8B);
             }
             ReportSelect.E_ChangeReportNode = node;
         }
@@ -146,7 +146,7 @@ namespace WebMonitor
                 base.Invoke(method, new object[] { msg });
                 return;
             }
-            this.RpTybOjflf.Text = msg;
+            this.toolStripStatus.Text = msg;
         }
 
         /// <summary>
@@ -167,10 +167,10 @@ namespace WebMonitor
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-            this.kXNQcRoOfw.Visible = false;
-            this.rQ4Q8s6xuh.Enabled = false;
-            this.RYTaeN1qZW.Text = string.Format(@"CC1.2.3.26", DateTime.Now.ToString());
-            this.O59aqJLyq8.Enabled = true;
+            this.picOpen.Visible = false;
+            this.menuItemNotifyStop.Enabled = false;
+            this.labelItem2.Text = string.Format(@"CC1.2.3.26", DateTime.Now.ToString());
+            this.tmCheckValid.Enabled = true;
             // These BeginInvoke calls queue the tree and view setup so that they run after Load
             // returns, in the order they were queued, and the form can appear first.
             EventHandler method = new EventHandler(this.LoadThemeTree);
@@ -227,10 +227,10 @@ namespace WebMonitor
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            this.RYTaeN1qZW.Text = string.Format(@"CC1.2.3.26", DateTime.Now.ToString());
+            this.labelItem2.Text = string.Format(@"CC1.2.3.26", DateTime.Now.ToString());
         }
 
-        private void btnExit_Click(object sender, EventArgs e)
+        private void menuItemNotifyExit_Click(object sender, EventArgs e)
         {
             base.Close();
         }
@@ -300,7 +300,7 @@ namespace WebMonitor
                         // A null enable column reads as an empty string and gives a disabled node,
                         // shown with the disabled image.
                         _themeNode.Enable = (view2[@"CC1.2.3.36"] ?? "").ToString().ToLower() == @"CC1.2.3.24";
-                        _themeNode.ImageKey = _themeNode.SelectedImageKey = (_themeNode.Enable ? hjVQCfkRfg : EWvQKhD2SX);
+                        _themeNode.ImageKey = _themeNode.SelectedImageKey = (_themeNode.Enable ? hjVQCfkRfg : sharedText3);
                         _themeNode.Tag = ObjectEx.GetInt(view2["el_id"]);
                         _themeNode.NodeType = TreeNodeType.KeyWord;
                         _catalogNode.Nodes.Add(_themeNode);
@@ -473,7 +473,7 @@ namespace WebMonitor
                             data.Remove();
                             hit.Nodes.Add(data);
                             hit.BackColor = SystemColors.Window;
-                            this.ak9Qt2GcS4.SelectedNode = hit;
+                            this.treeView3.SelectedNode = hit;
                             hit.Expand();
                         }
                         else
@@ -513,53 +513,53 @@ namespace WebMonitor
             {
                 // All items are first hidden and disabled, and then only those that fit the node
                 // type are turned back on. This way no item stays visible from a previous opening.
-                this.a07y2ItUGs.Visible = false;
-                this.a07y2ItUGs.Enabled = false;
-                this.hHaysOracS.Visible = false;
-                this.hHaysOracS.Enabled = false;
-                this.JT9yi5n8uv.Visible = false;
-                this.JT9yi5n8uv.Enabled = false;
-                this.NG3yE4ivQC.Visible = false;
-                this.NG3yE4ivQC.Enabled = false;
-                this.nsEylccjnd.Visible = false;
-                this.nsEylccjnd.Enabled = false;
-                this.aSGyPwSRE7.Visible = false;
-                this.IaCyC7KnSS.Visible = false;
-                this.IaCyC7KnSS.Enabled = false;
-                this.qIuyKalvXd.Visible = false;
-                this.qIuyKalvXd.Enabled = false;
+                this.menuItemAddTo.Visible = false;
+                this.menuItemAddTo.Enabled = false;
+                this.tssRefresh.Visible = false;
+                this.tssRefresh.Enabled = false;
+                this.tssAddFavotire.Visible = false;
+                this.tssAddFavotire.Enabled = false;
+                this.menuItemModify.Visible = false;
+                this.menuItemModify.Enabled = false;
+                this.menuItemDel.Visible = false;
+                this.menuItemDel.Enabled = false;
+                this.toolStripSeparator4.Visible = false;
+                this.tssOpen.Visible = false;
+                this.tssOpen.Enabled = false;
+                this.tssDirectPlaylist.Visible = false;
+                this.tssDirectPlaylist.Enabled = false;
                 TreeNodeEx selectedNode = this.eYFQMab9De.SelectedNode as TreeNodeEx;
                 if (selectedNode != null)
                 {
                     switch (selectedNode.NodeType)
                     {
                         case TreeNodeType.Root:
-                            this.a07y2ItUGs.Visible = true;
-                            this.a07y2ItUGs.Enabled = true;
-                            this.hHaysOracS.Visible = true;
-                            this.hHaysOracS.Enabled = true;
+                            this.menuItemAddTo.Visible = true;
+                            this.menuItemAddTo.Enabled = true;
+                            this.tssRefresh.Visible = true;
+                            this.tssRefresh.Enabled = true;
                             break;
 
                         case TreeNodeType.Catalog:
-                            this.JT9yi5n8uv.Visible = true;
-                            this.JT9yi5n8uv.Enabled = true;
-                            this.NG3yE4ivQC.Visible = true;
-                            this.nsEylccjnd.Visible = true;
-                            this.aSGyPwSRE7.Visible = true;
+                            this.tssAddFavotire.Visible = true;
+                            this.tssAddFavotire.Enabled = true;
+                            this.menuItemModify.Visible = true;
+                            this.menuItemDel.Visible = true;
+                            this.toolStripSeparator4.Visible = true;
                             // Items in this group stay visible but disabled for system catalogs,
                             // so built-in catalogs cannot be changed through them.
                             if (!selectedNode.IsSystem)
                             {
-                                this.NG3yE4ivQC.Enabled = true;
-                                this.nsEylccjnd.Enabled = true;
+                                this.menuItemModify.Enabled = true;
+                                this.menuItemDel.Enabled = true;
                             }
                             break;
 
                         case TreeNodeType.KeyWord:
-                            this.IaCyC7KnSS.Visible = true;
-                            this.IaCyC7KnSS.Enabled = true;
-                            this.qIuyKalvXd.Visible = true;
-                            this.qIuyKalvXd.Enabled = true;
+                            this.tssOpen.Visible = true;
+                            this.tssOpen.Enabled = true;
+                            this.tssDirectPlaylist.Visible = true;
+                            this.tssDirectPlaylist.Enabled = true;
                             return;
 
                         // For node types other than Root, Catalog and KeyWord, the menu does not
@@ -580,7 +580,7 @@ namespace WebMonitor
         private void new_Theme_Click(object sender, EventArgs e)
         {
             ThemeEdit edit = new ThemeEdit(null);
-            edit.UpdateThemeTree += new ThemeEdit.UpdateTreeViewTheme(this.ThemeEdit_UpdateThemeTree);
+            edit.UpdateThemeTree += new ThemeEdit.UpdateTreeViewTheme(this.UpdateThemeNode);
             edit.ShowDialog(this);
         }
 
@@ -600,7 +600,7 @@ namespace WebMonitor
                     if (node.Tag is int)
                     {
                         ThemeEdit edit = new ThemeEdit(node.Tag.ToString());
-                        edit.UpdateThemeTree += new ThemeEdit.UpdateTreeViewTheme(this.ThemeEdit_UpdateThemeTree);
+                        edit.UpdateThemeTree += new ThemeEdit.UpdateTreeViewTheme(this.UpdateThemeNode);
                         edit.ShowDialog(this);
                     }
                     else

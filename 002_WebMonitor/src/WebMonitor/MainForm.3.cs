@@ -209,7 +209,7 @@ namespace WebMonitor
         /// </summary>
         private void menuItemSiteManage_ReLoadTree_Clickauto(object c, EventArgs d)
         {
-            this.ak9Qt2GcS4.Nodes.Clear();
+            this.treeView3.Nodes.Clear();
 
             var rootNode = new TreeNodeEx
                 {
@@ -217,7 +217,7 @@ namespace WebMonitor
                     NodeType = TreeNodeType.Root,
                     IsSystem = true,
                 };
-            this.ak9Qt2GcS4.Nodes.Add(rootNode);
+            this.treeView3.Nodes.Add(rootNode);
             // A null table leaves the tree holding only the root node, so a failed load looks the
             // same as an empty site list.
             var dt = Mysql.GetDataTable("get_SiteUrl", CommandType.StoredProcedure, null);
@@ -232,7 +232,7 @@ namespace WebMonitor
             {
                 // Missing values fall back to an empty URL text and a non-system site; the Tag
                 // holds the site id as an int, which the Root branch of AfterSelect relies on.
-                node = new TreeNodeEx {Text = row["Url"].GetString() ?? string.Empty, Tag = row["CId"].GetInt(), IsSystem = row["IsSystem"].GetBoolean() ?? false, ImageKey = Sj9QPi866J, SelectedImageKey = Sj9QPi866J, NodeType = TreeNodeType.Url};
+                node = new TreeNodeEx {Text = row["Url"].GetString() ?? string.Empty, Tag = row["CId"].GetInt(), IsSystem = row["IsSystem"].GetBoolean() ?? false, ImageKey = sharedText4, SelectedImageKey = sharedText4, NodeType = TreeNodeType.Url};
                 node.TextValue = node.Text;
                 rootNode.Nodes.Add(node);
             }
@@ -297,7 +297,7 @@ namespace WebMonitor
                 // WinForms does not move selection on right click, so the node under the cursor is
                 // selected first; the context menu then reads SelectedNode. Clicking empty space
                 // sets it to null, which cancels the menu.
-                this.ak9Qt2GcS4.SelectedNode = this.ak9Qt2GcS4.GetNodeAt(d.X, d.Y);
+                this.treeView3.SelectedNode = this.treeView3.GetNodeAt(d.X, d.Y);
             }
         }
 
@@ -307,20 +307,20 @@ namespace WebMonitor
         {
             // Everything is hidden and disabled first so items from a previous opening never stay
             // visible for a different node type.
-            this.wt5yQ7snTX.Visible = false;
-            this.wt5yQ7snTX.Enabled = false;
-            this.jdJyGktMvS.Visible = false;
-            this.jdJyGktMvS.Enabled = false;
-            this.E5NytWYnCk.Visible = false;
-            this.E5NytWYnCk.Enabled = false;
+            this.tssOpen2.Visible = false;
+            this.tssOpen2.Enabled = false;
+            this.tssRefresh2.Visible = false;
+            this.tssRefresh2.Enabled = false;
+            this.tssDisable.Visible = false;
+            this.tssDisable.Enabled = false;
 
-            if (this.ak9Qt2GcS4.SelectedNode == null || !(this.ak9Qt2GcS4.SelectedNode is TreeNodeEx))
+            if (this.treeView3.SelectedNode == null || !(this.treeView3.SelectedNode is TreeNodeEx))
             {
                 d.Cancel = true;
                 return;
             }
 
-            var node = this.ak9Qt2GcS4.SelectedNode as TreeNodeEx;
+            var node = this.treeView3.SelectedNode as TreeNodeEx;
             if (node == null)
             {
                 d.Cancel = true;
@@ -330,18 +330,18 @@ namespace WebMonitor
             switch (node.NodeType)
             {
                 case TreeNodeType.Root:
-                    this.wt5yQ7snTX.Visible = true;
-                    this.wt5yQ7snTX.Enabled = true;
-                    this.E5NytWYnCk.Visible = true;
-                    this.E5NytWYnCk.Enabled = false;
+                    this.tssOpen2.Visible = true;
+                    this.tssOpen2.Enabled = true;
+                    this.tssDisable.Visible = true;
+                    this.tssDisable.Enabled = false;
                     break;
                 case TreeNodeType.Url:
-                    this.jdJyGktMvS.Visible = true;
+                    this.tssRefresh2.Visible = true;
                     // System sites show the delete item but keep it disabled, matching the
                     // IsSystem check in menuItemSiteDelete_Click.
                     if (!node.IsSystem)
                     {
-                        this.jdJyGktMvS.Enabled = true;
+                        this.tssRefresh2.Enabled = true;
                     }
                     break;
                 default:
@@ -363,12 +363,12 @@ namespace WebMonitor
         {
             try
             {
-                if (this.ak9Qt2GcS4.SelectedNode == null)
+                if (this.treeView3.SelectedNode == null)
                 {
                     throw new Exception("选中的节点不能为空");
                 }
 
-                var node = this.ak9Qt2GcS4.SelectedNode as TreeNodeEx;
+                var node = this.treeView3.SelectedNode as TreeNodeEx;
                 // Tag is dereferenced before any null check, so a node without a Tag or not a
                 // TreeNodeEx ends up in the catch as a generic error message.
                 if (!StringValidate.IsNumber(node.Tag.ToString()))
@@ -456,7 +456,7 @@ namespace WebMonitor
                 var node = new TreeNodeEx();
                 node.Text = node.TextValue = drv["REPORT_NAME"].ToString();
                 node.Name = drv["REPORT_ID"].ToString();
-                node.ImageKey = node.SelectedImageKey = ntiQiND5nq;
+                node.ImageKey = node.SelectedImageKey = sharedText5;
                 node.NodeType = TreeNodeType.ReportCatalog;
                 pNode.Nodes.Add(node);
                 // The recursive call reassigns RowFilter on the shared DataView while this loop is
@@ -507,12 +507,12 @@ namespace WebMonitor
 
                         // Switches tabs only when the data view tab is not already the active one,
                         // so the report list always loads into a visible tab.
-                        if (!string.Equals(zfDQlqOCf0.SelectedTab.Name, "superTabSiteDataView"))
+                        if (!string.Equals(superTabControl1.SelectedTab.Name, "superTabSiteDataView"))
                         {
-                            this.zfDQlqOCf0.SelectedTab = this.uG0Q5WZuEm;
+                            this.superTabControl1.SelectedTab = this.tabItemWeb;
                         }
 
-                        this.wFRQRCudPv.ReLoadData(null, null, null, att); //加载报表列表数据
+                        this.selfMadeUrl.ReLoadData(null, null, null, att); //加载报表列表数据
                     }
                 }
             }
@@ -539,7 +539,7 @@ namespace WebMonitor
             }
             // Every item is hidden first, then the switch shows only those that apply to the node
             // type.
-            foreach (ToolStripItem item in this.VVRyBesOxb.Items)
+            foreach (ToolStripItem item in this.cmsFavorite.Items)
             {
                 item.Visible = false; //隐藏右键菜单中所有的选项
             }
@@ -554,24 +554,24 @@ namespace WebMonitor
             switch (node.NodeType)
             {
                 case TreeNodeType.Root:
-                    this.MGAyvpoGS2.Visible = true;
-                    this.divyrXEXwQ.Visible = true;
+                    this.menuItemFavorite1.Visible = true;
+                    this.menuItemFavorite2.Visible = true;
                     break;
                 case TreeNodeType.ReportCatalog:
-                    this.MGAyvpoGS2.Visible = true;
-                    this.fTdyknJPKU.Visible = true;
-                    this.PmEyNfdt3H.Visible = true;
-                    this.xMkynMusc0.Visible = true;
+                    this.menuItemFavorite1.Visible = true;
+                    this.favSeparator1.Visible = true;
+                    this.menuItemFavorite3.Visible = true;
+                    this.menuItemFavorite4.Visible = true;
 
-                    this.XRZyufB6wB.Visible = true;
-                    this.KQUyF0ajJQ.Visible = true;
+                    this.favSeparator2.Visible = true;
+                    this.menuItemFavorite5.Visible = true;
                     break;
                 case TreeNodeType.Report:
-                    this.CysyRfKO2c.Visible = true;
-                    this.OCdy5mmbm3.Visible = true;
-                    this.YSXyS9icq9.Visible = true;
-                    this.GT5ypXMopn.Visible = true;
-                    this.n1CyJsGVY6.Visible = true;
+                    this.menuItemFavorite6.Visible = true;
+                    this.favSeparator4.Visible = true;
+                    this.menuItemFavorite7.Visible = true;
+                    this.menuItemFavorite8.Visible = true;
+                    this.menuItemFavorite9.Visible = true;
                     break;
                 default:
                     d.Cancel = true;

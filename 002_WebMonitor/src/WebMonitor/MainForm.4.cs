@@ -40,7 +40,7 @@ namespace WebMonitor
         {
             // DocumentCompleted also fires for frames inside the page; only the top-level
             // completion is handled, so the scan runs once on the full document.
-            if (SbsQwjn6iJ.ReadyState != WebBrowserReadyState.Complete)
+            if (m_WebBrowser.ReadyState != WebBrowserReadyState.Complete)
             {
                 return;
             }
@@ -49,7 +49,7 @@ namespace WebMonitor
             int cmtCount = -1;
             if (e.Url.Host == "tie.mop.com")
             {
-                foreach (HtmlElement ele in SbsQwjn6iJ.Document.Links)
+                foreach (HtmlElement ele in m_WebBrowser.Document.Links)
                 {
                     if (ele.InnerHtml != null)
                     {
@@ -73,7 +73,7 @@ namespace WebMonitor
                 bool found = false;
                 // A span or em is taken as the count only when its own text or its parent's text
                 // holds one of the keys above, so other short numbers on the page are passed over.
-                foreach (HtmlElement ele in SbsQwjn6iJ.Document.All)
+                foreach (HtmlElement ele in m_WebBrowser.Document.All)
                 {
                     string tagStr = ele.TagName.ToLower();
                     if (tagStr == "span" || tagStr == "em")
@@ -144,7 +144,7 @@ namespace WebMonitor
                     {
                         // The comment browser's Tag holds the news id; errors from the update are
                         // swallowed so a failed save does not break page handling.
-                        NewsClass.UpdatePingLunCount(this.SbsQwjn6iJ.Tag.ToString(), cmtCount);
+                        NewsClass.UpdatePingLunCount(this.m_WebBrowser.Tag.ToString(), cmtCount);
                         if (CurrentListItem != null)
                         {
                             // The last column of the current list item shows the comment count.
@@ -218,25 +218,25 @@ namespace WebMonitor
 
         private void SmallPanelHide_Click(object sender, EventArgs e)
         {
-            this.S1IQ4FmV7G.SplitterDistance = 0;
-            this.J3KQ3lXTxT.Visible = false;
-            this.kXNQcRoOfw.Visible = true;
+            this.container.SplitterDistance = 0;
+            this.picClose.Visible = false;
+            this.picOpen.Visible = true;
         }
 
         private void SmallPanelShow_Click(object sender, EventArgs e)
         {
             // Restores the panel to at most 396 pixels, or the full height of the split container
             // when it is shorter.
-            if (this.S1IQ4FmV7G.Height > 396)
+            if (this.container.Height > 396)
             {
-                this.S1IQ4FmV7G.SplitterDistance = 396;
+                this.container.SplitterDistance = 396;
             }
             else
             {
-                this.S1IQ4FmV7G.SplitterDistance = this.S1IQ4FmV7G.Height;
+                this.container.SplitterDistance = this.container.Height;
             }
-            this.J3KQ3lXTxT.Visible = true;
-            this.kXNQcRoOfw.Visible = false;
+            this.picClose.Visible = true;
+            this.picOpen.Visible = false;
         }
 
         private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -277,11 +277,11 @@ namespace WebMonitor
             // switching to its tab.
             if (sender != null && !string.IsNullOrEmpty(sender.ToString()))
             {
-                if (this.zfDQlqOCf0.SelectedTab != uG0Q5WZuEm)
+                if (this.superTabControl1.SelectedTab != tabItemWeb)
                 {
-                    this.zfDQlqOCf0.SelectedTab = uG0Q5WZuEm;
+                    this.superTabControl1.SelectedTab = tabItemWeb;
                 }
-                this.wFRQRCudPv.ReLoadData(null, null, sender.ToString(), null);
+                this.selfMadeUrl.ReLoadData(null, null, sender.ToString(), null);
             }
 
         }
@@ -291,7 +291,7 @@ namespace WebMonitor
             SuperTabControlPanel panel;
             WebMonitor.CustomControl.MyListViewEx newsList;
             string columstr = Properties.Settings.Default.NewsColumns;
-            foreach (Control ctl in this.zfDQlqOCf0.Controls)
+            foreach (Control ctl in this.superTabControl1.Controls)
             {
                 if (ctl is SuperTabControlPanel)
                 {
@@ -377,21 +377,21 @@ namespace WebMonitor
                         return;
                     }
                     this.BNOQ6ZeioI.Tag = news;
-                    this.QR5Qpb8u1P.Text = news.NewsTitle;
-                    this.QR5Qpb8u1P.Tag = news;
+                    this.lblProMonitor.Text = news.NewsTitle;
+                    this.lblProMonitor.Tag = news;
                     // The entity is kept in the browser's Tag before navigation so the page can
                     // read it once it has loaded.
                     BNOQ6ZeioI.Navigate(eWwQHVEZrw);
-                    BNOQ6ZeioI.ContextMenuStrip = this.Uu5yo41uT2;
+                    BNOQ6ZeioI.ContextMenuStrip = this.cmsTabTask;
                     // The comment tab is loaded right away only when the setting asks for it;
                     // otherwise the other tab is selected.
-                    if (Properties.Settings.Default.ClickGetPingLun)
+                    if (Program.ClickGetPingLun)
                     {
                         this.LoadPingLun();
                     }
                     else
                     {
-                        this.DfCQFKTsoP.SelectedTab = tKXQJsKsNm;
+                        this.tab_pannelweb.SelectedTab = tabPage3;
                     }
                 }
             }
@@ -406,7 +406,7 @@ namespace WebMonitor
             // panel.
             if (e.NewValue is SuperTabItem)
             {
-                foreach (var ctl in zfDQlqOCf0.SelectedPanel.Controls)
+                foreach (var ctl in superTabControl1.SelectedPanel.Controls)
                 {
                     if (((Control)ctl).Enabled && ((Control)ctl).Visible && !string.IsNullOrEmpty(((Control)ctl).Name))
                     {
@@ -419,7 +419,7 @@ namespace WebMonitor
             }
         }
 
-        private void AddOrModifyReportNode(WebMonitor.Model.ReportModel model)
+        private void UiEsDsoX8B(WebMonitor.Model.ReportModel model)
         {
             if (model == null)
             {
@@ -459,7 +459,7 @@ namespace WebMonitor
                     for (int i = 0; i < tns.Length; i++)
                     {
                         CustomControl.TreeNodeEx node = tns[i] as CustomControl.TreeNodeEx;
-                        if (node.NodeType == CustomControl.TreeNodeType.ReportCatalog || node.NodeType == CustomControl.TreeNodeType.CLS_ROOT)
+                        if (node.NodeType == CustomControl.TreeNodeType.ReportCatalog || node.NodeType == CustomControl.TreeNodeType.Root)
                         {
                             CustomControl.TreeNodeEx newNode = new CustomControl.TreeNodeEx();
                             newNode.Text = newNode.TextValue = model.REPORTNAME;
@@ -511,7 +511,7 @@ namespace WebMonitor
 
         private void SetManagerStyle(eStyle style)
         {
-            pHaazOsDSq.ManagerStyle = style;
+            styleManager1.ManagerStyle = style;
         }
 
         private void SetPictures()

@@ -209,7 +209,7 @@ namespace WebMonitor
 
         private System.Windows.Forms.ToolStripMenuItem tssAddFavotire;
 
-        private System.Windows.Forms.TreeView treeView1;
+        private System.Windows.Forms.TreeView eYFQMab9De;
 
         private System.Windows.Forms.SplitContainer splitContainer1;
 
@@ -231,7 +231,7 @@ namespace WebMonitor
 
         private System.Windows.Forms.TreeView treeView3;
 
-        private System.Windows.Forms.TreeView treeView4;
+        private System.Windows.Forms.TreeView uD2QGht4u0;
 
         private DevComponents.DotNetBar.LabelItem labelItem1;
 
@@ -316,6 +316,40 @@ namespace WebMonitor
         private System.Windows.Forms.ToolStripSeparator favSeparator4;
 
         private System.Windows.Forms.ToolStripSeparator favSeparator5;
+
+        private System.Windows.Forms.ContextMenuStrip cmsFavorite;
+
+        private System.Windows.Forms.ImageList imListIcons;
+
+        private DevComponents.DotNetBar.LabelX lblEditTask;
+
+        private DevComponents.DotNetBar.LabelX lblStartTask;
+
+        private DevComponents.DotNetBar.LabelX lblTaskView;
+
+        private DevComponents.DotNetBar.LabelX lblInvalidStart;
+
+        private DevComponents.DotNetBar.LabelX lblGuide;
+
+        private System.Windows.Forms.WebBrowser BNOQ6ZeioI;
+
+        private System.Windows.Forms.WebBrowser m_WebBrowser;
+
+        private DevComponents.DotNetBar.SuperTabControl superTabControl1;
+
+        private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanel3;
+
+        private DevComponents.DotNetBar.SuperTabItem tabItemGuide;
+
+        private DevComponents.DotNetBar.SuperTabItem tabItemWeb;
+
+        private System.Windows.Forms.TabControl tab_pannelweb;
+
+        private System.Windows.Forms.TabPage tabPage3;
+
+        private System.Windows.Forms.ToolStripMenuItem tssOpen2;
+
+        private System.Windows.Forms.ToolStripMenuItem tssRefresh2;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
@@ -405,14 +439,14 @@ namespace WebMonitor
             this.bar1 = new DevComponents.DotNetBar.Bar();
             this.panelDockContainer1 = new DevComponents.DotNetBar.PanelDockContainer();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.treeView1 = new System.Windows.Forms.TreeView();
+            this.eYFQMab9De = new System.Windows.Forms.TreeView();
             this.groupBox = new System.Windows.Forms.GroupBox();
             this.treeViewWebsite = new System.Windows.Forms.TreeView();
             this.panelDockContainer2 = new DevComponents.DotNetBar.PanelDockContainer();
             this.groupPanel1 = new DevComponents.DotNetBar.Controls.GroupPanel();
             this.treeView3 = new System.Windows.Forms.TreeView();
             this.panelDockContainer4 = new DevComponents.DotNetBar.PanelDockContainer();
-            this.treeView4 = new System.Windows.Forms.TreeView();
+            this.uD2QGht4u0 = new System.Windows.Forms.TreeView();
             this.dockContainerItem1 = new DevComponents.DotNetBar.DockContainerItem();
             this.dockContainerItem2 = new DevComponents.DotNetBar.DockContainerItem();
             this.dockContainerItem3 = new DevComponents.DotNetBar.DockContainerItem();
@@ -430,7 +464,7 @@ namespace WebMonitor
             this.tabItemWeb = new DevComponents.DotNetBar.SuperTabItem();
             this.tab_pannelweb = new System.Windows.Forms.TabControl();
             this.tabPage3 = new System.Windows.Forms.TabPage();
-            this.m_pWebLogin = new System.Windows.Forms.WebBrowser();
+            this.BNOQ6ZeioI = new System.Windows.Forms.WebBrowser();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.m_WebBrowser = new System.Windows.Forms.WebBrowser();
             this.pnlWebTitle = new System.Windows.Forms.Panel();
@@ -631,7 +665,7 @@ namespace WebMonitor
             this.btnUpgrade.Image = global::WebMonitor.Properties.Resources.refresh;
             this.btnUpgrade.Name = "btnUpgrade";
             this.btnUpgrade.Text = "检查更新";
-            this.btnUpgrade.Click += new System.EventHandler(this.menuItemUpgrade_Click);
+            this.btnUpgrade.Click += new System.EventHandler(delegate { StartAutoUpdate(); });
             // 
             // btnHelp
             // 
@@ -918,7 +952,7 @@ namespace WebMonitor
             this.btnSearchWeb.SubItemsExpandWidth = 14;
             this.btnSearchWeb.Tag = "search";
             this.btnSearchWeb.Text = "网页搜索";
-            this.btnSearchWeb.Click += new System.EventHandler(this.btnSearchWeb_Click);
+            this.btnSearchWeb.Click += new System.EventHandler(this.btnWeb_Click);
             // 
             // RibbonTabHome
             // 
@@ -986,28 +1020,28 @@ namespace WebMonitor
             this.tssAddFavotire});
             this.cms_webgrab.Name = "cms_webgrab";
             this.cms_webgrab.Size = new System.Drawing.Size(149, 164);
-            this.cms_webgrab.Opening += new System.ComponentModel.CancelEventHandler(this.cms_webgrab_Opening);
+            this.cms_webgrab.Opening += new System.ComponentModel.CancelEventHandler(this.MenuThemeCenter_Opening);
             // 
             // tssOpen
             // 
             this.tssOpen.Name = "tssOpen";
             this.tssOpen.Size = new System.Drawing.Size(148, 22);
             this.tssOpen.Text = "打开报告文件";
-            this.tssOpen.Click += new System.EventHandler(this.tssOpen_Click);
+            this.tssOpen.Click += new System.EventHandler(this.menuItem2_KeywordsEdit_ClickAuto);
             // 
             // tssRefresh
             // 
             this.tssRefresh.Name = "tssRefresh";
             this.tssRefresh.Size = new System.Drawing.Size(148, 22);
             this.tssRefresh.Text = "监控设置";
-            this.tssRefresh.Click += new System.EventHandler(this.tssRefresh_Click);
+            this.tssRefresh.Click += new System.EventHandler(this.refresh_Click);
             // 
             // tssDirectPlaylist
             // 
             this.tssDirectPlaylist.Name = "tssDirectPlaylist";
             this.tssDirectPlaylist.Size = new System.Drawing.Size(148, 22);
             this.tssDirectPlaylist.Text = "直接播放文件";
-            this.tssDirectPlaylist.Click += new System.EventHandler(this.tssDirectPlaylist_Click);
+            this.tssDirectPlaylist.Click += new System.EventHandler(this.menuItem3_KeywordsDelete_ClickAuto);
             // 
             // toolStripSeparator4
             // 
@@ -1019,28 +1053,28 @@ namespace WebMonitor
             this.menuItemDel.Name = "menuItemDel";
             this.menuItemDel.Size = new System.Drawing.Size(148, 22);
             this.menuItemDel.Text = "删除监控网站";
-            this.menuItemDel.Click += new System.EventHandler(this.menuItemDel_Click);
+            this.menuItemDel.Click += new System.EventHandler(this.menuItem1_ThemeManage_ClickAuto);
             // 
             // menuItemModify
             // 
             this.menuItemModify.Name = "menuItemModify";
             this.menuItemModify.Size = new System.Drawing.Size(148, 22);
             this.menuItemModify.Text = "修改监控网站";
-            this.menuItemModify.Click += new System.EventHandler(this.menuItemModify_Click);
+            this.menuItemModify.Click += new System.EventHandler(this.menuItemTheme_Edit_ClickAuto);
             // 
             // menuItemAddTo
             // 
             this.menuItemAddTo.Name = "menuItemAddTo";
             this.menuItemAddTo.Size = new System.Drawing.Size(148, 22);
             this.menuItemAddTo.Text = "添加监控网站";
-            this.menuItemAddTo.Click += new System.EventHandler(this.menuItemAddTo_Click);
+            this.menuItemAddTo.Click += new System.EventHandler(this.new_Theme_Click);
             // 
             // tssAddFavotire
             // 
             this.tssAddFavotire.Name = "tssAddFavotire";
             this.tssAddFavotire.Size = new System.Drawing.Size(148, 22);
             this.tssAddFavotire.Text = "添加到收藏网站";
-            this.tssAddFavotire.Click += new System.EventHandler(this.tssAddFavorite_Click);
+            this.tssAddFavotire.Click += new System.EventHandler(this.create_Click);
             // 
             // imListTask
             // 
@@ -1081,28 +1115,28 @@ namespace WebMonitor
             this.tssDisable});
             this.cmsTaskMan.Name = "cmsTaskMan";
             this.cmsTaskMan.Size = new System.Drawing.Size(149, 70);
-            this.cmsTaskMan.Opening += new System.ComponentModel.CancelEventHandler(this.cmsTaskMan_Opening);
+            this.cmsTaskMan.Opening += new System.ComponentModel.CancelEventHandler(this.SiteManageContextMenuStrip_Opening);
             // 
             // tssOpen2
             // 
             this.tssOpen2.Name = "tssOpen2";
             this.tssOpen2.Size = new System.Drawing.Size(148, 22);
             this.tssOpen2.Text = "查看监控网站";
-            this.tssOpen2.Click += new System.EventHandler(this.tssOpen2_Click);
+            this.tssOpen2.Click += new System.EventHandler(this.menuItemSiteManage_ReLoadTree_Clickauto);
             // 
             // tssRefresh2
             // 
             this.tssRefresh2.Name = "tssRefresh2";
             this.tssRefresh2.Size = new System.Drawing.Size(148, 22);
             this.tssRefresh2.Text = "立即监控";
-            this.tssRefresh2.Click += new System.EventHandler(this.tssRefresh2_Click);
+            this.tssRefresh2.Click += new System.EventHandler(this.menuItemSiteDelete_Click);
             // 
             // tssDisable
             // 
             this.tssDisable.Name = "tssDisable";
             this.tssDisable.Size = new System.Drawing.Size(148, 22);
             this.tssDisable.Text = "关闭提醒";
-            this.tssDisable.Click += new System.EventHandler(this.tssDisable_Click);
+            this.tssDisable.Click += new System.EventHandler(this.menuItemSiteAdd_Click);
             // 
             // cmsFavorite
             // 
@@ -1123,21 +1157,21 @@ namespace WebMonitor
             this.favSeparator5});
             this.cmsFavorite.Name = "cmsFavorite";
             this.cmsFavorite.Size = new System.Drawing.Size(149, 232);
-            this.cmsFavorite.Opening += new System.ComponentModel.CancelEventHandler(this.cmsFavorite_Opening);
+            this.cmsFavorite.Opening += new System.ComponentModel.CancelEventHandler(this.ReportCatalogContextMenuStrip_Opening);
             // 
             // menuItemFavorite1
             // 
             this.menuItemFavorite1.Name = "menuItemFavorite1";
             this.menuItemFavorite1.Size = new System.Drawing.Size(148, 22);
             this.menuItemFavorite1.Text = "收藏菜单项1";
-            this.menuItemFavorite1.Click += new System.EventHandler(this.menuItemFavorite1_Click);
+            this.menuItemFavorite1.Click += new System.EventHandler(this.新增报表ToolStripMenuItem_Click);
             // 
             // menuItemFavorite2
             // 
             this.menuItemFavorite2.Name = "menuItemFavorite2";
             this.menuItemFavorite2.Size = new System.Drawing.Size(148, 22);
             this.menuItemFavorite2.Text = "收藏菜单项2";
-            this.menuItemFavorite2.Click += new System.EventHandler(this.menuItemFavorite2_Click);
+            this.menuItemFavorite2.Click += new System.EventHandler(this.reportReLoadToolStripMenuItem_Click);
             // 
             // favSeparator1
             // 
@@ -1149,14 +1183,14 @@ namespace WebMonitor
             this.menuItemFavorite3.Name = "menuItemFavorite3";
             this.menuItemFavorite3.Size = new System.Drawing.Size(148, 22);
             this.menuItemFavorite3.Text = "收藏菜单项3";
-            this.menuItemFavorite3.Click += new System.EventHandler(this.menuItemFavorite3_Click);
+            this.menuItemFavorite3.Click += new System.EventHandler(this.MenuReportOpen_Click);
             // 
             // menuItemFavorite4
             // 
             this.menuItemFavorite4.Name = "menuItemFavorite4";
             this.menuItemFavorite4.Size = new System.Drawing.Size(148, 22);
             this.menuItemFavorite4.Text = "收藏菜单项4";
-            this.menuItemFavorite4.Click += new System.EventHandler(this.menuItemFavorite4_Click);
+            this.menuItemFavorite4.Click += new System.EventHandler(this.修改目录名称ToolStripMenuItem_Click);
             // 
             // favSeparator2
             // 
@@ -1168,7 +1202,7 @@ namespace WebMonitor
             this.menuItemFavorite5.Name = "menuItemFavorite5";
             this.menuItemFavorite5.Size = new System.Drawing.Size(148, 22);
             this.menuItemFavorite5.Text = "收藏菜单项5";
-            this.menuItemFavorite5.Click += new System.EventHandler(this.menuItemFavorite5_Click);
+            this.menuItemFavorite5.Click += new System.EventHandler(this.删除此目录ToolStripMenuItem_Click);
             // 
             // favSeparator3
             // 
@@ -1180,7 +1214,7 @@ namespace WebMonitor
             this.menuItemFavorite6.Name = "menuItemFavorite6";
             this.menuItemFavorite6.Size = new System.Drawing.Size(148, 22);
             this.menuItemFavorite6.Text = "收藏菜单项6";
-            this.menuItemFavorite6.Click += new System.EventHandler(this.menuItemFavorite6_Click);
+            this.menuItemFavorite6.Click += new System.EventHandler(this.MenuReportRun_Click);
             // 
             // favSeparator4
             // 
@@ -1192,21 +1226,21 @@ namespace WebMonitor
             this.menuItemFavorite7.Name = "menuItemFavorite7";
             this.menuItemFavorite7.Size = new System.Drawing.Size(148, 22);
             this.menuItemFavorite7.Text = "收藏菜单项7";
-            this.menuItemFavorite7.Click += new System.EventHandler(this.menuItemFavorite7_Click);
+            this.menuItemFavorite7.Click += new System.EventHandler(this.MenuReportEdit_Click);
             // 
             // menuItemFavorite8
             // 
             this.menuItemFavorite8.Name = "menuItemFavorite8";
             this.menuItemFavorite8.Size = new System.Drawing.Size(148, 22);
             this.menuItemFavorite8.Text = "收藏菜单项8";
-            this.menuItemFavorite8.Click += new System.EventHandler(this.menuItemFavorite8_Click);
+            this.menuItemFavorite8.Click += new System.EventHandler(this.MenuReportClear_Click);
             // 
             // menuItemFavorite9
             // 
             this.menuItemFavorite9.Name = "menuItemFavorite9";
             this.menuItemFavorite9.Size = new System.Drawing.Size(148, 22);
             this.menuItemFavorite9.Text = "收藏菜单项9";
-            this.menuItemFavorite9.Click += new System.EventHandler(this.menuItemFavorite9_Click);
+            this.menuItemFavorite9.Click += new System.EventHandler(this.MenuReportDelete_Click);
             // 
             // favSeparator5
             // 
@@ -1216,7 +1250,7 @@ namespace WebMonitor
             // tmCheckValid
             // 
             this.tmCheckValid.Interval = 1000;
-            this.tmCheckValid.Tick += new System.EventHandler(this.tmCheckValid_Tick);
+            this.tmCheckValid.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // panel
             // 
@@ -1273,21 +1307,21 @@ namespace WebMonitor
             this.menuItemSendMail.Name = "menuItemSendMail";
             this.menuItemSendMail.Size = new System.Drawing.Size(124, 22);
             this.menuItemSendMail.Text = "发送邮件";
-            this.menuItemSendMail.Click += new System.EventHandler(this.menuItemSendMail_Click);
+            this.menuItemSendMail.Click += new System.EventHandler(this.MenuNewsEdit_Click);
             // 
             // menuItemViewHtml
             // 
             this.menuItemViewHtml.Name = "menuItemViewHtml";
             this.menuItemViewHtml.Size = new System.Drawing.Size(124, 22);
             this.menuItemViewHtml.Text = "预览报告";
-            this.menuItemViewHtml.Click += new System.EventHandler(this.menuItemViewHtml_Click);
+            this.menuItemViewHtml.Click += new System.EventHandler(this.NewsSelectAll_Click);
             // 
             // menuItemHtmlFile
             // 
             this.menuItemHtmlFile.Name = "menuItemHtmlFile";
             this.menuItemHtmlFile.Size = new System.Drawing.Size(124, 22);
             this.menuItemHtmlFile.Text = "报告文件";
-            this.menuItemHtmlFile.Click += new System.EventHandler(this.menuItemHtmlFile_Click);
+            this.menuItemHtmlFile.Click += new System.EventHandler(this.NewsCopy_Click);
             // 
             // menuItemOpenWeb
             // 
@@ -1295,7 +1329,7 @@ namespace WebMonitor
             this.menuItemOpenWeb.Name = "menuItemOpenWeb";
             this.menuItemOpenWeb.Size = new System.Drawing.Size(124, 22);
             this.menuItemOpenWeb.Text = "打开网页";
-            this.menuItemOpenWeb.Click += new System.EventHandler(this.menuItemOpenWeb_Click);
+            this.menuItemOpenWeb.Click += new System.EventHandler(this.NewsOpenExternal_Click);
             // 
             // bindingNavigator
             // 
@@ -1394,7 +1428,7 @@ namespace WebMonitor
             // 
             // splitContainer1.Panel1
             // 
-            this.splitContainer1.Panel1.Controls.Add(this.treeView1);
+            this.splitContainer1.Panel1.Controls.Add(this.eYFQMab9De);
             this.splitContainer1.Panel1MinSize = 170;
             // 
             // splitContainer1.Panel2
@@ -1407,17 +1441,23 @@ namespace WebMonitor
             // 
             // treeView1
             // 
-            this.treeView1.AllowDrop = true;
-            this.treeView1.ContextMenuStrip = this.cms_webgrab;
-            this.treeView1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.treeView1.ImageIndex = 0;
-            this.treeView1.ImageList = this.imListTask;
-            this.treeView1.Location = new System.Drawing.Point(0, 0);
-            this.treeView1.Name = "treeView1";
-            this.treeView1.SelectedImageKey = "WatchType";
-            this.treeView1.Size = new System.Drawing.Size(144, 228);
-            this.treeView1.TabIndex = 7;
-            this.treeView1.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
+            this.eYFQMab9De.AllowDrop = true;
+            this.eYFQMab9De.ContextMenuStrip = this.cms_webgrab;
+            this.eYFQMab9De.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.eYFQMab9De.ImageIndex = 0;
+            this.eYFQMab9De.ImageList = this.imListTask;
+            this.eYFQMab9De.Location = new System.Drawing.Point(0, 0);
+            this.eYFQMab9De.Name = "treeView1";
+            this.eYFQMab9De.SelectedImageKey = "WatchType";
+            this.eYFQMab9De.Size = new System.Drawing.Size(144, 228);
+            this.eYFQMab9De.TabIndex = 7;
+            this.eYFQMab9De.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvThemeType_AfterSelect);
+            this.eYFQMab9De.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvThemeType_NodeMouseClick);
+            this.eYFQMab9De.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.tvThemeList_ItemDrag);
+            this.eYFQMab9De.DragEnter += new System.Windows.Forms.DragEventHandler(this.tvThemeList_DragEnter);
+            this.eYFQMab9De.DragOver += new System.Windows.Forms.DragEventHandler(this.tvThemeList_DragOver);
+            this.eYFQMab9De.DragDrop += new System.Windows.Forms.DragEventHandler(this.tvThemeList_DragDrop);
+            this.eYFQMab9De.DragLeave += new System.EventHandler(this.tvThemeType_DragLeave);
             // 
             // groupBox
             // 
@@ -1521,12 +1561,13 @@ namespace WebMonitor
             this.treeView3.ShowNodeToolTips = true;
             this.treeView3.Size = new System.Drawing.Size(138, 375);
             this.treeView3.TabIndex = 1;
-            this.treeView3.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView3_AfterSelect);
+            this.treeView3.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeViewSiteManage_AfterSelect);
+            this.treeView3.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeViewSiteManage_NodeMouseClick);
             // 
             // panelDockContainer4
             // 
             this.panelDockContainer4.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-            this.panelDockContainer4.Controls.Add(this.treeView4);
+            this.panelDockContainer4.Controls.Add(this.uD2QGht4u0);
             this.panelDockContainer4.Location = new System.Drawing.Point(3, 23);
             this.panelDockContainer4.Name = "panelDockContainer4";
             this.panelDockContainer4.Size = new System.Drawing.Size(144, 381);
@@ -1542,17 +1583,18 @@ namespace WebMonitor
             // 
             // treeView4
             // 
-            this.treeView4.AllowDrop = true;
-            this.treeView4.ContextMenuStrip = this.cmsFavorite;
-            this.treeView4.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.treeView4.ImageIndex = 2;
-            this.treeView4.ImageList = this.imListTask;
-            this.treeView4.Location = new System.Drawing.Point(0, 0);
-            this.treeView4.Name = "treeView4";
-            this.treeView4.SelectedImageIndex = 3;
-            this.treeView4.Size = new System.Drawing.Size(144, 381);
-            this.treeView4.TabIndex = 2;
-            this.treeView4.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView4_AfterSelect);
+            this.uD2QGht4u0.AllowDrop = true;
+            this.uD2QGht4u0.ContextMenuStrip = this.cmsFavorite;
+            this.uD2QGht4u0.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uD2QGht4u0.ImageIndex = 2;
+            this.uD2QGht4u0.ImageList = this.imListTask;
+            this.uD2QGht4u0.Location = new System.Drawing.Point(0, 0);
+            this.uD2QGht4u0.Name = "treeView4";
+            this.uD2QGht4u0.SelectedImageIndex = 3;
+            this.uD2QGht4u0.Size = new System.Drawing.Size(144, 381);
+            this.uD2QGht4u0.TabIndex = 2;
+            this.uD2QGht4u0.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeViewReport_AfterSelect);
+            this.uD2QGht4u0.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeViewReport_NodeMouseClick);
             // 
             // dockContainerItem1
             // 
@@ -1652,6 +1694,7 @@ namespace WebMonitor
             this.lblEditTask.TabIndex = 4;
             this.lblEditTask.Tag = "editor_task";
             this.lblEditTask.Text = "编辑任务";
+            this.lblEditTask.Click += new System.EventHandler(this.MenuKeywordManage_Click);
             // 
             // lblStartTask
             // 
@@ -1667,6 +1710,7 @@ namespace WebMonitor
             this.lblStartTask.TabIndex = 3;
             this.lblStartTask.Tag = "start_task";
             this.lblStartTask.Text = "开启监控任务";
+            this.lblStartTask.Click += new System.EventHandler(this.exeTask);
             // 
             // lblTaskView
             // 
@@ -1682,6 +1726,7 @@ namespace WebMonitor
             this.lblTaskView.TabIndex = 2;
             this.lblTaskView.Tag = "task_view";
             this.lblTaskView.Text = "查看任务列表";
+            this.lblTaskView.Click += new System.EventHandler(this.MenuThemeManage_Click);
             // 
             // lblInvalidStart
             // 
@@ -1763,7 +1808,7 @@ namespace WebMonitor
             // 
             // tabPage3
             // 
-            this.tabPage3.Controls.Add(this.m_pWebLogin);
+            this.tabPage3.Controls.Add(this.BNOQ6ZeioI);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
@@ -1774,16 +1819,16 @@ namespace WebMonitor
             // 
             // m_pWebLogin
             // 
-            this.m_pWebLogin.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.m_pWebLogin.IsWebBrowserContextMenuEnabled = false;
-            this.m_pWebLogin.Location = new System.Drawing.Point(3, 3);
-            this.m_pWebLogin.MinimumSize = new System.Drawing.Size(20, 20);
-            this.m_pWebLogin.Name = "m_pWebLogin";
-            this.m_pWebLogin.ScriptErrorsSuppressed = true;
-            this.m_pWebLogin.Size = new System.Drawing.Size(860, 117);
-            this.m_pWebLogin.TabIndex = 4;
-            this.m_pWebLogin.WebBrowserShortcutsEnabled = false;
-            this.m_pWebLogin.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.webLogin_DocumentCompleted);
+            this.BNOQ6ZeioI.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.BNOQ6ZeioI.IsWebBrowserContextMenuEnabled = false;
+            this.BNOQ6ZeioI.Location = new System.Drawing.Point(3, 3);
+            this.BNOQ6ZeioI.MinimumSize = new System.Drawing.Size(20, 20);
+            this.BNOQ6ZeioI.Name = "m_pWebLogin";
+            this.BNOQ6ZeioI.ScriptErrorsSuppressed = true;
+            this.BNOQ6ZeioI.Size = new System.Drawing.Size(860, 117);
+            this.BNOQ6ZeioI.TabIndex = 4;
+            this.BNOQ6ZeioI.WebBrowserShortcutsEnabled = false;
+            this.BNOQ6ZeioI.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.NewsBrowser_DocumentCompleted);
             // 
             // tabPage1
             // 
@@ -1808,7 +1853,7 @@ namespace WebMonitor
             this.m_WebBrowser.Size = new System.Drawing.Size(860, 117);
             this.m_WebBrowser.TabIndex = 5;
             this.m_WebBrowser.WebBrowserShortcutsEnabled = false;
-            this.m_WebBrowser.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.m_WebBrowser_DocumentCompleted);
+            this.m_WebBrowser.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.PingLunBrowser_DocumentCompleted);
             // 
             // pnlWebTitle
             // 
@@ -1831,7 +1876,7 @@ namespace WebMonitor
             this.picClose.Size = new System.Drawing.Size(28, 28);
             this.picClose.TabIndex = 2;
             this.picClose.TabStop = false;
-            this.picClose.Click += new System.EventHandler(this.picClose_Click);
+            this.picClose.Click += new System.EventHandler(this.SmallPanelHide_Click);
             //
             // picOpen
             //
@@ -1843,7 +1888,7 @@ namespace WebMonitor
             this.picOpen.Size = new System.Drawing.Size(28, 28);
             this.picOpen.TabIndex = 1;
             this.picOpen.TabStop = false;
-            this.picOpen.Click += new System.EventHandler(this.picOpen_Click);
+            this.picOpen.Click += new System.EventHandler(this.SmallPanelShow_Click);
             // 
             // lblProMonitor
             // 
@@ -1862,7 +1907,7 @@ namespace WebMonitor
             this.niTaskMan.Icon = ((System.Drawing.Icon)(resources.GetObject("niTaskMan.Icon")));
             this.niTaskMan.Text = "网站监控软件WebMonitor";
             this.niTaskMan.Visible = true;
-            this.niTaskMan.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.niTaskMan_MouseDoubleClick);
+            this.niTaskMan.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon1_MouseDoubleClick);
             // 
             // cmsNotify
             // 
@@ -1899,7 +1944,7 @@ namespace WebMonitor
             this.menuItemNotifySearch.Name = "menuItemNotifySearch";
             this.menuItemNotifySearch.Size = new System.Drawing.Size(136, 22);
             this.menuItemNotifySearch.Text = "网页搜索";
-            this.menuItemNotifySearch.Click += new System.EventHandler(this.btnSearchWeb_Click);
+            this.menuItemNotifySearch.Click += new System.EventHandler(this.btnWeb_Click);
             // 
             // toolStripSeparator1
             // 
@@ -1912,7 +1957,7 @@ namespace WebMonitor
             this.menuItemNotifyShow.Name = "menuItemNotifyShow";
             this.menuItemNotifyShow.Size = new System.Drawing.Size(136, 22);
             this.menuItemNotifyShow.Text = "打开WebWatch";
-            this.menuItemNotifyShow.Click += new System.EventHandler(this.menuItemNotifyShow_Click);
+            this.menuItemNotifyShow.Click += new System.EventHandler(this.TsmShowMain_Click);
             // 
             // toolStripSeparator3
             // 

@@ -13,15 +13,12 @@ namespace WebMonitor
 
         private IContainer components;
         private Panel panelTop;
-        private RibbonControl ribbonControl;
         private RibbonPanel ribbonPanel;
         private RibbonBar ribbonBar1;
         private ButtonItem buttonItem1;
         private ButtonItem buttonItem2;
         private ButtonItem buttonItem3;
         private RibbonTabItem ribbonTabItem;
-        private LabelItem labelItem1;
-        private LabelItem labelItem2;
         private ButtonItem buttonItem4;
         /// <summary>
         /// This is the Windows Forms timer, so its Tick runs on the UI thread and stops firing
@@ -29,7 +26,6 @@ namespace WebMonitor
         /// </summary>
         private Timer timer;
         private Panel panelMain;
-        private StatusStrip statusStrip;
         private StyleManager styleManager;
         private ToolStripStatusLabel statusLabel;
         private ImageList imageList1;
@@ -42,7 +38,6 @@ namespace WebMonitor
         private ContextMenuStrip contextMenuStrip2;
         private ToolStripMenuItem menuItem5;
         private ToolStripMenuItem menuItem6;
-        private ColorDialog colorDialog;
         private ToolStripMenuItem menuItem7;
         private ContextMenuStrip contextMenuStrip3;
         private ToolStripMenuItem menuItem8;
@@ -65,7 +60,6 @@ namespace WebMonitor
         private ToolStripSeparator separator5;
         private ToolStripMenuItem menuItem20;
         private SaveFileDialog saveFileDialog;
-        private BindingNavigator bindingNavigator;
         private RibbonBar ribbonBar2;
         private ButtonItem buttonItem5;
         private ButtonItem buttonItem6;
@@ -100,19 +94,10 @@ namespace WebMonitor
         private SplitContainer splitContainerMain;
         private SplitContainer splitContainerLeft;
         private Bar dockBar;
-        private PanelDockContainer panelDockContainer1;
         private SplitContainer splitContainer3;
-        private TreeView treeView1;
-        private GroupBox groupBox;
         private TreeView treeView2;
-        private PanelDockContainer panelDockContainer2;
         private DevComponents.DotNetBar.Controls.GroupPanel groupPanel;
-        private TreeView treeView3;
         private PanelDockContainer panelDockContainer3;
-        private TreeView treeView4;
-        private DockContainerItem dockContainerItem1;
-        private DockContainerItem dockContainerItem2;
-        private DockContainerItem dockContainerItem3;
         private SuperTabControl superTabControl;
         private SuperTabControlPanel superTabControlPanel1;
         private LabelX labelX1;
@@ -132,8 +117,6 @@ namespace WebMonitor
         private TabPage tabPage2;
         private WebBrowser webBrowser2;
         private ButtonItem buttonItem22;
-        private LabelItem labelItem3;
-        private LabelItem labelItem4;
         private ButtonItem buttonItem23;
         private PictureBox pictureBox1;
         private PictureBox pictureBox2;
@@ -162,9 +145,9 @@ namespace WebMonitor
         /// The shared texts are static readonly, so they can be assigned only in a static
         /// constructor or initializer and stay fixed for the process.
         /// </summary>
-        private static readonly string sharedText1;
+        private static readonly string XyLQgr7dU0;
 
-        private static readonly string sharedText2;
+        private static readonly string hjVQCfkRfg;
 
         private static readonly string sharedText3;
 
@@ -172,9 +155,9 @@ namespace WebMonitor
 
         private static readonly string sharedText5;
 
-        private static readonly string sharedText6;
+        private static readonly string EhEQDyM6DP;
 
-        private CustomControl.TreeNodeEx currentTreeNode;
+        private CustomControl.TreeNodeEx fkrQe4mDKA;
 
         /// <summary>
         /// Public static delegate field: any code can replace or clear it, so callers need to check
@@ -182,11 +165,11 @@ namespace WebMonitor
         /// </summary>
         public static CustomControl.Dele_ChangeWebBrowserNews ChangeWebBrowserNews;
 
-        private string currentText;
+        private string eWwQHVEZrw;
 
-        private ThemeClass themeClass;
+        private ThemeClass O5hQjXxnR1;
 
-        private KeywordClass keywordClass;
+        private KeywordClass J06Qq6Pv0l;
 
         private string text1;
 
@@ -204,7 +187,7 @@ namespace WebMonitor
         /// Holds a single form reference statically, which keeps the form reachable after it closes
         /// unless the field is reset.
         /// </summary>
-        private static MainForm instance;
+        private static MainForm RpRtboK3IS;
 
         private static BaseForm.Del_Update updateDelegate;
 
