@@ -1944,7 +1944,7 @@ namespace WebMonitor
             this.menuItemNotifySearch.Name = "menuItemNotifySearch";
             this.menuItemNotifySearch.Size = new System.Drawing.Size(136, 22);
             this.menuItemNotifySearch.Text = "网页搜索";
-            this.menuItemNotifySearch.Click += new System.EventHandler(this.btnWeb_Click);
+            this.menuItemNotifySearch.Click += new System.EventHandler(delegate { this.btnWeb_Click(this.btnSearchWeb, System.EventArgs.Empty); });
             // 
             // toolStripSeparator1
             // 
