@@ -73,10 +73,10 @@ namespace Aspose.Words
             return "\uE000" + (++_builders) + "\uE001";
         }
 
-        internal static void Remove(Document doc, string cursor)
+        internal void RemoveCursor(string cursor)
         {
-            for (int i = 0; i < doc.Parts.Length; i++)
-                doc.Parts[i] = doc.Parts[i].Replace(cursor, string.Empty);
+            for (int i = 0; i < Parts.Length; i++)
+                Parts[i] = Parts[i].Replace(cursor, string.Empty);
         }
 
         internal static string Clean(string html)

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
 using Aspose.Words.Tables;
 
 namespace Aspose.Words
@@ -44,17 +45,15 @@ namespace Aspose.Words
         /// <summary>Moves the cursor just inside the start of the bookmark; false when there is none.</summary>
         public bool MoveToBookmark(string bookmarkName)
         {
-            Document.Remove(_doc, _cursor);
+            Regex bookmark = Document.BookmarkRegex(bookmarkName);
             for (int i = 0; i < _doc.Parts.Length; i++)
             {
-                System.Text.RegularExpressions.Match m = Document.BookmarkRegex(bookmarkName).Match(_doc.Parts[i]);
-                if (m.Success)
-                {
-                    Place(i, m.Groups[1].Index);
-                    return true;
-                }
+                if (!bookmark.IsMatch(_doc.Parts[i]))
+                    continue;
+                _doc.RemoveCursor(_cursor);
+                Place(i, bookmark.Match(_doc.Parts[i]).Groups[1].Index);
+                return true;
             }
-            Place(_part, -1);
             return false;
         }
 
@@ -80,8 +79,8 @@ namespace Aspose.Words
 
         public void InsertHtml(string html)
         {
-            System.Text.RegularExpressions.Match body = System.Text.RegularExpressions.Regex.Match(html ?? string.Empty,
-                "<body[^>]*>(.*)</body>", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+            Match body = Regex.Match(html ?? string.Empty,
+                "<body[^>]*>(.*)</body>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             Emit(body.Success ? body.Groups[1].Value : html);
         }
 
@@ -112,9 +111,10 @@ namespace Aspose.Words
         public void EndTable()
         {
             EndRow();
-            string table = string.Format("<table style=\"border-collapse:collapse\">{0}</table>", _table);
+            string rows = _table.ToString();
             _table = null;
-            Emit(table);
+            if (rows.Length > 0)
+                Emit(string.Format("<table style=\"border-collapse:collapse\">{0}</table>", rows));
         }
 
         private void CloseCell()
@@ -146,7 +146,7 @@ namespace Aspose.Words
         /// <summary>Puts the cursor in a part at an index of it, or at its end for -1.</summary>
         private void Place(int part, int index)
         {
-            Document.Remove(_doc, _cursor);
+            _doc.RemoveCursor(_cursor);
             _part = part;
             _doc.Parts[part] = _doc.Parts[part].Insert(index < 0 ? _doc.Parts[part].Length : index, _cursor);
         }
