@@ -100,6 +100,12 @@ namespace WebMonitor.Properties {
             }
         }
         
+        internal static byte[] NewsOutput {
+            get {
+                return ((byte[])(ResourceManager.GetObject("NewsOutput", resourceCulture)));
+            }
+        }
+        
         internal static global::System.Drawing.Bitmap note_accept {
             get {
                 return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("note_accept", resourceCulture)));
