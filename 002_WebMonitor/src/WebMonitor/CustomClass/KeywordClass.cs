@@ -5,7 +5,6 @@ using System.Text;
 using MySql.Data.MySqlClient;
 using System.Data;
 using WebMonitor.Utility;
-using LogHelper = WebMonitor.Utility.LogHelper;
 
 using WebMonitor.DBHelper;
 using WebMonitor.Model;

@@ -86,7 +86,7 @@ namespace WebMonitor.CustomClass
                 sortStr = "pubtime";
             }
             string sqlstr = BuildOrderClause(DefaultColums, sortStr, orderStr);
-            MySqlParameter[] oParams = CommonClass.SetPagerParameters(DefaultColums, "sitenews", page, rows, sqlstr, whereStr);
+            MySqlParameter[] oParams = CommonClass.SetPagerParameters("sitenews", DefaultColums, page, rows, sqlstr, whereStr);
             DataTable dt = CommonClass.GetDataTable(oParams);
             // The pager's total row count is read from the last parameter, so the parameters built
             // by SetPagerParameters must keep that output last. A null value counts as 0.
@@ -111,7 +111,7 @@ namespace WebMonitor.CustomClass
                 sortStr = "pubtime";
             }
             string sqlstr = BuildOrderClause(DefaultColums + ",content", sortStr, orderStr);
-            MySqlParameter[] oParams = CommonClass.SetPagerParameters(DefaultColums + ",content", "seeds_pros", page, rows, sqlstr, whereStr);
+            MySqlParameter[] oParams = CommonClass.SetPagerParameters("seeds_pros", DefaultColums + ",content", page, rows, sqlstr, whereStr);
             DataTable dt = CommonClass.GetDataTable(oParams);
             // The total is read from the last pager parameter, as in GetNewsTable.
             total = System.Convert.ToInt32(oParams[oParams.Length - 1].Value ?? 0);
@@ -148,7 +148,7 @@ namespace WebMonitor.CustomClass
         /// </summary>
         public static tb_sitenews GetNewsEntity(string newsId) {
             tb_sitenews news = null;
-            DataTable dt = CommonClass.GetEntity(DefaultColums, "sitenews", newsId, "newsid");
+            DataTable dt = CommonClass.GetEntity("sitenews", "newsid", newsId, DefaultColums);
             if (null == dt)
             {
                 return null;
@@ -171,7 +171,7 @@ namespace WebMonitor.CustomClass
                 news.NewsType = ObjectEx.GetInt(dt.Rows[0]["newstype"]);
                 news.NewsDescription = ObjectEx.GetString(dt.Rows[0]["newsdescription"]);
                 news.PinglunCount = ObjectEx.GetString(dt.Rows[0]["PinglunCount"]) ?? string.Empty;
-                DataTable dtTemp = CommonClass.GetEntity("content", "sitenews_contents", newsId, "newsid");
+                DataTable dtTemp = CommonClass.GetEntity("sitenews_contents", "newsid", newsId, "content");
                 // A missing or duplicated content row leaves Content as an empty string rather
                 // than null.
                 if (dtTemp != null && dtTemp.Rows.Count == 1)

@@ -1,11 +1,7 @@
 using System;
 using System.Data;
 using DevComponents.DotNetBar;
-using WebMonitor.DAL;
-using DAL;
-using WebMonitor.Service;
 using WebMonitor.Model;
-using Basic.Framework.Common;
 using WebMonitor.DBHelper;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
@@ -384,12 +380,13 @@ namespace WebMonitor.CustomClass
                 }
                 MySqlParameter[] parameters = 
                 {
-                    new MySqlParameter("p_THEMEID",themeTypeID)
+                    new MySqlParameter("p_THEMEID",themeTypeID),
+                    new MySqlParameter("v_outMsg",MySqlDbType.Int32){Direction=ParameterDirection.Output},
+                    new MySqlParameter("v_rowID",MySqlDbType.VarChar){Direction=ParameterDirection.Output}
                 };
 
 
-                // Only the id is passed, with no output parameters, so success means only that the
-                // call did not throw.
+                // The outputs are not read, so success means only that the call did not throw.
                 Mysql.ExecuteNoneQuery("PRO_THEM_DELETE", CommandType.StoredProcedure, parameters);
 
                 result = true;
