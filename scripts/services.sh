@@ -1,11 +1,14 @@
 #!/usr/bin/env bash
-# Installs (from Debian) and starts what the program and its tests need: Mono, an X display.
+# Installs (from Debian) and starts what the program and its tests need: Mono, an X display,
+# MariaDB with a fresh webmonitor database, and Sphinx's searchd.
 # Sourced by scripts/test.sh and scripts/start.sh; it exports DISPLAY and MONO_IOMAP.
 set -e
 
 need=""
 command -v mono >/dev/null 2>&1 || need="$need mono-complete"
 command -v Xvfb >/dev/null 2>&1 || need="$need xvfb"
+command -v mysqld_safe >/dev/null 2>&1 || need="$need mariadb-server"
+command -v searchd >/dev/null 2>&1 || need="$need sphinxsearch"
 if [ -n "$need" ]; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
@@ -20,4 +23,26 @@ if [ -z "${DISPLAY:-}" ]; then
         Xvfb :99 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
         for i in $(seq 1 50); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 0.2; done
     fi
+fi
+
+# MariaDB on 127.0.0.1:3306 (root through the unix socket), with the database webmonitor made
+# afresh from the shipped schema and the user the program's App.config names.
+db_dir="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)/002_WebMonitor/src/WebMonitor/Database"
+if ! mysqladmin ping >/dev/null 2>&1; then
+    [ -d /var/lib/mysql/mysql ] || mariadb-install-db --user=mysql >/dev/null
+    mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld
+    (setsid mysqld_safe --user=mysql --bind-address=127.0.0.1 >/dev/null 2>&1 &)
+    for i in $(seq 1 60); do mysqladmin ping >/dev/null 2>&1 && break; sleep 0.5; done
+fi
+mysql -e "DROP DATABASE IF EXISTS webmonitor; CREATE DATABASE webmonitor CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
+  CREATE USER IF NOT EXISTS 'webmonitor'@'127.0.0.1' IDENTIFIED BY 'webmonitor';
+  CREATE USER IF NOT EXISTS 'webmonitor'@'localhost' IDENTIFIED BY 'webmonitor';
+  GRANT ALL ON webmonitor.* TO 'webmonitor'@'127.0.0.1'; GRANT ALL ON webmonitor.* TO 'webmonitor'@'localhost';"
+mysql webmonitor < "$db_dir/webmonitor.sql"
+
+# searchd with the shipped sphinx.conf: SphinxQL on 127.0.0.1:9306, data in /var/tmp/webmonitor-sphinx.
+if ! (exec 3<>/dev/tcp/127.0.0.1/9306) 2>/dev/null; then
+    mkdir -p /var/tmp/webmonitor-sphinx
+    (setsid searchd --config "$db_dir/sphinx.conf" >/dev/null 2>&1 &)
+    for i in $(seq 1 20); do (exec 3<>/dev/tcp/127.0.0.1/9306) 2>/dev/null && break; sleep 0.5; done
 fi

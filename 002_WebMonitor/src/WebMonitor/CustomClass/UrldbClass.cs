@@ -267,6 +267,8 @@ namespace WebMonitor.CustomClass
                                          new MySqlParameter("o_ret", MySqlDbType.Int32),
                                          new MySqlParameter("o_note", MySqlDbType.VarChar)
                 };
+                para[1].Direction = ParameterDirection.Output;
+                para[2].Direction = ParameterDirection.Output;
                 Mysql.ExecuteNoneQuery("proc_MySiteList_DeleteByID", CommandType.StoredProcedure, para);
                 errMsg = para[2].Value.ToString();
                 if (para[1].Value.ToString() == "0")
