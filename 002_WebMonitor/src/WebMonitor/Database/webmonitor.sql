@@ -77,6 +77,43 @@ CREATE TABLE mysite (
   lastcrawldatetime DATETIME NULL
 ) DEFAULT CHARSET=utf8mb4;
 
+-- Crawler sites imported by the site manager (one row per company).
+CREATE TABLE crawlersite (
+  ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  companyID VARCHAR(50) NOT NULL,
+  regCode VARCHAR(50) NULL,
+  MonTypeID INT NULL,
+  sitetype INT NULL,
+  `CorporateName` VARCHAR(200) NULL,
+  `owner` VARCHAR(200) NULL,
+  `CountyName` VARCHAR(200) NULL,
+  `BuyerCity` VARCHAR(200) NULL,
+  `Tofrom` VARCHAR(200) NULL,
+  `LinkMan` VARCHAR(200) NULL,
+  `Telphone` VARCHAR(200) NULL,
+  `Mobile` VARCHAR(200) NULL,
+  `Fax` VARCHAR(200) NULL,
+  `Email` VARCHAR(200) NULL,
+  `Address` VARCHAR(200) NULL,
+  `bank` VARCHAR(200) NULL,
+  `cardnumber` VARCHAR(200) NULL,
+  `cardname` VARCHAR(200) NULL,
+  `departname` VARCHAR(200) NULL,
+  `administer` VARCHAR(200) NULL,
+  `departLinkMan` VARCHAR(200) NULL,
+  `departPhone` VARCHAR(200) NULL,
+  `version` VARCHAR(200) NULL,
+  `timestamp` VARCHAR(200) NULL,
+  `effectivedate` VARCHAR(200) NULL,
+  `sendmail` VARCHAR(200) NULL,
+  `Notes` VARCHAR(200) NULL,
+  `runstate` VARCHAR(200) NULL,
+  issubmittoserver INT NULL,
+  crawlerID INT NULL,
+  returnVal INT NULL,
+  UNIQUE KEY ux_crawlersite_company (companyID)
+) DEFAULT CHARSET=utf8mb4;
+
 -- ---------------------------------------------------------------- news
 CREATE TABLE sitenews (
   newsid INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -537,6 +574,43 @@ BEGIN
     UPDATE mysite SET catalogid = vi_siteCaTalogId WHERE siteid = vi_siteId;
     SET vo_iReturn = 1;
   END IF;
+END$$
+
+-- Adds an imported crawler site, or updates the one with the same companyID; _resultID its id.
+CREATE PROCEDURE insert_crawlersite(IN _companyID VARCHAR(50), IN _regCode VARCHAR(50), IN _MonTypeID INT, IN _sitetype INT,
+  OUT _resultID INT, OUT _result VARCHAR(200),
+  IN _CorporateName VARCHAR(200),
+  IN _owner VARCHAR(200),
+  IN _CountyName VARCHAR(200),
+  IN _BuyerCity VARCHAR(200),
+  IN _Tofrom VARCHAR(200),
+  IN _LinkMan VARCHAR(200),
+  IN _Telphone VARCHAR(200),
+  IN _Mobile VARCHAR(200),
+  IN _Fax VARCHAR(200),
+  IN _Email VARCHAR(200),
+  IN _Address VARCHAR(200),
+  IN _bank VARCHAR(200),
+  IN _cardnumber VARCHAR(200),
+  IN _cardname VARCHAR(200),
+  IN _departname VARCHAR(200),
+  IN _administer VARCHAR(200),
+  IN _departLinkMan VARCHAR(200),
+  IN _departPhone VARCHAR(200),
+  IN _version VARCHAR(200),
+  IN _timestamp VARCHAR(200),
+  IN _effectivedate VARCHAR(200),
+  IN _sendmail VARCHAR(200),
+  IN _Notes VARCHAR(200),
+  IN _runstate VARCHAR(200),
+  IN _issubmittoserver INT, IN _crawlerID INT, IN _returnVal INT)
+BEGIN
+  INSERT INTO crawlersite (companyID, regCode, MonTypeID, sitetype, `CorporateName`, `owner`, `CountyName`, `BuyerCity`, `Tofrom`, `LinkMan`, `Telphone`, `Mobile`, `Fax`, `Email`, `Address`, `bank`, `cardnumber`, `cardname`, `departname`, `administer`, `departLinkMan`, `departPhone`, `version`, `timestamp`, `effectivedate`, `sendmail`, `Notes`, `runstate`, issubmittoserver, crawlerID, returnVal)
+  VALUES (_companyID, _regCode, _MonTypeID, _sitetype, _CorporateName, _owner, _CountyName, _BuyerCity, _Tofrom, _LinkMan, _Telphone, _Mobile, _Fax, _Email, _Address, _bank, _cardnumber, _cardname, _departname, _administer, _departLinkMan, _departPhone, _version, _timestamp, _effectivedate, _sendmail, _Notes, _runstate, _issubmittoserver, _crawlerID, _returnVal)
+  ON DUPLICATE KEY UPDATE regCode = VALUES(regCode), MonTypeID = VALUES(MonTypeID), sitetype = VALUES(sitetype), `CorporateName` = VALUES(`CorporateName`), `owner` = VALUES(`owner`), `CountyName` = VALUES(`CountyName`), `BuyerCity` = VALUES(`BuyerCity`), `Tofrom` = VALUES(`Tofrom`), `LinkMan` = VALUES(`LinkMan`), `Telphone` = VALUES(`Telphone`), `Mobile` = VALUES(`Mobile`), `Fax` = VALUES(`Fax`), `Email` = VALUES(`Email`), `Address` = VALUES(`Address`), `bank` = VALUES(`bank`), `cardnumber` = VALUES(`cardnumber`), `cardname` = VALUES(`cardname`), `departname` = VALUES(`departname`), `administer` = VALUES(`administer`), `departLinkMan` = VALUES(`departLinkMan`), `departPhone` = VALUES(`departPhone`), `version` = VALUES(`version`), `timestamp` = VALUES(`timestamp`), `effectivedate` = VALUES(`effectivedate`), `sendmail` = VALUES(`sendmail`), `Notes` = VALUES(`Notes`), `runstate` = VALUES(`runstate`),
+    issubmittoserver = VALUES(issubmittoserver), crawlerID = VALUES(crawlerID), returnVal = VALUES(returnVal);
+  SELECT ID INTO _resultID FROM crawlersite WHERE companyID = _companyID;
+  SET _result = '';
 END$$
 
 -- ================================================================ news
