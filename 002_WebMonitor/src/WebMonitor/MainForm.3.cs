@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using Aspose.Words;
 using Gartador.Monitor.Engine.Common;

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using DevComponents.AdvTree;
-using DevComponents.DotNetBar.Rendering;
 using System.Drawing;
 namespace WebMonitor.CustomForm.Site
 {
