@@ -1,6 +1,7 @@
 // Stand-in for DotNetBar's DevComponents.Editors: ComboItem, IntegerInput (a NumericUpDown) and
 // DateTimeAdv.DateTimeInput (a DateTimePicker), with their settings objects as property bags.
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
@@ -60,8 +61,16 @@ namespace DevComponents.Editors
 
 namespace DevComponents.Editors.DateTimeAdv
 {
-    public class DateTimeInput : DateTimePicker
+    public class DateTimeInput : DateTimePicker, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
 
         public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();

@@ -128,11 +128,14 @@ namespace DevComponents.DotNetBar
         internal ToolStripItem Bind(ToolStripItem view)
         {
             View = view;
-            view.Tag = this;
             view.Text = text;
             view.Image = image;
             view.Visible = visible;
-            view.Click += (sender, e) => OnClick(e);
+            view.Click += (sender, e) =>
+            {
+                Host?.TabClicked(this);
+                OnClick(e);
+            };
             return view;
         }
     }

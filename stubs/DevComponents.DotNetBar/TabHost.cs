@@ -14,14 +14,6 @@ namespace DevComponents.DotNetBar
         internal TabHost()
         {
             TabItems.Changed += (sender, e) => Rebuild();
-            Strip.ItemClicked += (sender, e) =>
-            {
-                BaseItem item = e.ClickedItem.Tag as BaseItem;
-                if (item != null && TabItems.Contains(item) && Attached(item) != null)
-                {
-                    SelectedIndex = TabItems.IndexOf(item);
-                }
-            };
             Controls.Add(Strip);
         }
 
@@ -50,6 +42,14 @@ namespace DevComponents.DotNetBar
                 {
                     OnSelectedChanged(old, Selected);
                 }
+            }
+        }
+
+        internal void TabClicked(BaseItem item)
+        {
+            if (TabItems.Contains(item) && Attached(item) != null)
+            {
+                SelectedIndex = TabItems.IndexOf(item);
             }
         }
 

@@ -51,7 +51,13 @@ namespace DevComponents.DotNetBar
         public string CancelButtonText { get { return cancel.Text; } set { cancel.Text = value; } }
         public string HelpButtonText { get { return help.Text; } set { help.Text = value; } }
         public int FinishButtonTabIndex { get { return finish.TabIndex; } set { finish.TabIndex = value; } }
-        public bool HelpButtonVisible { get; set; } = true;
+        private bool helpButtonVisible = true;
+
+        public bool HelpButtonVisible
+        {
+            get { return helpButtonVisible; }
+            set { helpButtonVisible = value; ShowPage(); }
+        }
 
         public Font HeaderCaptionFont { get { return title.Font; } set { title.Font = value; } }
         public bool HeaderDescriptionVisible { get { return description.Visible; } set { description.Visible = value; } }
@@ -82,6 +88,9 @@ namespace DevComponents.DotNetBar
             {
                 return;
             }
+            // Interior pages show the header with their title; the welcome and finish pages do not.
+            header.Visible = selectedPage.InteriorPage;
+            PerformLayout();
             int index = WizardPages.IndexOf(selectedPage);
             bool last = index == WizardPages.Count - 1;
             title.Text = selectedPage.PageTitle;
@@ -90,10 +99,21 @@ namespace DevComponents.DotNetBar
             Set(next, selectedPage.NextButtonVisible, true, selectedPage.NextButtonEnabled, !last);
             Set(finish, eWizardButtonState.Auto, true, selectedPage.FinishButtonEnabled, last);
             Set(cancel, selectedPage.CancelButtonVisible, true, selectedPage.CancelButtonEnabled, true);
-            Set(help, selectedPage.HelpButtonVisible, HelpButtonVisible, selectedPage.HelpButtonEnabled, true);
+            Set(help, selectedPage.HelpButtonVisible, helpButtonVisible, selectedPage.HelpButtonEnabled, true);
         }
 
-        /// <summary>A page's flag decides when it is True or False; Auto leaves it to the wizard.</summary>
+        /// <summary>Each page takes the room between the header (when shown) and the buttons.</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            int top = header.Visible ? header.Height : 0;
+            foreach (WizardPage page in WizardPages)
+            {
+                page.SetBounds(0, top, ClientSize.Width, ClientSize.Height - top - footer.Height);
+            }
+        }
+
+                /// <summary>A page's flag decides when it is True or False; Auto leaves it to the wizard.</summary>
         private static void Set(Button button, eWizardButtonState visible, bool autoVisible, eWizardButtonState enabled, bool autoEnabled)
         {
             button.Visible = visible == eWizardButtonState.Auto ? autoVisible : visible == eWizardButtonState.True;
@@ -141,9 +161,7 @@ namespace DevComponents.DotNetBar
             {
                 base.InsertItem(index, page);
                 page.Wizard = wizard;
-                page.Dock = DockStyle.Fill;
                 wizard.Controls.Add(page);
-                page.BringToFront();
                 wizard.ShowPage();
             }
         }
