@@ -91,7 +91,7 @@ namespace DevComponents.DotNetBar
 
         private void Align()
         {
-            // ContentAlignment runs Top/Middle/Bottom by Left/Center/Right in steps of 1, 2, 4 bits.
+            // ContentAlignment: Left, Center, Right are 1, 2, 4; each row down (Middle, Bottom) is 16 times more.
             int column = 1 << (int)textAlignment;
             int row = textLineAlignment == StringAlignment.Near ? 1 : textLineAlignment == StringAlignment.Center ? 16 : 256;
             TextAlign = (ContentAlignment)(column * row);

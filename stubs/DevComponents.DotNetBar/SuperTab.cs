@@ -72,7 +72,7 @@ namespace DevComponents.DotNetBar
 
         internal override void OnSelectedChanged(BaseItem oldItem, BaseItem newItem)
         {
-            SelectedTabChanged?.Invoke(this, new SuperTabStripSelectedTabChangedEventArgs(oldItem, newItem));
+            SelectedTabChanged?.Invoke(this, new SuperTabStripSelectedTabChangedEventArgs(newItem));
         }
 
         /// <summary>Asks TabItemClose, then takes the tab and its panel away.</summary>
@@ -129,13 +129,10 @@ namespace DevComponents.DotNetBar
 
     public class SuperTabStripSelectedTabChangedEventArgs : EventArgs
     {
-        public SuperTabStripSelectedTabChangedEventArgs(BaseItem oldValue, BaseItem newValue)
+        public SuperTabStripSelectedTabChangedEventArgs(BaseItem newValue)
         {
-            OldValue = oldValue;
             NewValue = newValue;
         }
-
-        public BaseItem OldValue { get; }
 
         public BaseItem NewValue { get; }
     }

@@ -14,7 +14,7 @@ namespace DevComponents.DotNetBar.Validator
 
         public eHighlightColor HighlightColor { get; set; }
 
-        public abstract bool Validate(Control control);
+        internal abstract bool Validate(Control control);
     }
 
     public class RequiredFieldValidator : ValidatorBase
@@ -28,7 +28,7 @@ namespace DevComponents.DotNetBar.Validator
             ErrorMessage = errorMessage;
         }
 
-        public override bool Validate(Control control)
+        internal override bool Validate(Control control)
         {
             return !string.IsNullOrEmpty(control.Text);
         }
@@ -38,7 +38,7 @@ namespace DevComponents.DotNetBar.Validator
     {
         public string ValidationExpression { get; set; }
 
-        public override bool Validate(Control control)
+        internal override bool Validate(Control control)
         {
             return Regex.IsMatch(control.Text ?? string.Empty, ValidationExpression ?? string.Empty);
         }
@@ -81,7 +81,7 @@ namespace DevComponents.DotNetBar.Validator
 
         public Control ContainerControl { get; set; }
 
-        public void SetHighlightColor(Control control, eHighlightColor color)
+        internal void SetHighlightColor(Control control, eHighlightColor color)
         {
             if (!original.ContainsKey(control))
             {
