@@ -338,7 +338,7 @@ namespace WebMonitor.CustomClass
                         // and SenstiveContent columns.
                         DataTable dtInfo = ds.Tables[1];//相关详细信息
                         SaveFileDialog saveFileDialog1 = new SaveFileDialog();
-                        saveFileDialog1.Filter = "Mircosoft Word 文档 (*.doc)|*.doc|所有文件(*.*)|*.*| ";
+                        saveFileDialog1.Filter = "Mircosoft Word 文档 (*.doc)|*.doc|所有文件(*.*)|*.*";
                         saveFileDialog1.Title = "选择要导出的路径";
                         saveFileDialog1.FileName = strReportName;
                         saveFileDialog1.AddExtension = true;
@@ -440,7 +440,7 @@ namespace WebMonitor.CustomClass
                 }
 
                 SaveFileDialog saveFileDialog1 = new SaveFileDialog();
-                saveFileDialog1.Filter = "Mircosoft Word 文档 (*.doc)|*.doc|所有文件(*.*)|*.*| ";
+                saveFileDialog1.Filter = "Mircosoft Word 文档 (*.doc)|*.doc|所有文件(*.*)|*.*";
                 saveFileDialog1.Title = "选择要导出的路径";
                 saveFileDialog1.FileName = strReportName;
                 saveFileDialog1.AddExtension = true;
@@ -499,6 +499,7 @@ namespace WebMonitor.CustomClass
                         {
                             // Content goes in as HTML through the builder, while the other fields
                             // below set plain bookmark text.
+                            contentBookmark.Text = string.Empty;
                             mb.MoveToBookmark("content");
                             mb.InsertHtml(row["content"].ToString());
                         }

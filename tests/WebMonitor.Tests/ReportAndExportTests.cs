@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+using NPOI.HSSF.UserModel;
+using WebMonitor.CustomClass;
+using WebMonitor.DBHelper;
+using WebMonitor.Model;
+using WebMonitor.Utility;
+using Xunit;
+
+namespace WebMonitor.Tests
+{
+    // Reports and statistics written as Word documents from news in the database, and tables as .xls.
+    public class ReportAndExportTests
+    {
+        static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+
+        static ReportAndExportTests()
+        {
+            // The templates lie beside the program, as Application.StartupPath gives them when it runs;
+            // under the test runner StartupPath is the runner's folder.
+            foreach (string field in new[] { "JinRiZhongDian_Template_Path", "WeeklyReportHeader", "WeeklyReport_Template_Path" })
+            {
+                FieldInfo f = typeof(ReportClass).GetField(field, BindingFlags.NonPublic | BindingFlags.Static);
+                f.SetValue(null, ((string)f.GetValue(null)).Replace(Application.StartupPath, Dir.TrimEnd('/')));
+            }
+        }
+
+        static int AddNews(string title, string content, string theme, int state, DateTime crawltime)
+        {
+            MySqlParameter[] p = { new MySqlParameter("?t", title), new MySqlParameter("?c", content), new MySqlParameter("?th", theme),
+                new MySqlParameter("?s", state), new MySqlParameter("?ct", crawltime), new MySqlParameter("?k", "敏感" + title) };
+            Mysql.ExecuteNoneQuery("insert into sitenews(newstitle, theme, state, crawltime, keywords) values(?t, ?th, ?s, ?ct, ?k)", CommandType.Text, p);
+            int id = Convert.ToInt32(Mysql.ExecuteScaler("select max(newsid) from sitenews where newstitle = ?t", CommandType.Text,
+                new[] { new MySqlParameter("?t", title) }));
+            Mysql.ExecuteNoneQuery("insert into sitenews_contents(newsid, content) values(?id, ?c)", CommandType.Text,
+                new[] { new MySqlParameter("?id", id), new MySqlParameter("?c", content) });
+            return id;
+        }
+
+        // Runs the export, answering its save dialog with the file and closing its message box;
+        // gives the messages shown.
+        static List<string> Export(Action export, string initialName, string file)
+        {
+            var messages = new List<string>();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    ComboBox name = Controls(f).OfType<ComboBox>().FirstOrDefault(c => c.Text == initialName);
+                    if (name != null && f.AcceptButton != null)
+                    {
+                        name.Text = file;
+                        f.AcceptButton.PerformClick();
+                    }
+                    else if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add(string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try { export(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return messages;
+        }
+
+        static IEnumerable<Control> Controls(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
+        }
+
+        static string NewFile(string ext)
+        {
+            return Path.Combine(Path.GetTempPath(), "wm-" + Guid.NewGuid().ToString("N") + ext);
+        }
+
+        [Fact]
+        public void ReportRunWritesEachNewsTitleAndTextOnItsOwnPage()
+        {
+            string err;
+            var report = new ReportModel { REPORTID = "", REPORTNAME = "周报" + Guid.NewGuid().ToString("N").Substring(0, 6), PARENTID = "0" };
+            Assert.True(ReportClass.ReportUpdate(report, out err), err);
+            int a = AddNews("标题甲", "<p>正文甲</p>", "科协", 0, DateTime.Now);
+            int b = AddNews("标题乙", "<p>正文乙</p>", "科协", 0, DateTime.Now);
+            Assert.True(ReportClass.ReportNewsUpdate(report.REPORTID, a + "," + b, out err), err);
+
+            string file = NewFile(".doc");
+            List<string> messages = Export(() => ReportClass.CreateReport(report.REPORTID, report.REPORTNAME), report.REPORTNAME, file);
+
+            Assert.True(File.Exists(file), string.Join("\n", messages));
+            string[] pages = File.ReadAllText(file).Split(new[] { "page-break-before" }, StringSplitOptions.None);
+            Assert.Equal(3, pages.Length);
+            Assert.Contains(report.REPORTNAME, pages[0]);
+            Assert.Contains("标题甲", pages[1]);
+            Assert.Contains("正文甲", pages[1]);
+            Assert.DoesNotContain("正文乙", pages[1]);
+            Assert.Contains("标题乙", pages[2]);
+            Assert.Contains("正文乙", pages[2]);
+            Assert.DoesNotContain("正文甲", pages[2]);
+        }
+
+        [Fact]
+        public void ReportWithoutNewsWritesNothingAndSaysSo()
+        {
+            string err;
+            var report = new ReportModel { REPORTID = "", REPORTNAME = "空报" + Guid.NewGuid().ToString("N").Substring(0, 6), PARENTID = "0" };
+            Assert.True(ReportClass.ReportUpdate(report, out err), err);
+            string file = NewFile(".doc");
+            List<string> messages = Export(() => ReportClass.CreateReport(report.REPORTID, report.REPORTNAME), report.REPORTNAME, file);
+            Assert.False(File.Exists(file));
+            Assert.Contains(messages, m => m.Contains("没有查询到相关新闻"));
+        }
+
+        [Fact]
+        public void StatisticsReportWritesTheCountsAndRowsOfItsPeriodOnly()
+        {
+            // A period of its own, long past, so other tests' news stay outside it.
+            var day = new DateTime(2003, 5, 6, 10, 0, 0);
+            AddNews("统计甲", "x", "科协", 1, day);
+            AddNews("统计乙", "x", "科协", 2, day.AddDays(1));
+            AddNews("统计丙", "x", "会校", 0, day.AddDays(1));
+            AddNews("统计丁", "x", "科协", 1, day.AddDays(3));
+
+            string file = NewFile(".doc");
+            List<string> messages = Export(() => ReportClass.CreateTongJiOutPut(day.Date, day.Date.AddDays(1), "统计"), "统计", file);
+
+            Assert.True(File.Exists(file), string.Join("\n", messages));
+            string html = File.ReadAllText(file);
+            Assert.Matches("name=\"DoubtCompany\">2<", html);
+            Assert.Matches("name=\"DoubtIndustry\">1<", html);
+            Assert.Matches("name=\"DoubtDept\">0<", html);
+            Assert.Contains("统计甲", html);
+            Assert.Contains("敏感统计乙", html);
+            Assert.DoesNotContain("统计丙", html);   // not alarmed
+            Assert.DoesNotContain("统计丁", html);   // after the period
+        }
+
+        [Fact]
+        public void DataTableIsWrittenAsXlsThatNpoiReadsBack()
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("标题");
+            dt.Columns.Add("网址");
+            dt.Rows.Add("新闻一", "http://a/1");
+            dt.Rows.Add("新闻二", "http://a/2");
+            string file = NewFile(".xls");
+            DocUtility.DataTable2Excel(dt, file, "新闻");
+
+            using (var stream = File.OpenRead(file))
+            {
+                var sheet = new HSSFWorkbook(stream).GetSheet("新闻");
+                Assert.Equal(2, sheet.LastRowNum);
+                Assert.Equal("网址", sheet.GetRow(0).GetCell(1).StringCellValue);
+                Assert.Equal("新闻二", sheet.GetRow(2).GetCell(0).StringCellValue);
+            }
+        }
+
+        [Fact]
+        public void EmptyTableIsNotWrittenToExcel()
+        {
+            string file = NewFile(".xls");
+            Assert.Throws<Exception>(() => DocUtility.DataTable2Excel(new DataTable(), file, null));
+            Assert.False(File.Exists(file));
+        }
+    }
+}
