@@ -107,7 +107,7 @@ namespace WebMonitor
                 Settings.Default.Save();
             }
             Settings.Default.NewsColumns.Split(new char[] { ',', '，' }, StringSplitOptions.RemoveEmptyEntries);
-            TabControl tabControl = this.tab_pannelweb;
+            System.Windows.Forms.TabControl tabControl = this.tab_pannelweb;
             if (handler3 == null)
             {
                 handler3 = new TabControlEventHandler(this.NewsTabControl_Selected);

@@ -12,11 +12,8 @@ using WebMonitor.CustomClass;
 using WebMonitor.CustomControl;
 using WebMonitor.CustomForm;
 using WebMonitor.CustomForm.KeywordManage;
-using WebMonitor.CustomForm.MsgForm;
 using WebMonitor.CustomForm.Report;
-using WebMonitor.DataCenter;
 using WebMonitor.DBHelper;
-using WebMonitor.SyncCustomClass;
 using WebMonitor.Utility;
 
 namespace WebMonitor

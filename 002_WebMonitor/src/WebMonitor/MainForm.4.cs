@@ -10,20 +10,12 @@ using WebMonitor.Model;
 using WebMonitor.CustomForm;
 using WebMonitor.CustomClass;
 using WebMonitor.CustomForm.SystemSet;
-using CommonLib;
-using CommonLib.CommonForm;
-using RSS.NET;
-using Gartador.Monitor1;
 using Gartador.Monitor;
-using Gartador.Monitor.Engine.Download;
 using Gartador.Monitor.Engine.Common;
-using Gartador.Monitor.Engine.Compute;
 using System.Reflection;
 using McDull.Windows.Forms;
 using mshtml;
 using System.Windows.Forms.DataVisualization.Charting;
-using NetChinaCaptcha;
-using WebMonitor.Report;
 
 namespace WebMonitor
 {
@@ -533,5 +525,308 @@ namespace WebMonitor
         {
             UpdateUtil.StartApplication("AutoUpdate.exe");
         }
+
+        #region 启动、刷新与视图
+
+        private void tvThemeList_Refresh()
+        {
+            this.LoadThemeTree(null, null);
+        }
+
+        private void InitReportView(object sender, EventArgs e)
+        {
+            this.刷新报表列表ToolStripMenuItem_Click(sender, e);
+        }
+
+        private void InitNewsView(object sender, EventArgs e)
+        {
+            this.selfMadeUrl.columstr = Properties.Settings.Default.NewsColumns;
+            this.selfMadeUrl.ReloadColums();
+            this.selfMadeUrl.ReLoadData(null, null, null, null);
+        }
+
+        private void InitStatusView(object sender, EventArgs e)
+        {
+            this.menuItemSiteManage_ReLoadTree_Clickauto(sender, e);
+        }
+
+        /// <summary>
+        /// Shows in the status bar how many news were found today.
+        /// </summary>
+        private void BackgroundStartup()
+        {
+            try
+            {
+                this.ShowTaskInfo(string.Format("今日采集信息：{0}条", NewsClass.GetNewsCount("1")));
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// While monitoring runs, the news list is loaded again each minute, so new news show.
+        /// </summary>
+        private void BackgroundRefresh()
+        {
+            while (!this.IsDisposed)
+            {
+                System.Threading.Thread.Sleep(60000);
+                try
+                {
+                    if (StaticCommon.CrawThreadList != null && StaticCommon.CrawThreadList.Count > 0 && this.IsHandleCreated)
+                    {
+                        this.BeginInvoke(new MethodInvoker(this.CurrentNewsList().ReLoadData));
+                        this.BackgroundStartup();
+                    }
+                }
+                catch { }
+            }
+        }
+
+        /// <summary>
+        /// Shows the licence state, then stops monitoring whenever it runs under a licence state
+        /// that does not allow it (the states exeTask starts it for).
+        /// </summary>
+        private void CheckLicenceThread()
+        {
+            this.ShowRegistState();
+            while (!this.IsDisposed)
+            {
+                System.Threading.Thread.Sleep(1000);
+                ServiceResultModel model = StaticCommon.registModel;
+                bool allowed = model != null && (model.State == "OK" || model.State == "试用期");
+                if (!allowed && StaticCommon.CrawThreadList != null && StaticCommon.CrawThreadList.Count > 0 && this.IsHandleCreated)
+                {
+                    this.Invoke(new EventHandler(this.btnMenuStop_Click), this, EventArgs.Empty);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The window as the start found it: minimised to the tray when so configured, and the
+        /// stored-data limit reported.
+        /// </summary>
+        private void frm_Init()
+        {
+            if (Program.IsMinForm)
+            {
+                this.WindowState = FormWindowState.Minimized;
+                this.ShowInTaskbar = false;
+            }
+            if (Program.State)
+            {
+                this.ShowTaskInfo(string.Format("采集数据已达到上限：{0}条", Program.HideScreen));
+            }
+        }
+
+        private void Form_Save()
+        {
+            Properties.Settings.Default.Save();
+        }
+
+        private void ShowNewsList(string siteIds, string themeId, string keyword)
+        {
+            if (this.superTabControl1.SelectedTab != this.tabItemWeb)
+            {
+                this.superTabControl1.SelectedTab = this.tabItemWeb;
+            }
+            this.selfMadeUrl.ReLoadData(siteIds, themeId, keyword, null);
+        }
+
+        private void ShowThemeDetail(TreeNode node)
+        {
+            CustomControl.TreeNodeEx theme = node as CustomControl.TreeNodeEx;
+            this.ShowTaskInfo(theme == null ? node.Text : theme.TextValue);
+        }
+
+        private void _NowSiteEdit(TreeNode node)
+        {
+            CustomControl.TreeNodeEx site = node as CustomControl.TreeNodeEx;
+            this.ShowTaskInfo(site == null ? node.Text : site.TextValue);
+        }
+
+        private void BindPageSiteClass(string siteIds)
+        {
+            this.ShowNewsList(siteIds, null, null);
+        }
+
+        /// <summary>
+        /// Opens the news shown in the comment browser, whose Tag keeps the news id for
+        /// PingLunBrowser_DocumentCompleted.
+        /// </summary>
+        private void LoadPingLun()
+        {
+            tb_sitenews news = this.BNOQ6ZeioI.Tag as tb_sitenews;
+            if (news == null || string.IsNullOrEmpty(news.Url))
+            {
+                return;
+            }
+            this.m_WebBrowser.Tag = news.NewsID;
+            this.m_WebBrowser.Navigate(news.Url);
+            this.tab_pannelweb.SelectedTab = this.tabPage1;
+        }
+
+        /// <summary>
+        /// After the news was edited: the list and the news shown again.
+        /// </summary>
+        private void nuwadmO9Ii()
+        {
+            this.CurrentNewsList().ReLoadData();
+            tb_sitenews news = this.lblProMonitor.Tag as tb_sitenews;
+            if (news != null)
+            {
+                this.ShowNewsInBrowser(news.NewsID);
+            }
+        }
+
+        private void BeginDownload(string code)
+        {
+            if (!this.backWorkerClawer.IsBusy)
+            {
+                this.backWorkerClawer.RunWorkerAsync(code);
+            }
+        }
+
+        /// <summary>
+        /// Downloads the page a terminal reported and shows it in the news browser.
+        /// </summary>
+        private void backWorkerClawer_DoWork(object sender, DoWorkEventArgs e)
+        {
+            string url = e.Argument as string;
+            if (string.IsNullOrEmpty(url))
+            {
+                return;
+            }
+            string html = HtmlTool.GetWebHtml(url, false);
+            this.BeginInvoke(new MethodInvoker(delegate { this.LoadHomePage(null, url); this.ShowTaskInfo(HtmlTool.GetTitle(html)); }));
+        }
+
+        /// <summary>
+        /// The news list on the selected tab, else the main one.
+        /// </summary>
+        private CustomControl.MyListViewEx CurrentNewsList()
+        {
+            if (this.superTabControl1.SelectedPanel != null)
+            {
+                foreach (Control ctl in this.superTabControl1.SelectedPanel.Controls)
+                {
+                    if (ctl is CustomControl.MyListViewEx)
+                    {
+                        return (CustomControl.MyListViewEx)ctl;
+                    }
+                }
+            }
+            return this.selfMadeUrl;
+        }
+
+        #endregion
+
+        #region 功能区按钮
+
+        private void File1(object sender, EventArgs e)
+        {
+            this.MenuSoftwareStyle_Click(sender, e);
+        }
+
+        private void File2(object sender, EventArgs e)
+        {
+            this.btnOut_Click(sender, e);
+        }
+
+        /// <summary>
+        /// 导出：the export dialog over the news list of the selected tab.
+        /// </summary>
+        private void btnOut_Click(object sender, EventArgs e)
+        {
+            CustomControl.DocExportForm export = new CustomControl.DocExportForm();
+            export.myListViewObj = this.CurrentNewsList();
+            export.ShowDialog(this);
+        }
+
+        private void btnHelp_Click(object sender, EventArgs e)
+        {
+            this.btnUserHelp_Click(sender, e);
+        }
+
+        private void btnHomePage_Click(object sender, EventArgs e)
+        {
+            Utility.BrowserUtility.OpenTarget(Utility.ConfigHelper.GetConfig("HomePage", ""));
+        }
+
+        private void btnAbout_Click(object sender, EventArgs e)
+        {
+            MessageBoxEx.Show(this, string.Format("{0}\r\n版本：{1}", this.Text, Application.ProductVersion), "关于");
+        }
+
+        private void btnUserHelp_Click(object sender, EventArgs e)
+        {
+            string file = Path.Combine(Application.StartupPath, "用户手册.chm");
+            if (File.Exists(file))
+            {
+                Utility.BrowserUtility.OpenTarget(file);
+            }
+            else
+            {
+                MessageBoxEx.Show(this, "未找到用户手册：" + file, "帮助");
+            }
+        }
+
+        private void cgWebBrowser(object sender, EventArgs e)
+        {
+            this.MenuSiteManage_Click(sender, e);
+        }
+
+        /// <summary>
+        /// 所有网页：all news in the main list.
+        /// </summary>
+        private void ViewAllWebBrowser(object sender, EventArgs e)
+        {
+            this.ShowNewsList(null, null, null);
+        }
+
+        private void btnWebRefresh_Click(object sender, EventArgs e)
+        {
+            this.CurrentNewsList().ReLoadData();
+        }
+
+        private void btnDirectPlaylist_Click(object sender, EventArgs e)
+        {
+            this.MenuQuickMonitor_Click(sender, e);
+        }
+
+        private void lblGuide_Click(object sender, EventArgs e)
+        {
+            new SystemWizard().ShowDialog(this);
+        }
+
+        /// <summary>
+        /// The two fixed tabs stay; the search tabs close.
+        /// </summary>
+        private void superTabControl1_TabItemClose(object sender, SuperTabStripTabItemCloseEventArgs e)
+        {
+            e.Cancel = e.Tab == this.tabItemWeb || e.Tab == this.tabItemGuide;
+        }
+
+        private void cmsTask_Opening(object sender, CancelEventArgs e)
+        {
+            e.Cancel = this.treeViewWebsite.SelectedNode == null;
+        }
+
+        private void menuItemRcdDel_Click(object sender, EventArgs e)
+        {
+            if (this.treeViewWebsite.SelectedNode != null)
+            {
+                this.treeViewWebsite.SelectedNode.Remove();
+            }
+        }
+
+        private void treeViewWebsite_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (e.Node != null && e.Node.Tag != null)
+            {
+                this.BindPageSiteClass(e.Node.Tag.ToString());
+            }
+        }
+
+        #endregion
     }
 }

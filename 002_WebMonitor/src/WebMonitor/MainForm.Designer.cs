@@ -1759,6 +1759,7 @@ namespace WebMonitor
             this.lblGuide.TabIndex = 0;
             this.lblGuide.Tag = "guide_1";
             this.lblGuide.Text = "使用向导";
+            this.lblGuide.Click += new System.EventHandler(this.lblGuide_Click);
             // 
             // tabItemGuide
             // 

@@ -111,7 +111,7 @@ namespace WebMonitor
         private SuperTabItem superTabItem2;
         private Panel panelBrowser;
         private Label label1;
-        private TabControl tabControl;
+        private System.Windows.Forms.TabControl tabControl;
         private TabPage tabPage1;
         private WebBrowser webBrowser1;
         private TabPage tabPage2;

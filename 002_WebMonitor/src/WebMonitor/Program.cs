@@ -11,7 +11,6 @@ using System.Windows.Forms;
 
 using WebMonitor.CustomClass;
 using WebMonitor.Utility;
-using CommonLib;
 using Gartador.Monitor.Engine.Common;
 
 
@@ -662,7 +661,6 @@ namespace WebMonitor
         }
 
         private static bool isDataServiceInit;
-        private static bool clickGetPingLun;
         public static bool IsDataServiceInit
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -684,9 +682,9 @@ namespace WebMonitor
         //标志是否点点击了获取评论
         public static bool ClickGetPingLun {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return clickGetPingLun; }
+            get { return GlobalParams.ClickGetPingLun; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set { clickGetPingLun = value; }
+            set { GlobalParams.ClickGetPingLun = value; }
         }
 
 

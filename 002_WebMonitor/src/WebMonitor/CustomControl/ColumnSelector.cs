@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using WebMonitor.Entity;
 using WebMonitor.Enums;
 using WebMonitor.Properties;
 using WebMonitor.Utility;
