@@ -44,6 +44,7 @@ namespace DevComponents.DotNetBar
         private string text;
         private Image image;
         private bool visible = true;
+        private bool enabled = true;
 
         /// <summary>The ToolStrip item that shows this item, once a bar has built it.</summary>
         internal ToolStripItem View;
@@ -80,6 +81,12 @@ namespace DevComponents.DotNetBar
         {
             get { return visible; }
             set { visible = value; if (View != null) View.Visible = value; }
+        }
+
+        public bool Enabled
+        {
+            get { return enabled; }
+            set { enabled = value; if (View != null) View.Enabled = value; }
         }
 
         public override string ToString()
@@ -131,6 +138,7 @@ namespace DevComponents.DotNetBar
             view.Text = text;
             view.Image = image;
             view.Visible = visible;
+            view.Enabled = enabled;
             view.Click += (sender, e) =>
             {
                 Host?.TabClicked(this);
