@@ -43,7 +43,7 @@ namespace WebMonitor
 
         private MainForm()
         {
-            this.eWwQHVEZrw = string.Format(@"{0}", Environment.CurrentDirectory);
+            this.eWwQHVEZrw = System.IO.Path.Combine(Environment.CurrentDirectory, "News.html");
             this.O5hQjXxnR1 = new ThemeClass();
             this.J06Qq6Pv0l = new KeywordClass();
             this.text1 = string.Empty;
