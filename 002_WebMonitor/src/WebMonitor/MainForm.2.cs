@@ -43,7 +43,7 @@ namespace WebMonitor
 
         private MainForm()
         {
-            this.eWwQHVEZrw = string.Format(@"{0}", Environment.CurrentDirectory);
+            this.eWwQHVEZrw = System.IO.Path.Combine(Environment.CurrentDirectory, "News.html");
             this.O5hQjXxnR1 = new ThemeClass();
             this.J06Qq6Pv0l = new KeywordClass();
             this.text1 = string.Empty;
@@ -107,7 +107,7 @@ namespace WebMonitor
                 Settings.Default.Save();
             }
             Settings.Default.NewsColumns.Split(new char[] { ',', '，' }, StringSplitOptions.RemoveEmptyEntries);
-            TabControl tabControl = this.tab_pannelweb;
+            System.Windows.Forms.TabControl tabControl = this.tab_pannelweb;
             if (handler3 == null)
             {
                 handler3 = new TabControlEventHandler(this.NewsTabControl_Selected);
