@@ -514,10 +514,10 @@ namespace WebMonitor.CustomForm.Site
                         // read below.
                         string strcon = "Provider = Microsoft.Jet.OLEDB.4.0 ; Data Source =" + filename + ";Extended Properties='Excel 12.0 Xml;IMEX=1;HDR=YES'";
                         DataSet myDataSet = new DataSet();
-                        System.Data.SQLite.SQLiteConnection con = new System.Data.SQLite.SQLiteConnection(strcon);
-                        System.Data.SQLite.SQLiteCommand Mycommand = con.CreateCommand(); Mycommand.CommandText = "SELECT   *   From   [Sheet1$]";
+                        System.Data.OleDb.OleDbConnection con = new System.Data.OleDb.OleDbConnection(strcon);
+                        System.Data.OleDb.OleDbCommand Mycommand = con.CreateCommand(); Mycommand.CommandText = "SELECT   *   From   [Sheet1$]";
                         if (con.State == ConnectionState.Closed) { con.Open(); }
-                        System.Data.SQLite.SQLiteDataAdapter myCommand = new System.Data.SQLite.SQLiteDataAdapter(Mycommand);
+                        System.Data.OleDb.OleDbDataAdapter myCommand = new System.Data.OleDb.OleDbDataAdapter(Mycommand);
                         myCommand.Fill(myDataSet);
                         myCommand.Dispose(); Mycommand.Dispose();
                         con.Close();
