@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using WebMonitor.DBHelper;
+using WebMonitor.Model;
 
 namespace WebMonitor.DataAnalyse
 {
@@ -241,7 +242,7 @@ namespace WebMonitor.DataAnalyse
 			this.bindingNavigator1.TabIndex = 4;
 			this.bindingNavigator1.Text = "bindingNavigator1";
 			this.bindingNavigator1.ItemClicked += new ToolStripItemClickedEventHandler(this.bindingNavigator1_ItemClicked);
-			this.bindingNavigator1.KeyPress += new KeyPressEventHandler(this.toolStripTextBox1_KeyPress);
+			this.toolStripTextBox1.KeyPress += new KeyPressEventHandler(this.toolStripTextBox1_KeyPress);
 			this.toolStripLabel2.Name = "bindingNavigatorCountItem";
 			this.toolStripLabel2.Size = new Size(42, 22);
 			this.toolStripLabel2.Text = "/ {0}";
@@ -329,15 +330,41 @@ namespace WebMonitor.DataAnalyse
 				pageIndex = 1;
 			}
 			totalCount = 0;
+			// The fields searched, in Sphinx's extended query syntax: the title, the text or both.
+			string fields = (needTitle && needSummary) ? "@(newstitle,newsdescription) " : (needTitle ? "@newstitle " : "@newsdescription ");
+			List<tb_sitenews> list = DBSphinxQL.SelectSphinx(fields + keyWord, "CrawlTime", "desc", "", this.PageIndex_Per * (pageIndex - 1), this.PageIndex_Per, out totalCount);
+			this.queryDT = new DataTable();
+			this.queryDT.Columns.Add("标题");
+			this.queryDT.Columns.Add("来源");
+			this.queryDT.Columns.Add("发布时间");
+			this.queryDT.Columns.Add("采集时间");
+			this.queryDT.Columns.Add("网址");
+			if (list != null)
+			{
+				foreach (tb_sitenews news in list)
+				{
+					this.queryDT.Rows.Add(news.NewsTitle, news.NewsSource, news.PubTime, news.CrawlTime, news.Url);
+				}
+			}
 		}
 
 		private void LoadContent()
 		{
+			int totalCount;
+			this.Cursor = Cursors.WaitCursor;
+			this.LoadContent_Thread(this.keyWord, this.needTitle, this.needSummary, this.curpage, out totalCount);
+			this.Cursor = Cursors.Default;
+			this.imax = totalCount;
+			this.maxpage = this.imax / this.PageIndex_Per + (this.imax % this.PageIndex_Per > 0 ? 1 : 0);
+			this.dataGridView1.DataSource = this.queryDT;
+			this.toolStripTextBox1.Text = this.curpage.ToString();
+			this.toolStripLabel2.Text = string.Format("/ {0}", this.maxpage);
+			this.toolStripLabel1.Text = string.Format("共有 {0} 条记录，每页显示 {1} 条，共有 {2} 页!", this.imax, this.PageIndex_Per, this.maxpage);
 		}
 
 		private void bindingNavigator1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
 		{
-			if (e.ClickedItem.Text == "移动到第一条记录")
+			if (e.ClickedItem.Text == "上一页")
 			{
 				if (this.curpage > 0)
 				{
@@ -349,7 +376,7 @@ namespace WebMonitor.DataAnalyse
 					return;
 				}
 			}
-			else if (e.ClickedItem.Text == "移动到最后一条记录")
+			else if (e.ClickedItem.Text == "下一页")
 			{
 				if (this.curpage < this.maxpage)
 				{
@@ -359,7 +386,7 @@ namespace WebMonitor.DataAnalyse
 					return;
 				}
 			}
-			else if (e.ClickedItem.Text == "移动到下一页")
+			else if (e.ClickedItem.Text == "首页")
 			{
 				if (this.curpage > 0)
 				{
@@ -369,7 +396,7 @@ namespace WebMonitor.DataAnalyse
 					return;
 				}
 			}
-			else if (e.ClickedItem.Text == "移动到上一页" && this.curpage < this.maxpage)
+			else if (e.ClickedItem.Text == "末页" && this.curpage < this.maxpage)
 			{
 				this.curpage = this.maxpage;
 				this.PageIndex = this.PageIndex_Per * (this.curpage - 1);
@@ -423,7 +450,12 @@ namespace WebMonitor.DataAnalyse
 			if (!this.checkBoxX1.Checked && !this.checkBoxX2.Checked)
 			{
 				MessageBoxEx.Show("您未选择查询范围<标题/正文>！");
+				return;
 			}
+			this.keyWord = this.textBoxX1.Text.Trim();
+			this.curpage = 1;
+			this.PageIndex = 0;
+			this.LoadContent();
 		}
 	}
 }
