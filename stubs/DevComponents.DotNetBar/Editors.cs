@@ -27,6 +27,13 @@ namespace DevComponents.Editors
 
     public class IntegerInput : NumericUpDown
     {
+        /// <summary>Like DotNetBar's, it takes any int until MinValue and MaxValue are set.</summary>
+        public IntegerInput()
+        {
+            Minimum = int.MinValue;
+            Maximum = int.MaxValue;
+        }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
 
         public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();

@@ -93,7 +93,7 @@ namespace WebMonitor
                         // theme_KeywordDelegate is always null here, so the inline lambda is what
                         // runs; it keeps Text and TextValue in step with the name saved in the
                         // dialog.
-                        themeManageForm.UpdateThemeTree_Keyword += theme_KeywordDelegate ?? (theme_KeywordNode => { themeNode.TextValue = themeNode.Text = theme_KeywordNode.Text; });
+                        themeManageForm.UpdateThemeTree_Keyword += theme_KeywordDelegate ?? (theme_KeywordNode => { themeNode.TextValue = themeNode.Text = theme_KeywordNode.THEMENAME; });
                         themeManageForm.ShowDialog(this);
                     }
                     else
@@ -133,7 +133,7 @@ namespace WebMonitor
                     if (keyNode.Tag is int && keyNode.Parent != null && keyNode.Parent.Tag is int)
                     {
                         themeManageForm = new KeywordEdit(keyNode.Parent.Tag.ToString(), keyNode.Tag.ToString());
-                        themeManageForm.UpdateThemeTree_Keyword += theme_KeywordDelegate ?? (theme_KeywordNode => { keyNode.TextValue = keyNode.Text = theme_KeywordNode.Text; });
+                        themeManageForm.UpdateThemeTree_Keyword += theme_KeywordDelegate ?? (theme_KeywordNode => { keyNode.TextValue = keyNode.Text = theme_KeywordNode.KW_NAMEALL; });
                         themeManageForm.ShowDialog(this);
                     }
                     else

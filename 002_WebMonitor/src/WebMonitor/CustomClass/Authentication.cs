@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Xml;
-using WebMonitor.DAO;
-using WebMonitor.Class;
 using WebMonitor.Model;
 using WebMonitor.Utility;
 

@@ -191,7 +191,7 @@ INSERT INTO newslable (ID, Name, BgColor, FontColor, IsSystem, OrderNum) VALUES
   (2, '负面', '#FBE5D6', '#FF0000', 1, 2),
   (3, '中性', '#EDEDED', '#595959', 1, 3);
 INSERT INTO syssettings (`index`, `value`) VALUES
-  ('PermStation', '0'), ('ReListTime', '1'), ('SchOptTime', '60'), ('SchOptNum', '5'), ('autoDeleteMax', '100000');
+  ('PermStation', '0'), ('ReListTime', '1'), ('SchOptTime', '60'), ('SchOptNum', '5'), ('autoDeleteMax', '500');
 
 DELIMITER $$
 

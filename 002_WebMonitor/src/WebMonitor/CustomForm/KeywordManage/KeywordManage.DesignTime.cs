@@ -107,6 +107,7 @@ namespace WebMonitor.CustomForm.KeywordManage
 			this.bsc_keyword_Position.Size = new System.Drawing.Size(50, 21);
 			this.bsc_keyword_Position.Text = "0";
 			this.bsc_keyword_Position.ToolTipText = "当前位置";
+			this.bsc_keyword_Position.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_Page_KeyPress);
 			// toolStripSeparator1
 			this.toolStripSeparator1.Name = "toolStripSeparator1";
 			this.toolStripSeparator1.Size = new System.Drawing.Size(6, 25);
@@ -146,6 +147,7 @@ namespace WebMonitor.CustomForm.KeywordManage
 			this.bindingNavigator1.Size = new System.Drawing.Size(780, 25);
 			this.bindingNavigator1.TabIndex = 6;
 			this.bindingNavigator1.Text = "bindingNavigator1";
+			this.bindingNavigator1.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.bn_PageIndexChanged);
 			// bindingNavigatorMoveFirstItem
 			this.bindingNavigatorMoveFirstItem.Image = ((System.Drawing.Image)(resources.GetObject("bindingNavigatorMoveFirstItem.Image")));
 			this.bindingNavigatorMoveFirstItem.Name = "bindingNavigatorMoveFirstItem";
@@ -195,6 +197,8 @@ namespace WebMonitor.CustomForm.KeywordManage
 			this.dgvList.Size = new System.Drawing.Size(780, 391);
 			this.dgvList.TabIndex = 5;
 			this.dgvList.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgvList_RowPostPaint);
+			this.dgvList.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridView_CellFormatting);
+			this.dgvList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvList_KeyDown);
 			// ribbonBar1
 			this.ribbonBar1.AutoOverflowEnabled = true;
 			this.ribbonBar1.BackgroundMouseOverStyle.Class = "";
@@ -243,7 +247,7 @@ namespace WebMonitor.CustomForm.KeywordManage
 			this.btnExportToExcel.Name = "btnExportToExcel";
 			this.btnExportToExcel.SubItemsExpandWidth = 14;
 			this.btnExportToExcel.Text = "导出Excel";
-			this.btnExportToExcel.Click += new System.EventHandler(this.btnClear_Click);
+			this.btnExportToExcel.Click += new System.EventHandler(this.btnExportToExcel_Click);
 			// btnEdit
 			this.btnEdit.Image = global::WebMonitor.Properties.Resources.edit;
 			this.btnEdit.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;

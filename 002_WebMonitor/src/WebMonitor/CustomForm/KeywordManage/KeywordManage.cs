@@ -6,6 +6,7 @@ using DevComponents.DotNetBar;
 using Gartador.Monitor.Engine.Common;
 using WebMonitor.Model;
 using org.in2bits.MyXls;
+using Color = System.Drawing.Color;
 
 namespace WebMonitor.CustomForm.KeywordManage
 {
@@ -408,6 +409,32 @@ namespace WebMonitor.CustomForm.KeywordManage
 				bindingNavigatorCountItem.Text = "";
 				this.CurNum -= this.SearchCount;
                 bindData();
+			}
+		}
+
+		#endregion
+
+		#region [Listener] btnExportToExcel_Click
+
+		/// <summary>
+		/// 导出Excel: the keyword list, to the file chosen.
+		/// </summary>
+		private void btnExportToExcel_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				SaveFileDialog sdialog = new SaveFileDialog();
+				sdialog.Filter = "Excel文件(*.xls)|*.xls";
+				sdialog.FileName = "关键词列表.xls";
+				if (sdialog.ShowDialog(this) == DialogResult.OK)
+				{
+					WebMonitor.Utility.DocUtility.DataTable2Excel(dt, sdialog.FileName, "关键词");
+					DevComponents.DotNetBar.MessageBoxEx.Show(this, "导出成功!", "提示");
+				}
+			}
+			catch (Exception ex)
+			{
+				DevComponents.DotNetBar.MessageBoxEx.Show(this, ex.Message, "导出Excel时出错");
 			}
 		}
 

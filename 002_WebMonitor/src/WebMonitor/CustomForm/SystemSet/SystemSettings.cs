@@ -218,7 +218,7 @@ namespace WebMonitor.CustomForm.SystemSet
 			if (this.UpdateSoftwareStyleEvent != null) {
 				ListItem listItem = this.cmbSoftwareStyle.SelectedItem as ListItem;
 				if (listItem != null) {
-					eStyle style = (eStyle)Convert.ToInt32(listItem.Key);
+					eStyle style = (eStyle)Enum.Parse(typeof(eStyle), listItem.Key);
 					this.UpdateSoftwareStyleEvent(style);
 				}
 			}
@@ -232,7 +232,7 @@ namespace WebMonitor.CustomForm.SystemSet
 					ListItem listItem = this.cmbReportPeriod.SelectedItem as ListItem;
 					ListItem styleItem = this.cmbSoftwareStyle.SelectedItem as ListItem;
 					string text = "";
-					bool flag = this.sysSettingsClass.UpdateBasicSysSettings(this.txtSchOptTime.Text.Trim(), this.txtSchOptNum.Text.Trim(), listItem.Key, styleItem.Key, out text);
+					bool flag = this.sysSettingsClass.UpdateBasicSysSettings(this.txtSchOptTime.Text.Trim(), this.txtSchOptNum.Text.Trim(), this.cmbReportPeriod.SelectedIndex.ToString(), this.cmbSoftwareStyle.SelectedIndex.ToString(), out text);
 					if (flag) {
 						MessageBoxEx.Show(this, "更新设置成功！", "提示");
 					}

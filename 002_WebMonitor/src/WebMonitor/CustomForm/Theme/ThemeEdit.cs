@@ -355,7 +355,7 @@ namespace WebMonitor.CustomForm.Theme
                     ListItem selectedItem = this.cbSpecies.SelectedItem as ListItem;
                     if (selectedItem != null)
                     {
-                        model.MONITORTIME = new int?(Convert.ToInt32(selectedItem.Key));
+                        model.MONITORTIME = new int?(this.cbSpecies.SelectedIndex);
                     }
                     // The two check boxes act as a radio pair, so STATION true means the first
                     // department and false the second.
@@ -395,7 +395,7 @@ namespace WebMonitor.CustomForm.Theme
             this.InitializeComponent();
             this._themeID = themeID;
             // Replaces the designer's fixed items with the entries from MonitorTimeDic. Save
-            // relies on each item's Key being an integer.
+            // stores the position of the item chosen, the MonitorTimeDic key read back below.
             this.cbSpecies.Items.Clear();
             foreach (int num in TypeEnum.MonitorTimeDic.Keys)
             {

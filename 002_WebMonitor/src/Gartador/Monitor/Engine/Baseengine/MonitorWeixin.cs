@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using Gartador.Monitor.Common.Model;
+using DBHelper = WebMonitor.DBHelper;
 using WebMonitor.Model;
 using Gartador.Monitor.Engine.Common;
 using HtmlAgilityPack;
