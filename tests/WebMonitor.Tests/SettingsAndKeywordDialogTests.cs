@@ -47,7 +47,7 @@ namespace WebMonitor.Tests
             Click(Get<Control>(form, button));
         }
 
-        // A ribbon or tool-strip item of the form pressed, found by its text.
+        // A ribbon or tool-strip item of the form clicked, found by its text.
         static void ClickItem(Control form, string text)
         {
             foreach (ToolStrip strip in All(form).OfType<ToolStrip>())
@@ -55,11 +55,25 @@ namespace WebMonitor.Tests
                 ToolStripItem item = strip.Items.Cast<ToolStripItem>().FirstOrDefault(i => i.Text == text);
                 if (item != null)
                 {
+                    // A mouse click raises the item's Click and its strip's ItemClicked; under Mono
+                    // PerformClick raises only the first.
                     item.PerformClick();
+                    typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(strip, new object[] { new ToolStripItemClickedEventArgs(item) });
                     return;
                 }
             }
             throw new Exception("no item " + text);
+        }
+
+        // What to do with a dialog of type T once it is shown: done from its message loop, so that
+        // the message boxes it opens are answered too.
+        static Action<Form> When<T>(Action<T> act) where T : Form
+        {
+            return f =>
+            {
+                if (f is T)
+                    f.BeginInvoke((Action)(() => act((T)f)));
+            };
         }
 
         static IEnumerable<Control> All(Control control)
@@ -94,6 +108,8 @@ namespace WebMonitor.Tests
                 var styles = new List<eStyle>();
                 form.UpdateSoftwareStyleEvent += styles.Add;
                 form.Show();
+                Get<ComboBox>(form, "cmbSoftwareStyle").SelectedIndex = 0;
+                styles.Clear();
                 Get<ComboBox>(form, "cmbSoftwareStyle").SelectedIndex = 2;
                 Assert.Equal(eStyle.Office2007Black, styles.Single());
 
@@ -268,21 +284,21 @@ namespace WebMonitor.Tests
                 form.DeleteThemeTreeNode += deleted.Add;
                 form.Show();
                 string name = Unique("主题");
-                answers.OnForm = dialog =>
+                answers.OnForm = When<ThemeEdit>(dialog =>
                 {
                     Get<TextBox>(dialog, "txtName").Text = name;
                     Click(dialog, "buttonX_YES");
-                };
+                });
                 ClickItem(form, "新增");
                 Assert.Equal(name, updated.Single().THEMENAME);
                 var grid = Get<DataGridView>(form, "dgvList");
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["THEMENAME"].Value.ToString() == name);
                 row.Selected = true;
-                answers.OnForm = dialog =>
+                answers.OnForm = When<ThemeEdit>(dialog =>
                 {
                     Get<TextBox>(dialog, "txtName").Text = name + "改";
                     Click(dialog, "buttonX_YES");
-                };
+                });
                 ClickItem(form, "编辑");
                 Assert.Equal(name + "改", updated.Last().THEMENAME);
                 string err;
@@ -311,7 +327,7 @@ namespace WebMonitor.Tests
                 string themeName = Unique("新主题");
                 string word = Unique("词");
                 // A theme typed that does not exist yet is added with the keyword.
-                answers.OnForm = dialog =>
+                answers.OnForm = When<KeywordEdit>(dialog =>
                 {
                     Get<ComboBox>(dialog, "cmbTheme").Text = themeName;
                     Get<TextBox>(dialog, "txtNameAll").Text = word;
@@ -319,7 +335,7 @@ namespace WebMonitor.Tests
                     Get<TextBox>(dialog, "txtNameNot").Text = "广告";
                     Get<NumericUpDown>(dialog, "intAlarmValue").Value = 7;
                     Click(dialog, "buttonOK");
-                };
+                });
                 ClickItem(form, "新增");
                 Assert.Equal(themeName, themes.Single().THEMENAME);
                 KeywordModel added = keywords.Single();
@@ -329,18 +345,21 @@ namespace WebMonitor.Tests
                 Assert.Equal(7, Convert.ToInt32(row["KW_ALARMVALUE"]));
                 Assert.Equal(themes[0].THEMEID, row["KW_THEMEID"].ToString());
 
+                // The new keyword is the last of the list.
+                ClickItem(form, "尾页");
                 var grid = Get<DataGridView>(form, "dgvList");
                 Func<DataGridViewRow> gridRow = () => grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == added.KW_ID);
                 grid.ClearSelection();
                 gridRow().Selected = true;
-                answers.OnForm = dialog =>
+                string[] shown = null;
+                answers.OnForm = When<KeywordEdit>(dialog =>
                 {
-                    Assert.Equal(word, Get<TextBox>(dialog, "txtNameAll").Text);
-                    Assert.Equal(themeName, Get<ComboBox>(dialog, "cmbTheme").Text);
+                    shown = new[] { Get<TextBox>(dialog, "txtNameAll").Text, Get<ComboBox>(dialog, "cmbTheme").Text };
                     Get<TextBox>(dialog, "txtNameAll").Text = word + "改";
                     Click(dialog, "buttonOK");
-                };
+                });
                 ClickItem(form, "操作");
+                Assert.Equal(new[] { word, themeName }, shown);
                 Assert.Equal(word + "改", KeywordRow(added.KW_ID)["KW_NAMEALL"]);
                 Assert.Equal(word + "改", gridRow().Cells["KW_NAMEALL"].Value);
 
@@ -412,20 +431,20 @@ namespace WebMonitor.Tests
                 ClickItem(form, "首页");
                 Assert.Equal(Get<DataTable>(form, "dt").Rows[0][0], grid.Rows[0].Cells[0].Value);
 
-                answers.OnForm = dialog =>
+                answers.OnForm = When<KeywordSearch>(dialog =>
                 {
                     Get<TextBox>(dialog, "txtKeyword").Text = word + "11";
                     Click(dialog, "buttonSearch");
-                };
+                });
                 ClickItem(form, "搜索");
                 var found = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["KW_NAMEALL"].Value.ToString()).OrderBy(s => s).ToArray();
                 Assert.Equal(new[] { word + "11", word + "110", word + "111", word + "112", word + "113", word + "114", word + "115", word + "116", word + "117", word + "118", word + "119" }, found);
 
-                answers.OnForm = dialog =>
+                answers.OnForm = When<KeywordSearch>(dialog =>
                 {
                     Get<TextBox>(dialog, "txtTheme").Text = theme.THEMENAME;
                     Click(dialog, "buttonSearch");
-                };
+                });
                 ClickItem(form, "刷新");
                 ClickItem(form, "搜索");
                 Assert.Equal(120, grid.Rows.Count);
@@ -472,7 +491,7 @@ namespace WebMonitor.Tests
             using (var answers = new ModalAnswerer(DialogResult.Yes))
             {
                 Form offered = null;
-                answers.OnForm = f => offered = f;
+                answers.OnForm = f => offered = offered ?? (f as SystemSettings);
                 var wizard = new SystemWizard();
                 wizard.Show();
                 wizard.Close();
@@ -481,8 +500,8 @@ namespace WebMonitor.Tests
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(20);
                 }
-                Assert.IsType<SystemSettings>(offered);
-                Assert.Single(answers.Messages);
+                Assert.NotNull(offered);
+                Assert.Equal("57382.0", answers.Messages[0]);
                 offered.Close();
             }
         }

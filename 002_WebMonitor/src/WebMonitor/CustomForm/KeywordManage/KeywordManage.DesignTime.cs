@@ -122,7 +122,6 @@ namespace WebMonitor.CustomForm.KeywordManage
 			// bindingNavigator1
 			this.bindingNavigator1.AddNewItem = null;
 			this.bindingNavigator1.BackColor = System.Drawing.Color.Transparent;
-			this.bindingNavigator1.CountItem = this.bindingNavigatorCountItem2;
 			this.bindingNavigator1.CountItemFormat = "/{0}条";
 			this.bindingNavigator1.DeleteItem = null;
 			this.bindingNavigator1.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -138,12 +137,7 @@ namespace WebMonitor.CustomForm.KeywordManage
             this.bindingNavigatorMoveLastItem,
             this.toolStripSeparator1});
 			this.bindingNavigator1.Location = new System.Drawing.Point(0, 451);
-			this.bindingNavigator1.MoveFirstItem = this.bindingNavigatorMoveFirstItem;
-			this.bindingNavigator1.MoveLastItem = this.bindingNavigatorMoveLastItem;
-			this.bindingNavigator1.MoveNextItem = this.bindingNavigatorMoveNextItem;
-			this.bindingNavigator1.MovePreviousItem = this.bindingNavigatorMovePreviousItem;
 			this.bindingNavigator1.Name = "bindingNavigator1";
-			this.bindingNavigator1.PositionItem = this.bsc_keyword_Position;
 			this.bindingNavigator1.Size = new System.Drawing.Size(780, 25);
 			this.bindingNavigator1.TabIndex = 6;
 			this.bindingNavigator1.Text = "bindingNavigator1";

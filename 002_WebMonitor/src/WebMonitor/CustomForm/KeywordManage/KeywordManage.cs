@@ -327,8 +327,8 @@ namespace WebMonitor.CustomForm.KeywordManage
                 MySql.Data.Types.MySqlDateTime objDateTime = new MySql.Data.Types.MySqlDateTime(model.KW_DATE.Value);
 				if (drUpdate != null)
 				{
-					// The theme column receives the theme name, which matches the grid's THEMENAME
-					// column.
+					// The theme column receives the theme name, as the list procedure gives it in
+					// KW_THEMEID.
 					drUpdate["KW_THEMEID"] = model.THEMENAME;
 					drUpdate["KW_NAMEALL"] = model.KW_NAMEALL;
 					drUpdate["KW_NAMEANY"] = model.KW_NAMEANY;
@@ -339,7 +339,7 @@ namespace WebMonitor.CustomForm.KeywordManage
 					drUpdate["KW_DATE"] = objDateTime;
 				}
 				DataGridViewRow selectDataGridView = dgvList.SelectedRows[0];
-				selectDataGridView.Cells["THEMENAME"].Value = model.THEMENAME;
+				selectDataGridView.Cells["KW_THEMEID"].Value = model.THEMENAME;
 				selectDataGridView.Cells["KW_NAMEALL"].Value = model.KW_NAMEALL;
 				selectDataGridView.Cells["KW_NAMEANY"].Value = model.KW_NAMEANY;
 				selectDataGridView.Cells["KW_NAMENOT"].Value = model.KW_NAMENOT;
