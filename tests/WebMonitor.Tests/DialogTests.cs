@@ -148,6 +148,32 @@ namespace WebMonitor.Tests
         }
 
         [Fact]
+        public void AddSiteSimpleTestCrawlsTheChannelThroughTheEngine()
+        {
+            using (var server = new LocalWebServer())
+            using (var form = new AddSiteSimple(0, 0))
+            {
+                server.Add("/news/", "text/html; charset=utf-8", System.Text.Encoding.UTF8.GetBytes(
+                    "<html><body><a href='/news/a.html'>食品安全抽检结果通报第一期</a><a href='/about.html'>关于</a></body></html>"));
+                server.Add("/news/a.html", "text/html; charset=utf-8", System.Text.Encoding.UTF8.GetBytes(
+                    "<html><head><title>食品安全抽检结果通报第一期</title></head><body><div><p>本次抽检共检验食品样品一千批次，合格率百分之九十八，不合格产品已依法处置。</p></div></body></html>"));
+                form.Show();
+                Get<TextBox>(form, "TextBoxX4").Text = server.Url("/news/");
+                Get<TextBox>(form, "TextBoxX3").Text = "本地新闻";
+                Get<Button>(form, "ButtonX4").PerformClick();
+                var content = Get<RichTextBox>(form, "RichTextBoxT1");
+                for (int i = 0; i < 200 && content.Text.Length == 0; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Equal("采集链接地址：127.0.0.1:" + server.Port + "/news/a.html 【站点：食品安全抽检结果通报第一期】\r\n", Get<RichTextBox>(form, "RichTextBox").Text);
+                Assert.Contains("食品安全抽检结果通报第一期", Get<RichTextBox>(form, "RichTextBox1").Text);
+                Assert.Contains("合格率百分之九十八", content.Text);
+            }
+        }
+
+        [Fact]
         public void SiteIsSearchedAndShownInDetail()
         {
             string url = "http://" + Unique("s") + ".test/", name = Unique("查找"), err;
