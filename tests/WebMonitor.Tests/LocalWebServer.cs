@@ -6,7 +6,7 @@ using System.Threading;
 
 namespace WebMonitor.Tests
 {
-    /// <summary>Serves fixed pages from 127.0.0.1 for the crawler and feed tests.</summary>
+    /// <summary>Serves fixed pages from 127.0.0.1 for the crawler and feed tests (by path and query, else by path).</summary>
     public sealed class LocalWebServer : IDisposable
     {
         private readonly HttpListener listener = new HttpListener();
@@ -42,7 +42,7 @@ namespace WebMonitor.Tests
                 HttpListenerContext context;
                 try { context = listener.GetContext(); } catch { return; }
                 KeyValuePair<string, byte[]> page;
-                if (pages.TryGetValue(context.Request.Url.PathAndQuery, out page))
+                if (pages.TryGetValue(context.Request.Url.PathAndQuery, out page) || pages.TryGetValue(context.Request.Url.AbsolutePath, out page))
                 {
                     context.Response.ContentType = page.Key;
                     context.Response.OutputStream.Write(page.Value, 0, page.Value.Length);

@@ -829,3 +829,241 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- ================================================================ monitoring engine (Gartador)
+-- The engine reads the sites of mysite by their type. A type key is an EnumType name (Whole, Yuan,
+-- Bbs, Directional, Search, Weixin...), the same name with "Production"/"Difference" before it
+-- (child links waiting / sites of the type), or a literal type the engine passes ("7" RSS sites,
+-- "1" RSS feed links). A site matches its type by the name or by the EnumType number.
+CREATE TABLE urltype (
+  ID INT NOT NULL PRIMARY KEY,              -- the EnumType number
+  TYPEID VARCHAR(20) NOT NULL,              -- the EnumType name
+  TYPENAME VARCHAR(50) NOT NULL,
+  `RANK` INT NULL
+) DEFAULT CHARSET=utf8mb4;
+INSERT INTO urltype (ID, TYPEID, TYPENAME, `RANK`) VALUES
+  (1, 'Wholehigh', '舆情发掘', 1), (2, 'Whole', '全网', 2), (3, 'Yuan', '舆情', 3), (4, 'Bbs', '论坛', 4),
+  (5, 'Directional', '定向', 5), (6, 'Blog', '博客', 6), (7, 'Weibo', '微博', 7), (8, 'Weixin', '微信', 8), (9, 'Search', '搜索', 9);
+
+-- Links the producers found and the consumers crawl: state 0 waiting, 1 taken (batch names the taker).
+CREATE TABLE childlink (
+  ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  url VARCHAR(1000) NOT NULL,
+  siteid INT NOT NULL DEFAULT 0,
+  linktype VARCHAR(20) NOT NULL,
+  depth INT NOT NULL DEFAULT 1,
+  keywordid INT NOT NULL DEFAULT 0,
+  ischild TINYINT(1) NOT NULL DEFAULT 1,
+  state TINYINT NOT NULL DEFAULT 0,
+  batch CHAR(36) NULL,
+  createtime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  KEY ix_childlink_type (linktype, state)
+) DEFAULT CHARSET=utf8mb4;
+
+-- Source names learnt for addresses.
+CREATE TABLE sourceinfo (
+  url VARCHAR(100) NOT NULL PRIMARY KEY,
+  name VARCHAR(100) NULL
+) DEFAULT CHARSET=utf8mb4;
+
+-- Warning words: type 1 warns, any other type alarms.
+CREATE TABLE insteadword (
+  ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  INSTEAD_WORD VARCHAR(100) NOT NULL,
+  type INT NOT NULL DEFAULT 1
+) DEFAULT CHARSET=utf8mb4;
+
+-- A site with its rules under the names the engine reads; LKIN_LEVEL is the site id.
+CREATE VIEW wm_monitorsite AS
+  SELECT siteid AS LKIN_LEVEL, sitename AS LKIN_COMMENT, typeid AS LKIN_DEFINE1, ispost AS ATTR4, postparam AS ATTR5,
+    linkhead AS LINKHEAD, linktail AS LINKTAIL, titlehead AS TITLEHEAD, titletail AS TITLETAIL,
+    contenthead AS CONTENTHEAD, contenttail AS CONTENTTAIL, remarkhead AS REMARKHEAD, remarktail AS REMARKTAIL,
+    sourcehead AS SOURCEHEAD, sourcetail AS SOURCETAIL, dateformathead AS PUBDATEHEAD, dateformattail AS PUBDATETAIL,
+    pageflag AS PAGEFLAG, contentxpath AS CONTENTPATH, sourcexpath AS SOURCEPATH, dateformatxpath AS PUBDATEPATH,
+    remarkxpath AS REMARKPATH, titlexpath AS TITLEPATH, linkxpath AS LINKPATH, divxpath AS LINKCONTAINERXPATH,
+    parentlinkxpath AS PARENTLINKXPATH, IFNULL(NULLIF(remark, ''), sitename) AS REMARK, depth AS MAXDEPTH, `rank` AS `RANK`,
+    typeid, isusable
+  FROM mysite;
+
+DELIMITER $$
+
+-- The link type a key names: "Production"/"Difference" taken off, "BbsSearch" is Bbs, and an
+-- EnumType's name or Chinese name gives its name.
+CREATE FUNCTION wm_linktype(k VARCHAR(50)) RETURNS VARCHAR(50) READS SQL DATA
+BEGIN
+  DECLARE t VARCHAR(50) DEFAULT REPLACE(REPLACE(REPLACE(IFNULL(k, ''), 'Production', ''), 'Differrence', ''), 'Difference', '');
+  IF t = 'BbsSearch' THEN
+    RETURN 'Bbs';
+  END IF;
+  RETURN IFNULL((SELECT TYPEID FROM urltype WHERE TYPEID = t OR TYPENAME = t LIMIT 1), t);
+END$$
+
+-- Whether a site's typeid belongs to the link type t (by name, or by the EnumType number).
+CREATE FUNCTION wm_sitetypeis(p_typeid VARCHAR(20), p_type VARCHAR(50)) RETURNS TINYINT READS SQL DATA
+RETURN p_typeid = p_type OR p_typeid = (SELECT CAST(ID AS CHAR) FROM urltype WHERE TYPEID = p_type)$$
+
+CREATE PROCEDURE get_UrlType()
+BEGIN
+  SELECT ID, TYPEID, TYPENAME, `RANK` FROM urltype ORDER BY `RANK`;
+END$$
+
+-- The usable sites of a type.
+CREATE PROCEDURE up_webmonitor_Mystiecode_Select(IN _typeid VARCHAR(50))
+BEGIN
+  DECLARE t VARCHAR(50) DEFAULT wm_linktype(_typeid);
+  SELECT s.url AS LKIN_CODE, s.url AS LKIN_LINK, v.* FROM mysite s JOIN wm_monitorsite v ON v.LKIN_LEVEL = s.siteid
+    WHERE s.isusable = 1 AND wm_sitetypeis(s.typeid, t) ORDER BY s.`rank` DESC, s.siteid;
+END$$
+
+-- Takes the waiting links of a type for one consumer and gives them with their site's rules.
+CREATE PROCEDURE wm_childlink_take(IN _type VARCHAR(50))
+BEGIN
+  DECLARE b CHAR(36) DEFAULT UUID();
+  UPDATE childlink SET state = 1, batch = b WHERE linktype = wm_linktype(_type) AND state = 0;
+  SELECT c.url AS LKIN_CODE, c.url AS LKIN_LINK, c.keywordid AS CHILDLINK_keyword, v.*
+    FROM childlink c JOIN wm_monitorsite v ON v.LKIN_LEVEL = c.siteid WHERE c.batch = b ORDER BY c.ID;
+END$$
+
+CREATE PROCEDURE up_webmonitor_ChildLink_Select(IN _type VARCHAR(50))
+BEGIN
+  CALL wm_childlink_take(_type);
+END$$
+
+CREATE PROCEDURE up_webmonitor_ChildLink_Select_yuan_optimization(IN _type VARCHAR(50))
+BEGIN
+  CALL wm_childlink_take(_type);
+END$$
+
+-- A crawled page link of a site (Whole, Directional); one already known for the type is not added again.
+CREATE PROCEDURE insert_chlidlink(IN i_url VARCHAR(1000), IN i_enumType VARCHAR(50), IN i_siteid INT, IN i_isChild INT)
+BEGIN
+  DECLARE t VARCHAR(50) DEFAULT wm_linktype(i_enumType);
+  IF NOT EXISTS (SELECT 1 FROM childlink WHERE linktype = t AND url = i_url) THEN
+    INSERT INTO childlink (url, siteid, linktype, ischild) VALUES (i_url, i_siteid, t, IFNULL(i_isChild, 1));
+  END IF;
+END$$
+
+-- A search link made from a site and a keyword (Yuan, Search, Bbs); added unless it is waiting already.
+CREATE PROCEDURE AddYuanChildLink(IN v_url VARCHAR(1000), IN v_pertype VARCHAR(50), IN v_siteid INT, IN v_depth INT, IN v_keywordid INT)
+BEGIN
+  DECLARE t VARCHAR(50) DEFAULT wm_linktype(v_pertype);
+  IF NOT EXISTS (SELECT 1 FROM childlink WHERE linktype = t AND url = v_url AND state = 0) THEN
+    INSERT INTO childlink (url, siteid, linktype, depth, keywordid) VALUES (v_url, v_siteid, t, IFNULL(v_depth, 1), IFNULL(v_keywordid, 0));
+  END IF;
+END$$
+
+-- A WeChat search link; stype is its depth.
+CREATE PROCEDURE weixin_child_yuanlink_insert(IN url VARCHAR(1000), IN webname VARCHAR(50), IN siteid INT, IN stype INT, IN keyid INT)
+BEGIN
+  CALL AddYuanChildLink(url, 'Weixin', siteid, stype, keyid);
+END$$
+
+-- An RSS feed link of type _Type, made at _CreateTime.
+CREATE PROCEDURE up_SaveChildLink(IN _Url VARCHAR(1000), IN _CreateTime VARCHAR(50), IN _SiteID INT, IN _Type INT)
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM childlink WHERE linktype = CAST(_Type AS CHAR) AND url = _Url AND state = 0) THEN
+    INSERT INTO childlink (url, siteid, linktype, createtime) VALUES (_Url, _SiteID, CAST(_Type AS CHAR), IFNULL(wm_datetime(_CreateTime), NOW()));
+  END IF;
+END$$
+
+-- The RSS feed links still waiting; 0 = make them afresh.
+CREATE PROCEDURE up_CheckRSS(IN _ExecuteTime VARCHAR(50))
+BEGIN
+  SELECT COUNT(*) FROM childlink WHERE linktype = '1' AND state = 0;
+END$$
+
+-- Forgets the links of a type that were crawled already.
+CREATE PROCEDURE up_webmonitor_url_CLEARDATA(IN _typeid VARCHAR(50))
+BEGIN
+  DELETE FROM childlink WHERE linktype = wm_linktype(_typeid) AND state = 1;
+END$$
+
+-- The usable sites of a type.
+CREATE PROCEDURE up_webmonitor_url_count(IN _type VARCHAR(50))
+BEGIN
+  DECLARE t VARCHAR(50) DEFAULT wm_linktype(_type);
+  SELECT COUNT(*) FROM mysite WHERE isusable = 1 AND wm_sitetypeis(typeid, t);
+END$$
+
+-- The links of a type waiting to be crawled.
+CREATE PROCEDURE up_webmonitor_ChildUrl_count(IN _type VARCHAR(50))
+BEGIN
+  SELECT COUNT(*) FROM childlink WHERE linktype = wm_linktype(_type) AND state = 0;
+END$$
+
+-- Stores a found item unless one with its MD5 is stored; _outputid its news id (NULL if not stored).
+CREATE PROCEDURE up_webmonitor_url_Insert(IN _siteid INT, IN _url VARCHAR(1000), IN _describe TEXT, IN _title VARCHAR(500),
+  IN _author VARCHAR(200), IN _comments VARCHAR(200), IN _state INT, IN _pubdatetime DATETIME, IN _alert INT,
+  IN _MYWEBWARNINGROWIDS VARCHAR(500), IN _content MEDIUMTEXT, IN _md5 CHAR(32), IN _kwnames VARCHAR(1000),
+  IN _sitetype VARCHAR(50), IN _themename VARCHAR(500), OUT _outputid INT)
+BEGIN
+  SET _outputid = NULL;
+  IF NOT EXISTS (SELECT 1 FROM sitenews WHERE md5 = _md5) THEN
+    INSERT INTO sitenews (siteid, url, newsdescription, newstitle, newsauthor, newssource, state, pubtime, alert, kwids,
+      content, md5, keywords, newsenums, theme)
+    VALUES (IFNULL(_siteid, 0), _url, _describe, _title, _author, _comments, IFNULL(_state, 0), _pubdatetime, _alert,
+      _MYWEBWARNINGROWIDS, _content, _md5, _kwnames, _sitetype, _themename);
+    SET _outputid = LAST_INSERT_ID();
+  END IF;
+END$$
+
+CREATE PROCEDURE up_webmonitor_md5_Select(IN _md5 VARCHAR(60))
+BEGIN
+  SELECT COUNT(*) FROM sitenews WHERE md5 = _md5;
+END$$
+
+CREATE PROCEDURE up_webmonitor_source_Select(IN _url VARCHAR(100))
+BEGIN
+  SELECT name FROM sourceinfo WHERE url = _url;
+END$$
+
+CREATE PROCEDURE up_webmonitor_source_Insert(IN _url VARCHAR(100), IN _name VARCHAR(100))
+BEGIN
+  INSERT INTO sourceinfo (url, name) VALUES (_url, _name) ON DUPLICATE KEY UPDATE name = _name;
+END$$
+
+-- The active keywords of usable themes ("-1"), or the keyword _kwid.
+CREATE PROCEDURE up_webmonitor_key_Select(IN _kwid VARCHAR(20))
+BEGIN
+  SELECT k.KW_ID AS kwid, t.THEMENAME AS Themename, k.KW_NAMEALL AS kwnameall, k.KW_NAMEANY AS kwnameany,
+    k.KW_NAMENOT AS kwnamenot, k.KW_ALARMVALUE
+  FROM keyword k LEFT JOIN theme t ON t.THEMEID = k.KW_THEMEID
+  WHERE (_kwid = '-1' AND k.KW_STATUS = '0' AND IFNULL(t.ISUSABLE, 1) = 1) OR CAST(k.KW_ID AS CHAR) = _kwid
+  ORDER BY k.KW_ID;
+END$$
+
+CREATE PROCEDURE up_webmonitor_key_ById_Select(IN _keyword VARCHAR(200))
+BEGIN
+  SELECT KW_ID FROM keyword WHERE KW_NAMEALL = _keyword ORDER BY KW_ID LIMIT 1;
+END$$
+
+CREATE PROCEDURE up_webmonitor_instead_Select(IN _kwid VARCHAR(20))
+BEGIN
+  SELECT INSTEAD_WORD, type FROM insteadword ORDER BY ID;
+END$$
+
+-- The news stored today that carry the keyword _keyword.
+CREATE PROCEDURE up_webmonitor_COUNTER_DAY_COUNT(IN _keyword VARCHAR(200))
+BEGIN
+  SELECT COUNT(*) FROM sitenews WHERE crawltime >= CURDATE() AND FIND_IN_SET(_keyword, REPLACE(keywords, ';', ','));
+END$$
+
+CREATE PROCEDURE up_webmonitor_URL_COUNT_Select()
+BEGIN
+  SELECT COUNT(*) FROM sitenews;
+END$$
+
+-- Row "-1" holds the most news kept (the autoDeleteMax setting).
+CREATE PROCEDURE up_webmonitor_LIMIT_SELECT()
+BEGIN
+  SELECT '-1' AS ROWID, `value` AS ATTRIBUTENAME FROM syssettings WHERE `index` = 'autoDeleteMax';
+END$$
+
+-- Deletes the news crawled before _date.
+CREATE PROCEDURE up_webmonitor_URL_CHECK_DELETE(IN _date DATETIME)
+BEGIN
+  DELETE FROM sitenews_contents WHERE newsid IN (SELECT newsid FROM sitenews WHERE crawltime < _date);
+  DELETE FROM sitenews WHERE crawltime < _date;
+END$$
+
+DELIMITER ;

@@ -8,14 +8,25 @@ namespace WebMonitor.Utility
     /// </summary>
     public static class ConfigHelper
     {
+        private static KeyValueConfigurationCollection settings;
+
         public static string GetConfig(string key)
         {
-            return ConfigurationManager.AppSettings[key];
+            // Under Mono, once System.Web's HttpUtility has run, ConfigurationManager.AppSettings
+            // answers from the (empty) web configuration; so the settings are read from the
+            // application's own configuration file.
+            if (settings == null)
+            {
+                ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+                settings = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None).AppSettings.Settings;
+            }
+            KeyValueConfigurationElement element = settings[key];
+            return element == null ? null : element.Value;
         }
 
         public static string GetConfig(string key, string defaultValue)
         {
-            return ConfigurationManager.AppSettings[key] ?? defaultValue;
+            return GetConfig(key) ?? defaultValue;
         }
 
         public static bool SetConfig(string key, string value)
@@ -32,6 +43,7 @@ namespace WebMonitor.Utility
                     config.AppSettings.Settings[key].Value = value;
                 }
                 config.Save(ConfigurationSaveMode.Modified);
+                settings = null;
                 ConfigurationManager.RefreshSection("appSettings");
                 return true;
             }

@@ -6,11 +6,7 @@ using System.Text;
 using System.Threading;
 using System.Web;
 using System.Web.UI;
-using WebMonitor.DAL;
-using WebMonitor.IDAL;
 using WebMonitor.Model;
-using WebMonitor.SQLServerDAL;
-using Gartador.Monitor.Engine.Interface;
 using WebMonitor.DBHelper;
 using MySql.Data.MySqlClient;
 using HtmlAgilityPack;
@@ -649,11 +645,10 @@ namespace Gartador.Monitor.Engine.Baseengine
                                                                             //短内容
                                                                             datainfo.Description = HtmlTool.NoHTML(datainfo.Body);
 
-                                                                            // Only the first matched model is used, because both
-                                                                            // branches break. key becomes the first
-                                                                            // space-separated token when Kwactual contains a
-                                                                            // space; otherwise it is the whole Kwactual, and the
-                                                                            // comma result above is overwritten.
+                                                                            // Only the first matched model is used, because every
+                                                                            // branch breaks. key becomes its first comma-separated
+                                                                            // word, else its first space-separated token, else
+                                                                            // the whole Kwactual.
                                                                             foreach (KeyWordModel kwmodel in keywordmodellist)
                                                                             {
                                                                                 if (kwmodel.Kwactual.Contains(","))
@@ -663,6 +658,7 @@ namespace Gartador.Monitor.Engine.Baseengine
                                                                                     {
                                                                                         key = s; break;
                                                                                     }
+                                                                                    break;
                                                                                 }
 
                                                                                 if (kwmodel.Kwactual.Contains(" "))

@@ -28,7 +28,8 @@ namespace Gartador.Monitor.Engine.Baseengine
         /// </summary>
         public void Start()
         {
-            
+            ThreadManager threadManager = new ThreadManager();
+            threadManager.Start(1, new ThreadStart(Production), 1, new ThreadStart(Consumption));
         }
 
         /// <summary>

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using Gartador.Monitor.Common.Model;
 using WebMonitor.Model;
 using Gartador.Monitor.Engine.Common;
 using HtmlAgilityPack;
 using System.Data;
 using MySql.Data.MySqlClient;
+using DBHelper = WebMonitor.DBHelper;
 
 namespace Gartador.Monitor.Engine.Baseengine
 {
@@ -154,11 +154,12 @@ namespace Gartador.Monitor.Engine.Baseengine
                                 {
                                     try
                                     {
-                                        // scode is the text between the first "{" and the first
-                                        // "}" of the site URL template. Any exception here is
+                                        // scode is the charset of the site URL template's
+                                        // "{url_encode:charset}", "" for "{url_encode}". Any exception here is
                                         // caught per keyword, so that keyword produces no link and
                                         // the rest still run.
                                         string scode = siteinfo.Url.Substring(siteinfo.Url.IndexOf("{") + 1, siteinfo.Url.IndexOf("}") - siteinfo.Url.IndexOf("{") - 1);
+                                        scode = scode.IndexOf(":") == -1 ? "" : scode.Substring(scode.IndexOf(":") + 1);
                                         //根据 关键字拼接url
                                         if (!string.IsNullOrEmpty(kwitem.Kwnameany))
                                         {
