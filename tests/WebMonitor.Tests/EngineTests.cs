@@ -181,7 +181,7 @@ namespace WebMonitor.Tests
         }
 
         [Fact]
-        public void MonitorCommonStartStoresAMatchingFeedItemAndStationStopsIt()
+        public void MonitorRssStartStoresAMatchingFeedItemAndStationStopsIt()
         {
             StaticCommon.station = false;
             Keyword(w1, "");
@@ -193,8 +193,10 @@ namespace WebMonitor.Tests
             // "7" is the site type MonitorRSS reads.
             MysiteModel site = Site(server.Url("/feed.xml"), "7");
 
-            MonitorCommon.Start();
-            Assert.True(StaticCommon.station);
+            // As MonitorCommon.Start starts it (the whole of MonitorCommon.Start leaves threads asleep
+            // in finally blocks for up to 30 minutes, which the test domain's unload would wait for).
+            StaticCommon.station = true;
+            new MonitorRSS().Start();
             DataRow row = Stored(hit);
             Assert.NotNull(row);
             Assert.Equal("订阅一", row["newstitle"]);
@@ -229,17 +231,27 @@ namespace WebMonitor.Tests
                 {
                     Stopwatch watch = Stopwatch.StartNew();
                     while (HtmlTool.GetWebHtml("http://127.0.0.1:8731/WeiboService.asmx?wsdl", false) == "" && watch.Elapsed.TotalSeconds < 10) Thread.Sleep(200);
-                    new MonitorWeibo().Start();
-
-                    DataRow row = Stored("http://weibo.test/" + id + "/1");
-                    Assert.NotNull(row);
-                    Assert.Equal("用户甲", row["newsauthor"]);
-                    Assert.Equal("微博网页版", row["newssource"]);
-                    Assert.Equal("Weibo", row["newsenums"]);
-                    Assert.Equal(91701088, Convert.ToInt32(row["siteid"]));
-                    Assert.Equal(new DateTime(2026, 12, 13, 8, 0, 0), row["pubtime"]);
-                    // The second post has no word of "any".
-                    Assert.Null(Stored("http://weibo.test/" + id + "/2", 0));
+                    // MonitorWeibo.Start's worker on a thread of the test's own, woken from its
+                    // 30-minute pause when the test ends.
+                    Thread worker = new Thread(new MonitorWeibo().SetectWeiboContent) { IsBackground = true };
+                    worker.Start();
+                    try
+                    {
+                        DataRow row = Stored("http://weibo.test/" + id + "/1");
+                        Assert.NotNull(row);
+                        Assert.Equal("用户甲", row["newsauthor"]);
+                        Assert.Equal("微博网页版", row["newssource"]);
+                        Assert.Equal("Weibo", row["newsenums"]);
+                        Assert.Equal(91701088, Convert.ToInt32(row["siteid"]));
+                        Assert.Equal(new DateTime(2026, 12, 13, 8, 0, 0), row["pubtime"]);
+                        // The second post has no word of "any".
+                        Assert.Null(Stored("http://weibo.test/" + id + "/2", 0));
+                    }
+                    finally
+                    {
+                        StaticCommon.station = false;
+                        worker.Interrupt();
+                    }
                 }
                 finally
                 {
