@@ -6,6 +6,7 @@ using DevComponents.DotNetBar;
 using Gartador.Monitor.Engine.Common;
 using WebMonitor.Model;
 using org.in2bits.MyXls;
+using Color = System.Drawing.Color;
 
 namespace WebMonitor.CustomForm.KeywordManage
 {
@@ -326,8 +327,8 @@ namespace WebMonitor.CustomForm.KeywordManage
                 MySql.Data.Types.MySqlDateTime objDateTime = new MySql.Data.Types.MySqlDateTime(model.KW_DATE.Value);
 				if (drUpdate != null)
 				{
-					// The theme column receives the theme name, which matches the grid's THEMENAME
-					// column.
+					// The theme column receives the theme name, as the list procedure gives it in
+					// KW_THEMEID.
 					drUpdate["KW_THEMEID"] = model.THEMENAME;
 					drUpdate["KW_NAMEALL"] = model.KW_NAMEALL;
 					drUpdate["KW_NAMEANY"] = model.KW_NAMEANY;
@@ -338,7 +339,7 @@ namespace WebMonitor.CustomForm.KeywordManage
 					drUpdate["KW_DATE"] = objDateTime;
 				}
 				DataGridViewRow selectDataGridView = dgvList.SelectedRows[0];
-				selectDataGridView.Cells["THEMENAME"].Value = model.THEMENAME;
+				selectDataGridView.Cells["KW_THEMEID"].Value = model.THEMENAME;
 				selectDataGridView.Cells["KW_NAMEALL"].Value = model.KW_NAMEALL;
 				selectDataGridView.Cells["KW_NAMEANY"].Value = model.KW_NAMEANY;
 				selectDataGridView.Cells["KW_NAMENOT"].Value = model.KW_NAMENOT;
@@ -408,6 +409,32 @@ namespace WebMonitor.CustomForm.KeywordManage
 				bindingNavigatorCountItem.Text = "";
 				this.CurNum -= this.SearchCount;
                 bindData();
+			}
+		}
+
+		#endregion
+
+		#region [Listener] btnExportToExcel_Click
+
+		/// <summary>
+		/// 导出Excel: the keyword list, to the file chosen.
+		/// </summary>
+		private void btnExportToExcel_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				SaveFileDialog sdialog = new SaveFileDialog();
+				sdialog.Filter = "Excel文件(*.xls)|*.xls";
+				sdialog.FileName = "关键词列表.xls";
+				if (sdialog.ShowDialog(this) == DialogResult.OK)
+				{
+					WebMonitor.Utility.DocUtility.DataTable2Excel(dt, sdialog.FileName, "关键词");
+					DevComponents.DotNetBar.MessageBoxEx.Show(this, "导出成功!", "提示");
+				}
+			}
+			catch (Exception ex)
+			{
+				DevComponents.DotNetBar.MessageBoxEx.Show(this, ex.Message, "导出Excel时出错");
 			}
 		}
 
