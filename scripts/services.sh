@@ -31,8 +31,7 @@ db_dir="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)/002_WebMonitor/src/WebM
 if ! mysqladmin ping >/dev/null 2>&1; then
     [ -d /var/lib/mysql/mysql ] || mariadb-install-db --user=mysql >/dev/null
     mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld
-    # Also on ::1: after an HTTP request, MySql.Data under Mono may try 127.0.0.1 as ::1 first.
-    (setsid mysqld_safe --user=mysql --bind-address=127.0.0.1,::1 >/dev/null 2>&1 &)
+    (setsid mysqld_safe --user=mysql --bind-address=127.0.0.1 >/dev/null 2>&1 &)
     for i in $(seq 1 60); do mysqladmin ping >/dev/null 2>&1 && break; sleep 0.5; done
 fi
 mysql -e "DROP DATABASE IF EXISTS webmonitor; CREATE DATABASE webmonitor CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
