@@ -38,7 +38,8 @@ fi
 mysql -e "DROP DATABASE IF EXISTS webmonitor; CREATE DATABASE webmonitor CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
   CREATE USER IF NOT EXISTS 'webmonitor'@'127.0.0.1' IDENTIFIED BY 'webmonitor';
   CREATE USER IF NOT EXISTS 'webmonitor'@'localhost' IDENTIFIED BY 'webmonitor';
-  GRANT ALL ON webmonitor.* TO 'webmonitor'@'127.0.0.1'; GRANT ALL ON webmonitor.* TO 'webmonitor'@'localhost';"
+  GRANT ALL ON webmonitor.* TO 'webmonitor'@'127.0.0.1'; GRANT ALL ON webmonitor.* TO 'webmonitor'@'localhost';
+  GRANT SELECT ON mysql.proc TO 'webmonitor'@'127.0.0.1'; GRANT SELECT ON mysql.proc TO 'webmonitor'@'localhost';"
 mysql webmonitor < "$db_dir/webmonitor.sql"
 
 # searchd with the shipped sphinx.conf: SphinxQL on 127.0.0.1:9306, data in /var/tmp/webmonitor-sphinx.

@@ -16,6 +16,7 @@ using System.Reflection;
 using McDull.Windows.Forms;
 using mshtml;
 using System.Windows.Forms.DataVisualization.Charting;
+using CommonLib.CommonForm;
 
 namespace WebMonitor
 {

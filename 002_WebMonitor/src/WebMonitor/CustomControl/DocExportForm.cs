@@ -8,7 +8,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Aspose.Words;
 using System.IO;
-using Briveto.Windows.Forms;
 using WebMonitor.CustomClass;
 using System.Data;
 using WebMonitor.Utility;
@@ -21,7 +20,7 @@ namespace WebMonitor.CustomControl
     /// <summary>
     /// 文档管理--导出文档
     /// </summary>
-    public class DocExportForm : Briveto.Windows.Forms.BaseForm
+    public class DocExportForm : WebMonitor.BaseForm
     {
         /// <summary>
         /// Required designer variable.
