@@ -7,6 +7,7 @@ set -e
 need=""
 command -v mono >/dev/null 2>&1 || need="$need mono-complete"
 command -v Xvfb >/dev/null 2>&1 || need="$need xvfb"
+command -v xwininfo >/dev/null 2>&1 || need="$need x11-utils"
 command -v mysqld_safe >/dev/null 2>&1 || need="$need mariadb-server"
 command -v searchd >/dev/null 2>&1 || need="$need sphinxsearch"
 if [ -n "$need" ]; then
@@ -26,8 +27,9 @@ if [ -z "${DISPLAY:-}" ]; then
     fi
 fi
 
-# MariaDB on 127.0.0.1:3306 (root through the unix socket), with the database webmonitor made
-# afresh from the shipped schema and the user the program's App.config names.
+# MariaDB on 127.0.0.1:3306 (root through the unix socket), with the user the program's App.config
+# names and the database webmonitor made afresh from the shipped schema (kept, when it exists, if
+# WEBMONITOR_KEEP_DB is set).
 db_dir="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)/002_WebMonitor/src/WebMonitor/Database"
 if ! mysqladmin ping >/dev/null 2>&1; then
     [ -d /var/lib/mysql/mysql ] || mariadb-install-db --user=mysql >/dev/null
@@ -35,12 +37,14 @@ if ! mysqladmin ping >/dev/null 2>&1; then
     (setsid mysqld_safe --user=mysql --bind-address=127.0.0.1 >/dev/null 2>&1 &)
     for i in $(seq 1 60); do mysqladmin ping >/dev/null 2>&1 && break; sleep 0.5; done
 fi
-mysql -e "DROP DATABASE IF EXISTS webmonitor; CREATE DATABASE webmonitor CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
-  CREATE USER IF NOT EXISTS 'webmonitor'@'127.0.0.1' IDENTIFIED BY 'webmonitor';
+mysql -e "CREATE USER IF NOT EXISTS 'webmonitor'@'127.0.0.1' IDENTIFIED BY 'webmonitor';
   CREATE USER IF NOT EXISTS 'webmonitor'@'localhost' IDENTIFIED BY 'webmonitor';
   GRANT ALL ON webmonitor.* TO 'webmonitor'@'127.0.0.1'; GRANT ALL ON webmonitor.* TO 'webmonitor'@'localhost';
   GRANT SELECT ON mysql.proc TO 'webmonitor'@'127.0.0.1'; GRANT SELECT ON mysql.proc TO 'webmonitor'@'localhost';"
-mysql webmonitor < "$db_dir/webmonitor.sql"
+if [ -z "${WEBMONITOR_KEEP_DB:-}" ] || ! mysql -e "USE webmonitor" 2>/dev/null; then
+    mysql -e "DROP DATABASE IF EXISTS webmonitor; CREATE DATABASE webmonitor CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;"
+    mysql webmonitor < "$db_dir/webmonitor.sql"
+fi
 
 # searchd with the shipped sphinx.conf: SphinxQL on 127.0.0.1:9306, data in /var/tmp/webmonitor-sphinx.
 if ! (exec 3<>/dev/tcp/127.0.0.1/9306) 2>/dev/null; then

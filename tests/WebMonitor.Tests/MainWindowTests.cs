@@ -1,0 +1,199 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using Gartador.Monitor.Engine.Common;
+using MySql.Data.MySqlClient;
+using WebMonitor.CustomClass;
+using WebMonitor.CustomControl;
+using WebMonitor.DBHelper;
+using WebMonitor.Model;
+using Xunit;
+
+namespace WebMonitor.Tests
+{
+    // The program started as the README starts it (from its folder, on the current display), in a
+    // class of its own so that no main window of the test process is open meanwhile.
+    public class ProgramStartTests
+    {
+        [Fact]
+        public void TheProgramStartsToItsMainWindow()
+        {
+            var info = new ProcessStartInfo("mono", "WebMonitor.exe") { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false };
+            using (Process program = Process.Start(info))
+            {
+                try
+                {
+                    bool shown = false;
+                    for (int i = 0; i < 120 && !shown && !program.HasExited; i++)
+                    {
+                        System.Threading.Thread.Sleep(500);
+                        var windows = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true });
+                        shown = windows.StandardOutput.ReadToEnd().Contains("\"网站监控软件WebMonitor");
+                        windows.WaitForExit();
+                    }
+                    Assert.True(shown);
+                }
+                finally
+                {
+                    if (!program.HasExited)
+                        program.Kill();
+                }
+            }
+        }
+    }
+
+    // The program's start, and its main window (one shared instance, as the program makes it) with
+    // its trees and news list loaded from the database.
+    public class MainWindowTests : IClassFixture<MainWindowTests.Window>
+    {
+        public sealed class Window : IDisposable
+        {
+            public readonly MainForm Form;
+
+            public Window()
+            {
+                // The news page lies beside the program, in the folder the program starts in.
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                Form = MainForm.CreateInstance();
+                Form.Show();
+                Application.DoEvents();
+            }
+
+            public void Dispose()
+            {
+                Form.Dispose();
+            }
+        }
+
+        readonly MainForm form;
+
+        public MainWindowTests(Window window)
+        {
+            form = window.Form;
+        }
+
+        static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        static void Call(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
+        static int Insert(string sql, params object[] values)
+        {
+            MySqlParameter[] p = values.Select((v, i) => new MySqlParameter("?p" + i, v)).ToArray();
+            Mysql.ExecuteNoneQuery(sql, CommandType.Text, p);
+            return Convert.ToInt32(Mysql.ExecuteScaler("select last_insert_id()", CommandType.Text, null));
+        }
+
+        static string Unique(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        static TreeNode Find(TreeView tree, string text)
+        {
+            return tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Prepend(n)).FirstOrDefault(n => n.Text == text);
+        }
+
+        static System.Configuration.ApplicationSettingsBase Settings
+        {
+            get { return (System.Configuration.ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("WebMonitor.Properties.Settings").GetProperty("Default").GetValue(null); }
+        }
+
+        MyListViewEx List
+        {
+            get { return Get<MyListViewEx>(form, "selfMadeUrl"); }
+        }
+
+        [Fact]
+        public void TheSiteAndReportTreesListTheDatabaseAndShowTheirNews()
+        {
+            string site = Unique("站点");
+            int siteId = Insert("insert into mysite(url, sitename) values('http://127.0.0.1/', ?p0)", site);
+            int newsId = Insert("insert into sitenews(siteid, newstitle) values(?p0, ?p1)", siteId, Unique("站点新闻"));
+            string report = Unique("报表");
+            Insert("insert into report(PARENT_ID, REPORT_NAME, REPORTTYPE, NEWSIDLIST) values(0, ?p0, 1, ?p1)", report, newsId.ToString());
+
+            Call(form, "InitStatusView", null, EventArgs.Empty);
+            Call(form, "InitReportView", null, EventArgs.Empty);
+
+            TreeView sites = Get<TreeView>(form, "treeView3");
+            TreeNode siteNode = Find(sites, site);
+            Assert.Equal(siteId, siteNode.Tag);
+            Call(form, "treeViewSiteManage_AfterSelect", sites, new TreeViewEventArgs(siteNode, TreeViewAction.ByMouse));
+            Assert.Equal(new object[] { newsId }, List.listViewEx_NewsList.Items.Cast<ListViewItem>().Select(i => i.Tag));
+
+            TreeView reports = Get<TreeView>(form, "uD2QGht4u0");
+            TreeNodeEx reportNode = reports.Nodes[0].Nodes.Cast<TreeNodeEx>().First(n => n.Text == report && n.NodeType == TreeNodeType.Report);
+            List.ItemClear();
+            reports.SelectedNode = reportNode;
+            Assert.Equal(new object[] { newsId }, List.listViewEx_NewsList.Items.Cast<ListViewItem>().Select(i => i.Tag));
+        }
+
+        [Fact]
+        public void TheNewsListPagesByFiftyUnderTheChosenColumns()
+        {
+            string keyword = Unique("词");
+            for (int i = 0; i < 51; i++)
+                Insert("insert into sitenews(newstitle, keywords, newssource) values(?p0, ?p1, '来源')", "标题" + i, keyword);
+
+            List.columstr = "0,10";
+            List.ReloadColums();
+            List.ReLoadData(null, null, keyword, null);
+            Assert.Equal(new[] { "舆情信息", "来源" }, List.listViewEx_NewsList.Columns.Cast<ColumnHeader>().Select(c => c.Text));
+            Assert.Equal(51, List.N_Total);
+            Assert.Equal(50, List.listViewEx_NewsList.Items.Count);
+            Assert.Equal("来源", List.listViewEx_NewsList.Items[0].SubItems[1].Text);
+            Call(List, "Pager_Click", Get<Button>(List, "btnNext"), EventArgs.Empty);
+            Assert.Single(List.listViewEx_NewsList.Items.Cast<ListViewItem>());
+        }
+
+        [Fact]
+        public void PickingANewsPreparesItsPageInTheBrowser()
+        {
+            string title = Unique("新闻");
+            int id = Insert("insert into sitenews(newstitle, url) values(?p0, 'http://127.0.0.1/a.html')", title);
+            MainForm.ChangeWebBrowserNews(id);
+            Assert.Equal(title, Get<Label>(form, "lblProMonitor").Text);
+            Assert.Equal(id, ((tb_sitenews)Get<WebBrowser>(form, "BNOQ6ZeioI").Tag).NewsID);
+        }
+
+        [Fact]
+        public void TheColumnChooserSavesTheColumnsAndTheListsFollow()
+        {
+            Settings["NewsColumns"] = "0,1";
+            List.columstr = "0,1";
+            List.ReloadColums();
+            using (var chooser = new ColumnSelector())
+            {
+                chooser.Show();
+                Get<CheckBoxX>(chooser, "chkSource").Checked = true;
+                Call(chooser, "button1_Click", chooser, EventArgs.Empty);
+            }
+            Assert.Equal("0,1,10", Settings["NewsColumns"]);
+            Assert.Equal("来源", List.listViewEx_NewsList.Columns.Cast<ColumnHeader>().Last().Text);
+        }
+
+        [Fact]
+        public void StartingMonitoringIsRefusedWithoutALicence()
+        {
+            StaticCommon.registModel = new Authentication().GetRegistraInfo();
+            using (var answers = new ModalAnswerer())
+            {
+                Call(form, "exeTask", form, EventArgs.Empty);
+                Assert.Equal(new[] { StaticCommon.registModel.Message }, answers.Messages);
+            }
+            Assert.True(Get<ButtonItem>(form, "btnRun").Enabled);
+            Assert.False(StaticCommon.CrawThreadList != null && StaticCommon.CrawThreadList.Count > 0);
+        }
+    }
+}
