@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using NPOI.HSSF.UserModel;
 using WebMonitor.CustomClass;
+using WebMonitor.CustomControl;
 using WebMonitor.DBHelper;
 using WebMonitor.Model;
 using WebMonitor.Utility;
@@ -54,7 +55,7 @@ namespace WebMonitor.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    ComboBox name = Controls(f).OfType<ComboBox>().FirstOrDefault(c => c.Text == initialName);
+                    ComboBox name = Controls(f).OfType<ComboBox>().FirstOrDefault(c => c.Text.StartsWith(initialName));
                     if (name != null && f.AcceptButton != null)
                     {
                         name.Text = file;
@@ -146,6 +147,21 @@ namespace WebMonitor.Tests
         }
 
         [Fact]
+        public void AnalysisOneClickReportWritesTheWeeksStatistics()
+        {
+            string title = "一键" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            AddNews(title, "x", "科协", 1, DateTime.Now);
+            string file = NewFile(".doc");
+            using (var form = new WebMonitor.CustomForm.Fenxi.FenxiManage())
+            {
+                form.Show();
+                List<string> messages = Export(() => Field<Button>(form, "buttonX1").PerformClick(), "显示近一周数据分析统计报表！", file);
+                Assert.True(File.Exists(file), string.Join("\n", messages));
+            }
+            Assert.Contains(title, File.ReadAllText(file));
+        }
+
+        [Fact]
         public void DataTableIsWrittenAsXlsThatNpoiReadsBack()
         {
             var dt = new DataTable();
@@ -171,6 +187,124 @@ namespace WebMonitor.Tests
             string file = NewFile(".xls");
             Assert.Throws<Exception>(() => DocUtility.DataTable2Excel(new DataTable(), file, null));
             Assert.False(File.Exists(file));
+        }
+            // News found under one keyword, as the main window's list shows them.
+        static MyListViewEx NewsList(string keyword, int count, int siteid = 0, DateTime? crawltime = null)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                Mysql.ExecuteNoneQuery("insert into sitenews(newstitle, keywords, siteid, crawltime) values(?t, ?k, ?s, ?ct)", CommandType.Text, new[] {
+                    new MySqlParameter("?t", keyword + "标题" + i), new MySqlParameter("?k", keyword), new MySqlParameter("?s", siteid), new MySqlParameter("?ct", crawltime ?? DateTime.Now) });
+            }
+            var list = new MyListViewEx();
+            list.ReLoadData(null, null, keyword, null);
+            return list;
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        // Opens the export wizard on the list, lets set choose on its pages, presses Next (from the
+        // first page) and Export, and answers the save dialog with file; gives the messages shown.
+        static List<string> ExportWizard(MyListViewEx list, Action<DocExportForm> set, string file)
+        {
+            var form = new DocExportForm { myListViewObj = list };
+            form.Show();
+            set(form);
+            Func<string, Button> button = text => Controls(form).OfType<Button>().Single(b => b.Text == text);
+            if (Field<DevComponents.DotNetBar.Wizard>(form, "wizard1").SelectedPage == Field<DevComponents.DotNetBar.WizardPage>(form, "wizardPage1"))
+                button("下一步").PerformClick();
+            List<string> messages = Export(() => button("导出").PerformClick(), "采集信息", file);
+            Assert.True(form.IsDisposed);
+            return messages;
+        }
+
+        static string[] XlsColumn(string file, int column)
+        {
+            using (var stream = File.OpenRead(file))
+            {
+                var sheet = new HSSFWorkbook(stream).GetSheetAt(0);
+                return Enumerable.Range(1, sheet.LastRowNum).Select(r => sheet.GetRow(r).GetCell(column).StringCellValue).ToArray();
+            }
+        }
+
+        // The Word export writes its template beside the program when it finds none there.
+        static void WithTemplateFolder(Action action)
+        {
+            string dir = Path.Combine(Application.StartupPath, "Templates");
+            bool made = !Directory.Exists(dir);
+            Directory.CreateDirectory(dir);
+            try { action(); }
+            finally { if (made) Directory.Delete(dir, true); }
+        }
+
+        [Fact]
+        public void ExportWizardWritesTheNewsListToExcel()
+        {
+            string file = NewFile(".xls");
+            List<string> messages = ExportWizard(NewsList("导出甲", 2), f => { }, file);
+            Assert.True(File.Exists(file), string.Join("\n", messages));
+            Assert.Equal(new[] { "导出甲标题0", "导出甲标题1" }, XlsColumn(file, 0).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void ExportWizardWritesTheNewsListToWord()
+        {
+            string file = NewFile(".doc");
+            List<string> messages = null;
+            WithTemplateFolder(() => messages = ExportWizard(NewsList("导出乙", 2), f => Field<RadioButton>(f, "rb_wordList").Checked = true, file));
+            Assert.True(File.Exists(file), string.Join("\n", messages));
+            string html = File.ReadAllText(file);
+            Assert.Contains("导出乙标题0", html);
+            Assert.Contains("导出乙标题1", html);
+        }
+
+        [Fact]
+        public void ExportWizardWithNoRowsWritesNothingAndSaysSo()
+        {
+            string file = NewFile(".xls");
+            Assert.Contains(ExportWizard(NewsList("导出无", 0), f => { }, file), m => m.StartsWith("当前没有可导出的文档信息!"));
+            Assert.Contains(ExportWizard(NewsList("导出无", 0), f =>
+            {
+                Field<RadioButton>(f, "rbCustiomExport").Checked = true;
+                Field<DateTimePicker>(f, "dtp_Start").Value = new DateTime(1990, 1, 1);
+                Field<DateTimePicker>(f, "dtp_End").Value = new DateTime(1990, 1, 2);
+            }, file), m => m.StartsWith("没有数据可以导出"));
+            Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(file), Path.GetFileNameWithoutExtension(file) + "*"));
+        }
+
+        [Fact]
+        public void QueryPageExportsTheNewsOfItsDateRangeOnly()
+        {
+            Mysql.ExecuteNoneQuery("insert into mysite(url, sitename) values('http://127.0.0.1/q', '查询站')", CommandType.Text, null);
+            int site = Convert.ToInt32(Mysql.ExecuteScaler("select max(siteid) from mysite", CommandType.Text, null));
+            var day = new DateTime(2004, 3, 1, 12, 0, 0);
+            NewsList("查询前", 1, site, day.AddDays(-2));
+            NewsList("查询中", 1, site, day);
+            NewsList("查询后", 1, site, day.AddDays(2));
+            string file = NewFile(".xls");
+            List<string> messages = ExportWizard(null, f =>
+            {
+                Field<RadioButton>(f, "rbCustiomExport").Checked = true;
+                Field<DateTimePicker>(f, "dtp_Start").Value = day.Date;
+                Field<DateTimePicker>(f, "dtp_End").Value = day.Date.AddDays(1);
+            }, file);
+            string first = file.Replace(".xls", "-1.xls");
+            Assert.True(File.Exists(first), string.Join("\n", messages));
+            Assert.Equal(new[] { "查询中标题0" }, XlsColumn(first, 0));
+        }
+
+        [Fact]
+        public void CurrentListIsExportedInFilesOf100News()
+        {
+            string file = NewFile(".xls");
+            List<string> messages = ExportWizard(NewsList("导出页", 150), f => Field<RadioButton>(f, "radioButton2").Checked = true, file);
+            Assert.True(File.Exists(file.Replace(".xls", "-1.xls")), string.Join("\n", messages));
+            Assert.Equal(100, XlsColumn(file.Replace(".xls", "-1.xls"), 0).Length);
+            Assert.Equal(50, XlsColumn(file.Replace(".xls", "-2.xls"), 0).Length);
+            Assert.False(File.Exists(file.Replace(".xls", "-3.xls")));
         }
     }
 }

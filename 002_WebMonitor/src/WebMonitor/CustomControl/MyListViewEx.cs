@@ -318,7 +318,7 @@ namespace WebMonitor.CustomControl
                     {
                         item.SubItems.Add(CellText(row, columns[i]));
                     }
-                    item.Tag = ObjectEx.GetInt(row["newsid"]);
+                    item.Tag = new tb_sitenews { NewsID = ObjectEx.GetInt(row["newsid"]).Value };
                     item.UseItemStyleForSubItems = true;
                     string bgcolor = ObjectEx.GetString(row["bgcolor"]);
                     string titlecolor = ObjectEx.GetString(row["titlecolor"]);
@@ -401,9 +401,9 @@ namespace WebMonitor.CustomControl
             }
             ListViewItem item = this.listViewEx_NewsList.SelectedItems[0];
             MainForm.CurrentListItem = item;
-            if (item.Tag is int && MainForm.ChangeWebBrowserNews != null)
+            if (item.Tag is tb_sitenews && MainForm.ChangeWebBrowserNews != null)
             {
-                MainForm.ChangeWebBrowserNews((int)item.Tag);
+                MainForm.ChangeWebBrowserNews(((tb_sitenews)item.Tag).NewsID);
             }
         }
 
@@ -412,9 +412,9 @@ namespace WebMonitor.CustomControl
             List<int> ids = new List<int>();
             foreach (ListViewItem item in this.listViewEx_NewsList.SelectedItems)
             {
-                if (item.Tag is int)
+                if (item.Tag is tb_sitenews)
                 {
-                    ids.Add((int)item.Tag);
+                    ids.Add(((tb_sitenews)item.Tag).NewsID);
                 }
             }
             return ids;

@@ -710,7 +710,7 @@ BEGIN
   SELECT n.newsid, n.siteid, n.newstitle, n.newsauthor, n.newssource, n.crawltime, n.pubtime, n.newsflag, n.newstype, n.keywords,
     n.url, n.newsdescription, n.theme, n.newsenums, n.PinglunCount, n.newslable, IFNULL(c.content, n.content) AS content
   FROM sitenews n LEFT JOIN sitenews_contents c ON c.newsid = n.newsid
-  WHERE FIND_IN_SET(n.newsid, REPLACE(rNewsIds, ' ', '')) ORDER BY n.newsid;
+  WHERE FIND_IN_SET(n.newsid, REPLACE(REPLACE(rNewsIds, ' ', ''), '''', '')) ORDER BY n.newsid;
 END$$
 
 -- ================================================================ analysis
