@@ -130,13 +130,13 @@ namespace WebMonitor.Tests
             TreeNode siteNode = Find(sites, site);
             Assert.Equal(siteId, siteNode.Tag);
             Call(form, "treeViewSiteManage_AfterSelect", sites, new TreeViewEventArgs(siteNode, TreeViewAction.ByMouse));
-            Assert.Equal(new object[] { newsId }, List.listViewEx_NewsList.Items.Cast<ListViewItem>().Select(i => i.Tag));
+            Assert.Equal(new object[] { newsId }, List.listViewEx_NewsList.Items.Cast<ListViewItem>().Select(i => (object)((tb_sitenews)i.Tag).NewsID));
 
             TreeView reports = Get<TreeView>(form, "uD2QGht4u0");
             TreeNodeEx reportNode = reports.Nodes[0].Nodes.Cast<TreeNodeEx>().First(n => n.Text == report && n.NodeType == TreeNodeType.Report);
             List.ItemClear();
             reports.SelectedNode = reportNode;
-            Assert.Equal(new object[] { newsId }, List.listViewEx_NewsList.Items.Cast<ListViewItem>().Select(i => i.Tag));
+            Assert.Equal(new object[] { newsId }, List.listViewEx_NewsList.Items.Cast<ListViewItem>().Select(i => (object)((tb_sitenews)i.Tag).NewsID));
         }
 
         [Fact]
