@@ -414,10 +414,12 @@ namespace WebMonitor.Tests
                 ThemeModel theme = NewTheme();
                 string word = Unique("检索");
                 string err;
+                var ids = new List<string>();
                 for (int i = 0; i < 120; i++)
                 {
                     var model = new KeywordModel { KW_NAMEALL = word + i, KW_ALARMVALUE = 1, THEMEID = theme.THEMEID };
                     Assert.True(KeywordClass.KeyWordAdd(model, out err), err);
+                    ids.Add(model.KW_ID);
                 }
                 var form = new KeywordManage();
                 form.Show();
@@ -449,6 +451,8 @@ namespace WebMonitor.Tests
                 ClickItem(form, "搜索");
                 Assert.Equal(120, grid.Rows.Count);
                 form.Close();
+                // The monitors work through every keyword there is: leave none of these behind.
+                foreach (string id in ids) new KeywordClass().KeywordDelete(id, out err);
             }
         }
 
