@@ -55,6 +55,16 @@ namespace WebMonitor.Tests
         {
             public readonly MainForm Form;
 
+            // The engine's hooks, which the window joins; the program ends with its window, so
+            // they are given back here for the tests that follow.
+            readonly object showTask = Hook("E_ShowTask").GetValue(null), showMsg = Hook("E_ShowMsg").GetValue(null);
+            readonly Dele_ChangeCursor changeCursor = MyListViewEx.E_ChangeCursor;
+
+            static FieldInfo Hook(string name)
+            {
+                return typeof(StaticCommon).GetField(name, BindingFlags.Static | BindingFlags.NonPublic);
+            }
+
             public Window()
             {
                 // The news page lies beside the program, in the folder the program starts in.
@@ -67,6 +77,9 @@ namespace WebMonitor.Tests
             public void Dispose()
             {
                 Form.Dispose();
+                Hook("E_ShowTask").SetValue(null, showTask);
+                Hook("E_ShowMsg").SetValue(null, showMsg);
+                MyListViewEx.E_ChangeCursor = changeCursor;
             }
         }
 
@@ -187,10 +200,17 @@ namespace WebMonitor.Tests
         public void StartingMonitoringIsRefusedWithoutALicence()
         {
             StaticCommon.registModel = new Authentication().GetRegistraInfo();
-            using (var answers = new ModalAnswerer())
+            try
             {
-                Call(form, "exeTask", form, EventArgs.Empty);
-                Assert.Equal(new[] { StaticCommon.registModel.Message }, answers.Messages);
+                using (var answers = new ModalAnswerer())
+                {
+                    Call(form, "exeTask", form, EventArgs.Empty);
+                    Assert.Equal(new[] { StaticCommon.registModel.Message }, answers.Messages);
+                }
+            }
+            finally
+            {
+                StaticCommon.registModel = null;
             }
             Assert.True(Get<ButtonItem>(form, "btnRun").Enabled);
             Assert.False(StaticCommon.CrawThreadList != null && StaticCommon.CrawThreadList.Count > 0);
