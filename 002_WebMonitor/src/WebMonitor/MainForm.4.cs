@@ -584,12 +584,13 @@ namespace WebMonitor
         }
 
         /// <summary>
-        /// Shows the licence state, then stops monitoring whenever it runs under a licence state
-        /// that does not allow it (the states exeTask starts it for).
+        /// Shows the licence state (on the window's thread: under Mono, windows shown from two
+        /// threads break each other's messages), then stops monitoring whenever it runs under a
+        /// licence state that does not allow it (the states exeTask starts it for).
         /// </summary>
         private void CheckLicenceThread()
         {
-            this.ShowRegistState();
+            this.BeginInvoke(new MethodInvoker(this.ShowRegistState));
             while (!this.IsDisposed)
             {
                 System.Threading.Thread.Sleep(1000);
