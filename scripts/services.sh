@@ -20,7 +20,7 @@ export MONO_IOMAP=all
 # An X display: the caller's own, or Xvfb on :99.
 if [ -z "${DISPLAY:-}" ]; then
     export DISPLAY=:99
-    if ! { [ -e /tmp/.X99-lock ] && kill -0 "$(tr -d ' ' </tmp/.X99-lock)" 2>/dev/null; }; then
+    if ! xwininfo -root -display :99 >/dev/null 2>&1; then
         rm -f /tmp/.X99-lock /tmp/.X11-unix/X99    # left by an Xvfb that has ended
         Xvfb :99 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
         for i in $(seq 1 50); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 0.2; done
