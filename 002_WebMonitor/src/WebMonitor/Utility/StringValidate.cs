@@ -20,5 +20,14 @@ namespace WebMonitor.Utility
         {
             return (content ?? string.Empty).Trim();
         }
+
+        /// <summary>
+        /// The text as a DataView RowFilter LIKE pattern matches it: quotes doubled, wildcards
+        /// bracketed.
+        /// </summary>
+        public static string LikePattern(string text)
+        {
+            return text.Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]").Replace("'", "''");
+        }
     }
 }

@@ -39,15 +39,7 @@ namespace WebMonitor.CustomForm.AddMonitors
         public AddQuickMonitor()
         {
             this.InitializeComponent();
-            DataTable themes = new ThemeClass().GetThemeList();
-            if (themes != null)
-            {
-                foreach (DataRow row in themes.Rows)
-                {
-                    if (Convert.ToBoolean(row["ISLEAF"]))
-                        this.cmbTheme.Items.Add(new ListItem(row["THEMENAME"].ToString(), row["THEMEID"].ToString()));
-                }
-            }
+            KeywordManage.KeywordEdit.AddThemes(this.cmbTheme);
             if (this.cmbTheme.Items.Count > 0)
                 this.cmbTheme.SelectedIndex = 0;
         }

@@ -55,15 +55,7 @@ namespace WebMonitor.CustomForm.KeywordManage
         {
             this.InitializeComponent();
             this.keywordId = keywordId;
-            DataTable themes = new ThemeClass().GetThemeList();
-            if (themes != null)
-            {
-                foreach (DataRow row in themes.Rows)
-                {
-                    if (Convert.ToBoolean(row["ISLEAF"]))
-                        this.cmbTheme.Items.Add(new ListItem(row["THEMENAME"].ToString(), row["THEMEID"].ToString()));
-                }
-            }
+            AddThemes(this.cmbTheme);
             if (string.IsNullOrEmpty(keywordId))
             {
                 this.Text = "添加关键词";
@@ -83,6 +75,20 @@ namespace WebMonitor.CustomForm.KeywordManage
             this.intAlarmValue.Value = model.KW_ALARMVALUE;
             this.keywordStatus = model.KW_STATUS;
             this.SelectTheme(model.THEMEID);
+        }
+
+        /// <summary>The themes keywords go under (the leaf themes), as items of the combo box.</summary>
+        internal static void AddThemes(ComboBox combo)
+        {
+            DataTable themes = new ThemeClass().GetThemeList();
+            if (themes != null)
+            {
+                foreach (DataRow row in themes.Rows)
+                {
+                    if (Convert.ToBoolean(row["ISLEAF"]))
+                        combo.Items.Add(new ListItem(row["THEMENAME"].ToString(), row["THEMEID"].ToString()));
+                }
+            }
         }
 
         private void SelectTheme(string themeId)

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using WebMonitor.Properties;
+using WebMonitor.Utility;
 
 namespace WebMonitor.CustomForm.KeywordManage
 {
@@ -32,12 +33,12 @@ namespace WebMonitor.CustomForm.KeywordManage
             string conditions = "";
             if (this.txtKeyword.Text.Trim().Length > 0)
             {
-                string word = Like(this.txtKeyword.Text.Trim());
+                string word = StringValidate.LikePattern(this.txtKeyword.Text.Trim());
                 conditions = string.Format("(KW_NAMEALL LIKE '%{0}%' OR KW_NAMEANY LIKE '%{0}%' OR KW_NAMENOT LIKE '%{0}%')", word);
             }
             if (this.txtTheme.Text.Trim().Length > 0)
             {
-                conditions += (conditions.Length > 0 ? " AND " : "") + string.Format("KW_THEMEID LIKE '%{0}%'", Like(this.txtTheme.Text.Trim()));
+                conditions += (conditions.Length > 0 ? " AND " : "") + string.Format("KW_THEMEID LIKE '%{0}%'", StringValidate.LikePattern(this.txtTheme.Text.Trim()));
             }
             KeywordManage owner = this.Owner as KeywordManage;
             if (owner != null)
@@ -46,12 +47,6 @@ namespace WebMonitor.CustomForm.KeywordManage
             }
             base.DialogResult = DialogResult.OK;
             base.Close();
-        }
-
-        /// <summary>The text as a RowFilter LIKE pattern matches it: quotes doubled, wildcards bracketed.</summary>
-        private static string Like(string text)
-        {
-            return text.Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]").Replace("'", "''");
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using WebMonitor.Properties;
+using WebMonitor.Utility;
 
 namespace WebMonitor.CustomForm.Site
 {
@@ -31,11 +32,11 @@ namespace WebMonitor.CustomForm.Site
             string conditions = "";
             if (this.txtSiteName.Text.Trim().Length > 0)
             {
-                conditions = string.Format("sitename LIKE '%{0}%'", Like(this.txtSiteName.Text.Trim()));
+                conditions = string.Format("sitename LIKE '%{0}%'", StringValidate.LikePattern(this.txtSiteName.Text.Trim()));
             }
             if (this.txtUrl.Text.Trim().Length > 0)
             {
-                conditions += (conditions.Length > 0 ? " AND " : "") + string.Format("url LIKE '%{0}%'", Like(this.txtUrl.Text.Trim()));
+                conditions += (conditions.Length > 0 ? " AND " : "") + string.Format("url LIKE '%{0}%'", StringValidate.LikePattern(this.txtUrl.Text.Trim()));
             }
             SiteManage owner = this.Owner as SiteManage;
             if (owner != null)
@@ -44,12 +45,6 @@ namespace WebMonitor.CustomForm.Site
             }
             base.DialogResult = DialogResult.OK;
             base.Close();
-        }
-
-        /// <summary>The text as a RowFilter LIKE pattern matches it: quotes doubled, wildcards bracketed.</summary>
-        private static string Like(string text)
-        {
-            return text.Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]").Replace("'", "''");
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)
