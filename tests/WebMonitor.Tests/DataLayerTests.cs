@@ -5,17 +5,13 @@ using WebMonitor.CustomClass;
 using WebMonitor.DBHelper;
 using WebMonitor.Model;
 using Xunit;
+using static WebMonitor.Tests.Reach;
 
 namespace WebMonitor.Tests
 {
     // Against the MariaDB database that scripts/services.sh creates from the shipped schema.
     public class DataLayerTests
     {
-        static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
         static ThemeModel NewTheme(string name)
         {
             var theme = new ThemeModel { THEMENAME = name, INTEREST = "高", MONITORTIME = 2, STATION = false };

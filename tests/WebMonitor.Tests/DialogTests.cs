@@ -14,6 +14,7 @@ using WebMonitor.DataAnalyse;
 using WebMonitor.DBHelper;
 using WebMonitor.Model;
 using Xunit;
+using static WebMonitor.Tests.Reach;
 
 namespace WebMonitor.Tests
 {
@@ -27,29 +28,6 @@ namespace WebMonitor.Tests
         public void Dispose()
         {
             driven.ForEach(f => f.Dispose());
-        }
-
-        static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
-        static T Get<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null)
-                {
-                    return (T)f.GetValue(owner);
-                }
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        static void Call(object owner, string method, params object[] args)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
         }
 
         static void Click(object owner, string method)

@@ -13,6 +13,7 @@ using WebMonitor.CustomControl;
 using WebMonitor.DBHelper;
 using WebMonitor.Model;
 using Xunit;
+using static WebMonitor.Tests.Reach;
 
 namespace WebMonitor.Tests
 {
@@ -90,26 +91,11 @@ namespace WebMonitor.Tests
             form = window.Form;
         }
 
-        static T Get<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        static void Call(object owner, string method, params object[] args)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
-        }
-
         static int Insert(string sql, params object[] values)
         {
             MySqlParameter[] p = values.Select((v, i) => new MySqlParameter("?p" + i, v)).ToArray();
             Mysql.ExecuteNoneQuery(sql, CommandType.Text, p);
             return Convert.ToInt32(Mysql.ExecuteScaler("select last_insert_id()", CommandType.Text, null));
-        }
-
-        static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
         static TreeNode Find(TreeView tree, string text)

@@ -15,22 +15,13 @@ using WebMonitor.CustomForm.Theme;
 using WebMonitor.Model;
 using WebMonitor.Utility;
 using Xunit;
+using static WebMonitor.Tests.Reach;
 
 namespace WebMonitor.Tests
 {
     // The dialogs of issue 6, driven through their controls under Xvfb, against the shared database.
     public class SettingsAndKeywordDialogTests
     {
-        static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
-        }
-
-        static T Get<T>(object form, string field)
-        {
-            return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
         static void Set(object form, string field, object value)
         {
             form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(form, value);
