@@ -575,7 +575,7 @@ namespace WebMonitor
                 {
                     if (StaticCommon.CrawThreadList != null && StaticCommon.CrawThreadList.Count > 0 && this.IsHandleCreated)
                     {
-                        this.BeginInvoke(new MethodInvoker(this.CurrentNewsList().ReLoadData));
+                        this.BeginInvoke(new MethodInvoker(delegate { this.CurrentNewsList().ReLoadData(); }));
                         this.BackgroundStartup();
                     }
                 }
