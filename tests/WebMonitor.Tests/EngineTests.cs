@@ -321,5 +321,26 @@ namespace WebMonitor.Tests
             lock (Alarms) Assert.Contains(w1, Alarms);
             Assert.Equal(1L, Convert.ToInt64(Mysql.ExecuteScaler("SELECT COUNT(*) FROM sitenews WHERE url = ?url", CommandType.Text, new[] { new MySqlParameter("?url", first) })));
         }
+
+        [Fact]
+        public void ACrawledKeywordRaisesItsAlarmOnlyWhenItsDailyCountPassesItsAlarmValue()
+        {
+            Keyword(w1, "", 2);
+            var site = new MysiteModel(server.Url("/"), 0) { SiteName = "站" + w1 };
+            var common = new MonitorCommon();
+            // Crawled as the whole-site consumer crawls a site's links, two pages and then a third.
+            Func<int, ChildSiteModel> link = n => new ChildSiteModel { Url = Page("/alarm" + n + ".html", "报警" + n, "关于 " + w1 + " 的报道。"), Mysitemodel = site };
+            common.ExecuteWhole(new List<ChildSiteModel> { link(1), link(2) }, EnumType.Whole);
+            Assert.NotNull(Stored(server.Url("/alarm1.html")));
+            Assert.NotNull(Stored(server.Url("/alarm2.html")));
+            Thread.Sleep(2000);
+            lock (Alarms) Assert.DoesNotContain(w1, Alarms);
+
+            common.ExecuteWhole(new List<ChildSiteModel> { link(3) }, EnumType.Whole);
+            Assert.NotNull(Stored(server.Url("/alarm3.html")));
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.Elapsed.TotalSeconds < 5 && !Alarms.Contains(w1)) Thread.Sleep(200);
+            lock (Alarms) Assert.Contains(w1, Alarms);
+        }
     }
 }

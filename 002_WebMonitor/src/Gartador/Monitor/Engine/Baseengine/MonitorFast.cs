@@ -617,6 +617,7 @@ namespace Gartador.Monitor.Engine.Baseengine
                                                                                 model.Kwnamenot = keyWordModel.Kwnamenot;
                                                                                 model.Kwactual = keyword;
                                                                                 model.Themename = keyWordModel.Themename;
+                                                                                model.KW_ALARMVALUE = keyWordModel.KW_ALARMVALUE;
                                                                                 keywordmodellist.Add(model);
                                                                             }
                                                                         }
@@ -884,6 +885,7 @@ namespace Gartador.Monitor.Engine.Baseengine
                                                     keyModel.Kwnamenot = keyWordModel.Kwnamenot;
                                                     keyModel.Kwactual = keyword;
                                                     keyModel.Themename = keyWordModel.Themename;
+                                                    keyModel.KW_ALARMVALUE = keyWordModel.KW_ALARMVALUE;
                                                     keywordmodellist.Add(keyModel);
                                                 }
                                             }
@@ -1114,6 +1116,7 @@ namespace Gartador.Monitor.Engine.Baseengine
                                                     keyModel.Kwnamenot = keyWordModel.Kwnamenot;
                                                     keyModel.Kwactual = keyword;
                                                     keyModel.Themename = keyWordModel.Themename;
+                                                    keyModel.KW_ALARMVALUE = keyWordModel.KW_ALARMVALUE;
                                                     keywordmodellist.Add(keyModel);
                                                 }
                                             }

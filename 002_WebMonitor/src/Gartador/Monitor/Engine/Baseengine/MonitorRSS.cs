@@ -239,6 +239,7 @@ namespace Gartador.Monitor.Engine.Baseengine
                                                             kwm.Kwnamenot = kw.Kwnamenot;
                                                             kwm.Kwactual = kwactualstr;
                                                             kwm.Themename = kw.Themename;
+                                                            kwm.KW_ALARMVALUE = kw.KW_ALARMVALUE;
                                                             lst.Add(kwm);
                                                         }
 

@@ -168,6 +168,7 @@ namespace Gartador.Monitor.Engine.Baseengine
                                                             kModel.Kwnamenot = modell.Kwnamenot;
                                                             kModel.Kwactual = keyword;
                                                             kModel.Themename = modell.Themename;
+                                                            kModel.KW_ALARMVALUE = modell.KW_ALARMVALUE;
                                                             modelList.Add(kModel);
                                                         }
                                                     }

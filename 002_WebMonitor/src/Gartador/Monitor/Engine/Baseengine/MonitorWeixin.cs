@@ -459,6 +459,7 @@ namespace Gartador.Monitor.Engine.Baseengine
                                                                 kw.Kwnamenot = kwitem.Kwnamenot;
                                                                 kw.Kwactual = findKeyWord;
                                                                 kw.Themename = kwitem.Themename;
+                                                                kw.KW_ALARMVALUE = kwitem.KW_ALARMVALUE;
                                                                 //获取实际关键字
                                                                 listkw.Add(kw);
                                                             }

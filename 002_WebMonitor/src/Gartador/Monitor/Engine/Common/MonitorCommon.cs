@@ -725,6 +725,7 @@ namespace Gartador.Monitor.Engine.Common
                                                     info1.Kwnamenot = item.Kwnamenot;
                                                     info1.Kwactual = tempstr;
                                                     info1.Themename = item.Themename;
+                                                    info1.KW_ALARMVALUE = item.KW_ALARMVALUE;
                                                     listkeyword2.Add(info1);
                                                 }
                                             }
