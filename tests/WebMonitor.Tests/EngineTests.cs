@@ -342,5 +342,17 @@ namespace WebMonitor.Tests
             while (watch.Elapsed.TotalSeconds < 5 && !Alarms.Contains(w1)) Thread.Sleep(200);
             lock (Alarms) Assert.Contains(w1, Alarms);
         }
+
+        [Fact]
+        public void AStoredItemListsEveryMatchedWordAndThemeThoughALongerOneHoldsIt()
+        {
+            var longer = new KeyWordModel { Kwid = 1, Kwactual = w1 + "局", Themename = w2 + "局" };
+            DataInfo item = Item("http://md5.test/" + w1 + "/whole", longer);
+            item.KeyWord.Add(new KeyWordModel { Kwid = 2, Kwactual = w1, Themename = w2 });
+            StaticCommon.dataStack.Push(item);
+            DataRow row = Stored(item.Url);
+            Assert.Equal(w1 + "局;" + w1, row["keywords"]);
+            Assert.Equal(w2 + "局;" + w2, row["theme"]);
+        }
     }
 }

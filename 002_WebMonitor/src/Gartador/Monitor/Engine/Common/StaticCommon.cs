@@ -787,10 +787,9 @@ namespace Gartador.Monitor.Engine.Common
                                             // are dropped.
                                             foreach (string str in key.Kwactual.Split(new char[] { ',', '，',' ','|' }, StringSplitOptions.RemoveEmptyEntries))
                                             {
-                                                // This is a substring test on the joined text, not
-                                                // an exact-word test. If "ab" is already present, a
-                                                // later "a" is skipped as a duplicate.
-                                                if (kwnames.ToString().IndexOf(str)==-1)
+                                                // Whole entries are compared, so a later "a" is
+                                                // still listed after "ab".
+                                                if (!kwnames.ToString().Split(';').Contains(str))
                                                 {
                                                     kwnames.Append(str);
                                                     kwnames.Append(";");
@@ -807,10 +806,9 @@ namespace Gartador.Monitor.Engine.Common
                                             }
                                         }
 
-                                        // This is a substring test as well. A Themename that is
-                                        // null would make IndexOf throw, which fails only this
-                                        // item through the catch below.
-                                        if (themenames.ToString().IndexOf(key.Themename) == -1)
+                                        // Whole entries as well. An empty Themename matches the
+                                        // empty last entry, so it is never listed.
+                                        if (!themenames.ToString().Split(';').Contains(key.Themename))
                                         {
                                             themenames.Append(key.Themename);
                                             themenames.Append(";");
