@@ -160,6 +160,18 @@ namespace WebMonitor.Tests
         }
 
         [Fact]
+        public void TheLinkTestOfAChannelPageShowsTheLinksTheCrawlTakes()
+        {
+            server.Add("/channel/index.html", "text/html; charset=utf-8", Encoding.UTF8.GetBytes("<html><body>" +
+                "<a href=\"/news/3.html\">第三篇新闻的标题很长很长</a> <a href=\"4.html\">第四篇新闻的标题很长很长</a></body></html>"));
+            var model = new MysiteModel(server.Url("/channel/index.html"), 0) { LinkXpath = "//a" };
+            var common = new MonitorCommon();
+            List<string> crawled = common.ProductChildLinkCommon(model);
+            Assert.Equal(2, crawled.Count);
+            Assert.Equal(crawled, common.ProductChildLinkCommonTest(model).ConvertAll(link => link.Url));
+        }
+
+        [Fact]
         public void ExecuteDirectionalStoresEveryPageOfADirectionalSite()
         {
             string one = Page("/d1.html", "定向一", "第一篇。");

@@ -381,15 +381,14 @@ namespace Gartador.Monitor.Engine.Common
                                             }
                                             else if (value.IndexOf(uri1.Host) == -1 && value.IndexOf("//") == -1)
                                             {
-                                                // A bare relative href is always joined with "//"
-                                                // here, even when it starts with "/".
-                                                value = uri1.Host + "//" + value;
+                                                // Joined as ProductChildLinkCommon joins it.
+                                                value = uri1.Host + (value.StartsWith("/") ? "" : "//") + value;
                                             }
                                             if (value.IndexOf("http") == -1)
                                             {
                                                 value = "http://" + value;
                                             }
-                                            value = value.Replace("http://", "");
+                                            value = value.Replace("http://http", "");
 
                                             info.Url = value;
                                             #endregion
