@@ -132,6 +132,21 @@ namespace WebMonitor.Tests
         }
 
         [Fact]
+        public void ExecuteSearchPassesOverOnlyThePageThatLacksTheAttr5Node()
+        {
+            Keyword(w1, "");
+            string without = Page("/sr/1.html", "检索一", "关于 " + w1 + " 的消息。");
+            string with = Page("/sr/2.html", "检索二", "关于 " + w1 + " 的消息。<iframe src=\"/none.html\"></iframe>");
+            server.Add("/sr", "text/html; charset=utf-8", Encoding.UTF8.GetBytes("<html><body>" +
+                "<div class=\"result\"><a href=\"" + without + "\">检索一</a></div><div class=\"result\"><a href=\"" + with + "\">检索二</a></div></body></html>"));
+            var site = new MysiteModel(server.Url("/"), 0) { SiteName = "站" + w1, LinkXpath = "//div[@class='result']/a", ATTR5 = "//iframe" };
+
+            new MonitorFast().ExecuteSearch(new List<ChildSiteModel> { new ChildSiteModel { Url = server.Url("/sr?wd=" + w1), Mysitemodel = site } });
+            Assert.NotNull(Stored(with));
+            Assert.Null(Stored(without, 0));
+        }
+
+        [Fact]
         public void MonitorWholeCrawlsTheLinksOfASiteAndStoresTheMatchingPages()
         {
             Keyword(w1, "");

@@ -842,9 +842,8 @@ namespace Gartador.Monitor.Engine.Baseengine
                                         HtmlNode nodeiframe = doc2.SelectSingleNode(childsite.Mysitemodel.ATTR5);
 
                                         string iframecenter = "";
-                                        // If ATTR5 matches no node, nodeiframe is null. The
-                                        // resulting exception is caught for the whole site, and
-                                        // its remaining links are skipped.
+                                        // A page where ATTR5 matches no node is passed over alone.
+                                        if (nodeiframe == null) { continue; }
                                         for (int i = 0; i < nodeiframe.Attributes.Count; i++)
                                         {
                                             if (nodeiframe.Attributes[i].Value.IndexOf(datainfo.Title) != -1)
