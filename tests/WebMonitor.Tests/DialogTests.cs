@@ -145,7 +145,7 @@ namespace WebMonitor.Tests
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(50);
                 }
-                Assert.Equal("采集链接地址：127.0.0.1:" + server.Port + "/news/a.html 【站点：食品安全抽检结果通报第一期】\r\n", Get<RichTextBox>(form, "RichTextBox").Text);
+                Assert.Equal("采集链接地址：http://127.0.0.1:" + server.Port + "/news/a.html 【站点：食品安全抽检结果通报第一期】\r\n", Get<RichTextBox>(form, "RichTextBox").Text);
                 Assert.Contains("食品安全抽检结果通报第一期", Get<RichTextBox>(form, "RichTextBox1").Text);
                 Assert.Contains("合格率百分之九十八", content.Text);
             }
