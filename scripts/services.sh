@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Installs (from Debian) and starts what the program and its tests need: Mono, an X display,
-# MariaDB with a fresh webmonitor database, and Sphinx's searchd.
+# MariaDB with a fresh webmonitor database, and Sphinx's searchd behind the SphinxQL gate.
 # Sourced by scripts/test.sh and scripts/start.sh; it exports DISPLAY and MONO_IOMAP.
 set -e
 
@@ -46,9 +46,17 @@ if [ -z "${WEBMONITOR_KEEP_DB:-}" ] || ! mysql -e "USE webmonitor" 2>/dev/null; 
     mysql webmonitor < "$db_dir/webmonitor.sql"
 fi
 
-# searchd with the shipped sphinx.conf: SphinxQL on 127.0.0.1:9306, data in /var/tmp/webmonitor-sphinx.
-if ! (exec 3<>/dev/tcp/127.0.0.1/9306) 2>/dev/null; then
+# searchd with the shipped sphinx.conf: SphinxQL on 127.0.0.1:9307, data in /var/tmp/webmonitor-sphinx;
+# in front of it the gate stubs/SphinxQLGate on 127.0.0.1:9306, where the program's
+# SphinxConnectionString points.
+if ! (exec 3<>/dev/tcp/127.0.0.1/9307) 2>/dev/null; then
     mkdir -p /var/tmp/webmonitor-sphinx
     (setsid searchd --config "$db_dir/sphinx.conf" >/dev/null 2>&1 &)
+    for i in $(seq 1 20); do (exec 3<>/dev/tcp/127.0.0.1/9307) 2>/dev/null && break; sleep 0.5; done
+fi
+if ! (exec 3<>/dev/tcp/127.0.0.1/9306) 2>/dev/null; then
+    gate_dir="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)/stubs/SphinxQLGate"
+    dotnet build "$gate_dir/SphinxQLGate.csproj" -c Release -nologo -v q >/dev/null
+    (setsid mono "$gate_dir/bin/Release/net48/SphinxQLGate.exe" 9306 9307 >/dev/null 2>&1 &)
     for i in $(seq 1 20); do (exec 3<>/dev/tcp/127.0.0.1/9306) 2>/dev/null && break; sleep 0.5; done
 fi
