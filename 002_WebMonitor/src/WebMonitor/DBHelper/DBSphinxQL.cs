@@ -117,7 +117,7 @@ namespace WebMonitor.DBHelper
                 PubTime,NewsFlag,NewsType,KeyWords,Url,NewsDescription,Theme,NewsEnums, PinglunCount FROM rt_news WHERE MATCH (@keyword) 
                 {2} {3} LIMIT {0},{1}  OPTION max_matches = 10000;SHOW META;", offset, limit, newsenumstr, orderstr);
                 MySqlParameter[] parameters = { new MySqlParameter("@keyword", keyword) };
-                DataSet ds = Mysql.GetDataSet(queryString, CommandType.Text, parameters);
+                DataSet ds = Mysql.GetDataSetSphinx(queryString, CommandType.Text, parameters);
                 if (ds != null && ds.Tables.Count > 1)
                 {
                     DataTable dttotal = ds.Tables[1];
@@ -126,14 +126,8 @@ namespace WebMonitor.DBHelper
                     {
                         if (row["Variable_name"].ToString() == "total_found")
                         {
-                            string totalstr = row["Value"].ToString();
-                            // The value is cut at its first comma and then the first 6 characters
-                            // are dropped before parsing. With no comma, IndexOf returns −1 and
-                            // Substring throws, so the catch returns null.
-                            totalstr = totalstr.Substring(0, totalstr.IndexOf(','));
-                            totalstr = totalstr.Substring(6);
-
-                            int.TryParse(totalstr, out total);
+                            // searchd sends the plain number.
+                            int.TryParse(row["Value"].ToString(), out total);
                             break;
                         }
                     }
@@ -226,7 +220,7 @@ namespace WebMonitor.DBHelper
                 PubTime,NewsFlag,NewsType,KeyWords,Url,NewsDescription,Theme,NewsEnums, PinglunCount ,count(*) FROM rt_news WHERE MATCH (@keyword) 
                 {2} {3} LIMIT {0},{1}  OPTION max_matches = 10000;SHOW META;", offset, limit, newsenumstr, orderstr);
                 MySqlParameter[] parameters = { new MySqlParameter("@keyword", keyword) };
-                DataSet ds = Mysql.GetDataSet(queryString, CommandType.Text, parameters);
+                DataSet ds = Mysql.GetDataSetSphinx(queryString, CommandType.Text, parameters);
                 if (ds != null && ds.Tables.Count > 1)
                 {
                     DataTable dttotal = ds.Tables[1];

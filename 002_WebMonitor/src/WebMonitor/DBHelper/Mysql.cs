@@ -95,9 +95,14 @@ namespace WebMonitor.DBHelper
 
         public static DataSet GetDataSet(string cmdText, CommandType cmdType, MySqlParameter[] parameters)
         {
+            return GetDataSet(ConnectionString, cmdText, cmdType, parameters);
+        }
+
+        private static DataSet GetDataSet(string connectionString, string cmdText, CommandType cmdType, MySqlParameter[] parameters)
+        {
             try
             {
-                using (MySqlConnection conn = new MySqlConnection(ConnectionString))
+                using (MySqlConnection conn = new MySqlConnection(connectionString))
                 {
                     conn.Open();
                     using (MySqlCommand cmd = CreateCommand(conn, cmdText, cmdType, parameters))
@@ -139,6 +144,11 @@ namespace WebMonitor.DBHelper
         public static int ExecuteNoneQuerySphinx(string cmdText, CommandType cmdType, MySqlParameter[] parameters)
         {
             return Execute(SphinxConnectionString, cmdText, cmdType, parameters);
+        }
+
+        public static DataSet GetDataSetSphinx(string cmdText, CommandType cmdType, MySqlParameter[] parameters)
+        {
+            return GetDataSet(SphinxConnectionString, cmdText, cmdType, parameters);
         }
     }
 }
