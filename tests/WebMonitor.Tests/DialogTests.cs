@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Gartador.Monitor.Engine.Common;
 using MySql.Data.MySqlClient;
 using WebMonitor.CustomClass;
 using WebMonitor.CustomForm.AddMonitors;
@@ -314,9 +315,11 @@ namespace WebMonitor.Tests
         }
 
         [Fact]
-        public void KeywordSearchRunsThroughSphinxAndShowsWhatItFinds()
+        public void KeywordSearchFindsTheTitleOfANewsTheEngineStoredUntilTheNewsIsDeleted()
         {
-            NewNews(Unique("食品安全"), "", "", 0);
+            string word = Unique("kw"), url = "http://sphinx.test/" + word;
+            StaticCommon.listDatainfo.Add(new DataInfo { Url = url, Title = "食品安全 " + word, Body = "正文", Description = "摘要", PubDateTime = "2026-12-01 10:00:00", Type = "1" });
+            StaticCommon.StorageList();
             using (var answerer = new ModalAnswerer())
             using (var form = new DataQuery())
             {
@@ -324,19 +327,23 @@ namespace WebMonitor.Tests
                 var button = Get<Button>(form, "buttonX1");
                 button.PerformClick();
                 Assert.Equal("您输入的关键字不能为空！", answerer.Messages.Last());
-                Get<TextBox>(form, "textBoxX1").Text = "食品";
+                Get<TextBox>(form, "textBoxX1").Text = word;
                 Get<CheckBox>(form, "checkBoxX1").Checked = false;
                 Get<CheckBox>(form, "checkBoxX2").Checked = false;
                 button.PerformClick();
                 Assert.Equal("您未选择查询范围<标题/正文>！", answerer.Messages.Last());
 
-                // searchd 2.2.11 refuses MySql.Data's connection (README), so DBSphinxQL finds nothing here.
                 Get<CheckBox>(form, "checkBoxX1").Checked = true;
                 button.PerformClick();
                 var table = (DataTable)Get<DataGridView>(form, "dataGridView1").DataSource;
                 Assert.Equal(new[] { "标题", "来源", "发布时间", "采集时间", "网址" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-                Assert.Equal("共有 0 条记录，每页显示 20 条，共有 0 页!", Get<ToolStripLabel>(form, "toolStripLabel1").Text);
+                Assert.Equal("食品安全 " + word, table.Rows.Cast<DataRow>().Single()["标题"]);
+                Assert.Equal("共有 1 条记录，每页显示 20 条，共有 1 页!", Get<ToolStripLabel>(form, "toolStripLabel1").Text);
                 Assert.Equal(2, answerer.Messages.Count);
+
+                Assert.True(NewsClass.NewsDelete(Scalar("SELECT newsid FROM sitenews WHERE url = @p0", url).ToString()));
+                button.PerformClick();
+                Assert.Equal("共有 0 条记录，每页显示 20 条，共有 0 页!", Get<ToolStripLabel>(form, "toolStripLabel1").Text);
             }
         }
 

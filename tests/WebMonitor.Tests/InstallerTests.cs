@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Configuration.Install;
 using System.Diagnostics;
@@ -35,6 +36,9 @@ namespace WebMonitor.Tests
             Assert.Equal("path = " + target + "data\\rt_news\n", File.ReadAllText(target + "sphinx/sphinx.conf"));
 
             installer.Uninstall(null);
+            // Uninstall stops every searchd here too; it is started again as scripts/services.sh
+            // starts it, for the tests that search the index.
+            Process.Start("searchd", "--config \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "sphinx.conf") + "\"").WaitForExit();
         }
     }
 }
