@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -200,6 +201,40 @@ namespace WebMonitor.Tests
             }
             Assert.True(Get<ButtonItem>(form, "btnRun").Enabled);
             Assert.False(StaticCommon.CrawThreadList != null && StaticCommon.CrawThreadList.Count > 0);
+        }
+
+        [Fact]
+        public void CheckingForUpdatesStartsTheUpdaterWhichFetchesTheNewerVersionsFile()
+        {
+            // The program's folder is Application.StartupPath, under the test runner the runner's.
+            string dir = Application.StartupPath, updater = Path.Combine(dir, "AutoUpdate.exe"), list = Path.Combine(dir, "UpdateList.xml");
+            string name = Unique("更新") + ".txt";
+            using (var server = new LocalWebServer())
+            {
+                server.Add("/list.xml", "text/xml", System.Text.Encoding.UTF8.GetBytes("<UpdateList><Version>9.1.0.0</Version><File Name=\"" + name + "\" Url=\"new.txt\" /></UpdateList>"));
+                server.Add("/new.txt", "text/plain", System.Text.Encoding.UTF8.GetBytes("新版"));
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AutoUpdate.exe"), updater, true);
+                File.WriteAllText(list, "<UpdateList><Url>" + server.Url("/list.xml") + "</Url><Version>1.0.0.0</Version></UpdateList>");
+                try
+                {
+                    using (new ModalAnswerer())
+                        Call(Get<ButtonItem>(form, "btnUpgrade"), "OnClick", EventArgs.Empty);
+                    for (int i = 0; i < 60 && !File.ReadAllText(list).Contains("9.1.0.0"); i++)
+                        System.Threading.Thread.Sleep(500);
+                    Assert.Contains("<Version>9.1.0.0</Version>", File.ReadAllText(list));
+                    Assert.Equal("新版", File.ReadAllText(Path.Combine(dir, name)));
+                }
+                finally
+                {
+                    File.Delete(updater);
+                    File.Delete(list);
+                    File.Delete(Path.Combine(dir, name));
+                    // The updater's message box waits for its OK: the updater is ended here.
+                    foreach (Process p in Process.GetProcesses())
+                        if (File.Exists("/proc/" + p.Id + "/cmdline") && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(updater))
+                            p.Kill();
+                }
+            }
         }
     }
 }
