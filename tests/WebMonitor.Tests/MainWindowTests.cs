@@ -139,6 +139,23 @@ namespace WebMonitor.Tests
         }
 
         [Fact]
+        public void TheSiteMenusDeleteItemSaysSoAndDeletesTheSite()
+        {
+            string site = Unique("站点");
+            int siteId = Insert("insert into mysite(url, sitename) values('http://127.0.0.1/', ?p0)", site);
+            Call(form, "InitStatusView", null, EventArgs.Empty);
+            TreeView sites = Get<TreeView>(form, "treeView3");
+            sites.SelectedNode = Find(sites, site);
+            sites.ContextMenuStrip.Show(sites, 0, 0);
+            ToolStripItem delete = sites.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Visible);
+            Assert.Equal("删除站点", delete.Text);
+            delete.PerformClick();
+            sites.ContextMenuStrip.Close();
+            Assert.Null(Mysql.ExecuteScaler("select siteid from mysite where siteid = " + siteId, CommandType.Text, null));
+            Assert.Null(Find(sites, site));
+        }
+
+        [Fact]
         public void TheNewsListPagesByFiftyUnderTheChosenColumns()
         {
             string keyword = Unique("词");

@@ -1128,7 +1128,7 @@ namespace WebMonitor
             // 
             this.tssRefresh2.Name = "tssRefresh2";
             this.tssRefresh2.Size = new System.Drawing.Size(148, 22);
-            this.tssRefresh2.Text = "立即监控";
+            this.tssRefresh2.Text = "删除站点";
             this.tssRefresh2.Click += new System.EventHandler(this.menuItemSiteDelete_Click);
             // 
             // tssDisable
