@@ -139,6 +139,25 @@ namespace WebMonitor.Tests
         }
 
         [Fact]
+        public void TheReportTreeShowsCatalogsAsFoldersAndEachReportOnceUnderItsCatalog()
+        {
+            // Two catalogs side by side, each holding a report, and a catalog inside the first.
+            string first = Unique("目录"), second = Unique("目录"), inner = Unique("子目录"), report1 = Unique("报表"), report2 = Unique("报表");
+            string add = "insert into report(PARENT_ID, REPORT_NAME, REPORTTYPE) values(?p0, ?p1, ?p2)";
+            int firstId = Insert(add, 0, first, 0), secondId = Insert(add, 0, second, 0);
+            Insert(add, firstId, inner, 0);
+            Insert(add, firstId, report1, 1);
+            Insert(add, secondId, report2, 1);
+
+            Call(form, "InitReportView", null, EventArgs.Empty);
+            Func<TreeNodeEx, string> shape = null;
+            shape = n => n.NodeType + ":" + n.Text + "(" + string.Join(",", n.Nodes.Cast<TreeNodeEx>().Select(shape)) + ")";
+            TreeNode root = Get<TreeView>(form, "uD2QGht4u0").Nodes[0];
+            Assert.Equal(new[] { "ReportCatalog:" + first + "(ReportCatalog:" + inner + "(),Report:" + report1 + "())", "ReportCatalog:" + second + "(Report:" + report2 + "())" },
+                root.Nodes.Cast<TreeNodeEx>().Where(n => n.Text == first || n.Text == second).Select(shape));
+        }
+
+        [Fact]
         public void TheSiteMenusDeleteItemSaysSoAndDeletesTheSite()
         {
             string site = Unique("站点");

@@ -445,7 +445,7 @@ namespace WebMonitor
             // a numeric id; the root is named "Root", so its filter compares PARENT_ID with a
             // column named Root, and the DataView reports any failure as an exception that the
             // refresh handler swallows, leaving only the root node.
-            dv.RowFilter = string.Format("PARENT_ID = {0}", pNode.Name.ToString());
+            dv.RowFilter = string.Format("PARENT_ID = {0} AND REPORTTYPE = 0", pNode.Name.ToString());
 
             foreach (DataRowView drv in dv)
             {
@@ -461,8 +461,7 @@ namespace WebMonitor
                 GetChildNodes(node, dv);
             }
 
-            // Runs the same filter again and adds every child a second time as a Report node, so
-            // each child id is listed once as a folder and once as a report under the same parent.
+            // The report rows under the same parent follow the catalogs.
             ReportToNode(pNode, dv);
         }
 
@@ -470,9 +469,8 @@ namespace WebMonitor
         /// </summary>
         private void ReportToNode(TreeNodeEx pNode, DataView dv)
         {
-            // Same parent filter as GetChildNodes; no column here tells folders from reports, so
-            // both kinds of row come back.
-            dv.RowFilter = string.Format("PARENT_ID = {0}", pNode.Name.ToString());
+            // Same parent filter as GetChildNodes, for the report rows (REPORTTYPE 1).
+            dv.RowFilter = string.Format("PARENT_ID = {0} AND REPORTTYPE = 1", pNode.Name.ToString());
             foreach (DataRowView drv in dv)
             {
                 var node = new TreeNodeEx();
