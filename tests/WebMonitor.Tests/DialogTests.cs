@@ -126,6 +126,25 @@ namespace WebMonitor.Tests
         }
 
         [Fact]
+        public void SiteCatalogUpdateAddsTheCatalogUnderItsParent()
+        {
+            string name = Unique("栏目");
+            using (var answerer = new ModalAnswerer())
+            {
+                foreach (int attempt in new[] { 1, 2 })
+                {
+                    var form = Shown(new SiteCatalogUpdate { parentCataLogId = 1 });
+                    Get<TextBox>(form, "txtCatalogName").Text = name;
+                    Get<Button>(form, "btnOK").PerformClick();
+                    Assert.Equal(attempt == 1, form.IsDisposed);
+                }
+                // The same name again under the same parent is refused with the procedure's message.
+                Assert.Equal(new[] { "同级目录下已有此名称" }, answerer.Messages);
+            }
+            Assert.Equal("1", Scalar("SELECT C_ParentID FROM sitecatalog WHERE C_Name = @p0", name));
+        }
+
+        [Fact]
         public void AddSiteSimpleTestCrawlsTheChannelThroughTheEngine()
         {
             using (var server = new LocalWebServer())

@@ -8,10 +8,11 @@ namespace WebMonitor.CustomForm.Site
     using System.Drawing;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
+    using WebMonitor.CustomClass;
     using WebMonitor.Properties;
 
     /// <summary>
-    /// Dialog for renaming a catalog; the caller must set parentCataLogId before showing it.
+    /// Dialog for adding a catalog under parentCataLogId, which the caller must set before showing it.
     /// </summary>
     public class SiteCatalogUpdate : BaseForm
     {
@@ -54,6 +55,12 @@ namespace WebMonitor.CustomForm.Site
                     // The message is raised as an exception so the catch below shows it as the
                     // error text.
                     throw new Exception("栏目名称不能为空");
+                }
+                // AddSiteCatalog shows its own message when the insert fails.
+                if (SiteClass.AddSiteCatalog(name, this.parentCataLogId))
+                {
+                    base.DialogResult = DialogResult.OK;
+                    base.Close();
                 }
             }
             catch (Exception exception)
