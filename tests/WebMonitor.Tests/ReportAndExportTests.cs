@@ -240,25 +240,42 @@ namespace WebMonitor.Tests
             finally { if (made) Directory.Delete(dir, true); }
         }
 
-        [Fact]
-        public void ExportWizardWritesTheNewsListToExcel()
+        // The list with its news titled ...1 selected.
+        static MyListViewEx SelectOne(MyListViewEx list)
         {
-            string file = NewFile(".xls");
-            List<string> messages = ExportWizard(NewsList("导出甲", 2), f => { }, file);
-            Assert.True(File.Exists(file), string.Join("\n", messages));
-            Assert.Equal(new[] { "导出甲标题0", "导出甲标题1" }, XlsColumn(file, 0).OrderBy(t => t));
+            // The list takes a selection once it has its window, as in the main window.
+            GC.KeepAlive(list.listViewEx_NewsList.Handle);
+            foreach (ListViewItem item in list.listViewEx_NewsList.Items)
+                item.Selected = item.Text.EndsWith("1");
+            return list;
         }
 
         [Fact]
-        public void ExportWizardWritesTheNewsListToWord()
+        public void ExportWizardWritesTheSelectedNewsToExcel()
+        {
+            string file = NewFile(".xls");
+            List<string> messages = ExportWizard(SelectOne(NewsList("导出甲", 3)), f => { }, file);
+            Assert.True(File.Exists(file), string.Join("\n", messages));
+            Assert.Equal(new[] { "导出甲标题1" }, XlsColumn(file, 0));
+        }
+
+        [Fact]
+        public void ExportWizardWritesTheSelectedNewsToWord()
         {
             string file = NewFile(".doc");
-            List<string> messages = null;
-            WithTemplateFolder(() => messages = ExportWizard(NewsList("导出乙", 2), f => Field<RadioButton>(f, "rb_wordList").Checked = true, file));
+            List<string> messages = null, none = null;
+            Action<DocExportForm> word = f => Field<RadioButton>(f, "rb_wordList").Checked = true;
+            WithTemplateFolder(() =>
+            {
+                messages = ExportWizard(SelectOne(NewsList("导出乙", 3)), word, file);
+                none = ExportWizard(NewsList("导出丙", 1), word, NewFile(".doc"));
+            });
             Assert.True(File.Exists(file), string.Join("\n", messages));
             string html = File.ReadAllText(file);
-            Assert.Contains("导出乙标题0", html);
             Assert.Contains("导出乙标题1", html);
+            Assert.DoesNotContain("导出乙标题0", html);
+            Assert.DoesNotContain("导出乙标题2", html);
+            Assert.Contains(none, m => m.StartsWith("什么数据都没采到！"));
         }
 
         [Fact]

@@ -698,14 +698,13 @@ namespace WebMonitor.CustomControl
                     {
                         throw new Exception("当前没有可导出的文档信息!");
                     }
-                    // With the Word format the list items' news IDs become a quoted,
+                    // With the Word format the selected items' news IDs become a quoted,
                     // comma-separated list such as '12','15'; only items whose Tag is a
-                    // tb_sitenews contribute. The Excel branch exports via ExportNews(false), i.e.
-                    // every list row rather than just the selection.
+                    // tb_sitenews contribute. The Excel branch exports the selected rows.
                     if (rb_wordList.Checked)
                     {
                         StringBuilder sb = new System.Text.StringBuilder();
-                        foreach (System.Windows.Forms.ListViewItem item in this.myListViewObj.listViewEx_NewsList.Items)
+                        foreach (System.Windows.Forms.ListViewItem item in this.myListViewObj.listViewEx_NewsList.SelectedItems)
                         {
                             if (item.Tag is tb_sitenews)
                             {
@@ -723,7 +722,7 @@ namespace WebMonitor.CustomControl
                     }
                     else
                     {
-                        ExportNews(false);
+                        ExportNews(true);
                     }
                 }
                 else if (radioButton2.Checked)
@@ -1173,8 +1172,6 @@ namespace WebMonitor.CustomControl
                 }
                 if (isSel)
                 {
-                    // The loop counts selected items but reads Items[i], so it takes the first N
-                    // rows of the list rather than the selected rows themselves.
                     for (int i = 0;
                          i < this.myListViewObj.listViewEx_NewsList.SelectedItems.Count;
                          i++)
@@ -1185,7 +1182,7 @@ namespace WebMonitor.CustomControl
                         for (int j = 0; j < this.myListViewObj.listViewEx_NewsList.Columns.Count; j++)
                         {
                             row[j] =
-                                this.myListViewObj.listViewEx_NewsList.Items[i].SubItems[j].Text;
+                                this.myListViewObj.listViewEx_NewsList.SelectedItems[i].SubItems[j].Text;
                         }
                         oDataTable.Rows.Add(row);
                     }
