@@ -126,6 +126,35 @@ namespace WebMonitor.Tests
         }
 
         [Fact]
+        public void SiteManageListShowsWhatTheDatabaseHoldsAfterDeletesAndReloads()
+        {
+            string[] urls = { "http://" + Unique("c") + ".test/", "http://" + Unique("d") + ".test/" };
+            string err;
+            foreach (string url in urls)
+                Assert.True(UrldbClass.AddSimpleURL(new UrldbModel { URL = url, URLNAME = Unique("站点"), DEPTH = 1, TYPEID = "2", CATALOGID = 1 }, out err), err);
+            using (new ModalAnswerer(DialogResult.Yes))
+            {
+                var form = Shown(new SiteManage());
+                var grid = Get<DataGridView>(form, "urldbDataGridView1");
+                Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["url"].Value.ToString()).ToArray();
+                Select(grid, "url", urls[0]);
+                Click(form, "buttonDelete_Click");
+                // Page 1 again, typed in the page box.
+                Call(form, "bindingNavigatorPositionItem_KeyPress", form, new KeyPressEventArgs('\r'));
+                Assert.DoesNotContain(urls[0], shown());
+                Assert.Contains(urls[1], shown());
+
+                // Every site deleted: the reload finds none.
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.Selected = true;
+                Click(form, "buttonDelete_Click");
+                Click(form, "buttonRefresh_Click");
+                Assert.Null(Scalar("SELECT COUNT(*) FROM mysite HAVING COUNT(*) > 0"));
+                Assert.Empty(shown());
+            }
+        }
+
+        [Fact]
         public void SiteCatalogUpdateAddsTheCatalogUnderItsParent()
         {
             string name = Unique("栏目");

@@ -368,6 +368,33 @@ namespace WebMonitor.Tests
         }
 
         [Fact]
+        public void KeywordManageListDropsTheDeletedKeywordOnly()
+        {
+            using (new ModalAnswerer(DialogResult.Yes))
+            {
+                ThemeModel theme = NewTheme();
+                string err;
+                var models = new[] { new KeywordModel { KW_NAMEALL = Unique("删"), KW_ALARMVALUE = 1, THEMEID = theme.THEMEID }, new KeywordModel { KW_NAMEALL = Unique("留"), KW_ALARMVALUE = 1, THEMEID = theme.THEMEID } };
+                foreach (KeywordModel model in models)
+                    Assert.True(KeywordClass.KeyWordAdd(model, out err), err);
+                var form = new KeywordManage();
+                form.Show();
+                // The two new keywords end the list; the first of them is deleted.
+                ClickItem(form, "尾页");
+                var grid = Get<DataGridView>(form, "dgvList");
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == models[0].KW_ID).Selected = true;
+                ClickItem(form, "清除关键词");
+                ClickItem(form, "尾页");
+                string[] shown = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray();
+                Assert.DoesNotContain(models[0].KW_ID, shown);
+                Assert.Contains(models[1].KW_ID, shown);
+                form.Close();
+                new KeywordClass().KeywordDelete(models[1].KW_ID, out err);
+            }
+        }
+
+        [Fact]
         public void KeywordEditChecksItsFieldsBeforeSaving()
         {
             using (var answers = new ModalAnswerer())

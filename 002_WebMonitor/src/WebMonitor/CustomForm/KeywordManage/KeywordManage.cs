@@ -218,10 +218,6 @@ namespace WebMonitor.CustomForm.KeywordManage
 							bool bl = keywordClass.KeywordDelete(strKeywordID, out strErrorMessage);
 							if (bl == true)
 							{
-								dgvList.Rows.Remove(dr);
-								// Only RecordCount is lowered here. dt and PageCount keep their
-								// old values until the next reload.
-								this.RecordCount--;
 								StaticCommon.ChangeKeyWord();
 								if (DeleteThemeTree_Keyword != null)
 									DeleteThemeTree_Keyword(strKeywordID);
@@ -232,6 +228,8 @@ namespace WebMonitor.CustomForm.KeywordManage
 								iFalseNumber++;
 							}
 						}
+						// The list is read again from the database, from page 1.
+						initializeForm();
 						DevComponents.DotNetBar.MessageBoxEx.Show(this, "一次删除成功数:" + iSucessNumber.ToString() + "  一次删除失败数" + iFalseNumber + " ", "操作结果");
 					}
 				}

@@ -51,9 +51,9 @@ namespace WebMonitor.CustomForm.Site
         private void CustomerBindData(string csql)
         {
             dt = siteclass.GetSiteList(csql);
-            // On a null or empty result, no paging state is reset and the grid keeps showing its
-            // previous contents, although dt now holds the new result.
-            if (dt != null && dt.Rows.Count > 0)
+            // On a null result, no paging state is reset and the grid keeps showing its previous
+            // contents; an empty result shows an empty list.
+            if (dt != null)
             {
                 // Column 0 becomes the primary key so that buttonStart and buttonStop can find the
                 // cached row by id string with dt.Rows.Find.
@@ -239,11 +239,6 @@ namespace WebMonitor.CustomForm.Site
                     if (result)
                     {
                         delCount++;
-                        // Only the grid row and totalcount change. dt, pagecount and the navigator
-                        // text keep their old values until the list is rebound, for example by
-                        // Refresh.
-                        urldbDataGridView1.Rows.Remove(row);
-                        totalcount--;
                     }
                     else
                     {
@@ -251,6 +246,8 @@ namespace WebMonitor.CustomForm.Site
                         continue;
                     }
                 }
+                // The list is read again from the database, from page 1.
+                BindData();
                 DevComponents.DotNetBar.MessageBoxEx.Show(this, "ÆóÒµºÍ¶þ¼¶»ú¹¹É¾³ý£º" + delCount.ToString() + "Ìõ£¬¹²¼Æ" + failCount + "Ìõ£¡", "Î÷²ØÇåº£ÕæÎó¼ì²âÈí¼þ");
             }
         }
