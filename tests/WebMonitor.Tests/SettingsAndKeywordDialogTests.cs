@@ -450,6 +450,15 @@ namespace WebMonitor.Tests
                 Assert.Equal(Get<DataTable>(form, "dt").Rows[100][0], grid.Rows[0].Cells[0].Value);
                 ClickItem(form, "首页");
                 Assert.Equal(Get<DataTable>(form, "dt").Rows[0][0], grid.Rows[0].Cells[0].Value);
+                // A page typed below 1, or no number, shows page 1.
+                foreach (string typed in new[] { "0", "页" })
+                {
+                    ClickItem(form, "下一页");
+                    Get<ToolStripItem>(form, "bsc_keyword_Position").Text = typed;
+                    Call(form, "tb_Page_KeyPress", form, new KeyPressEventArgs('\r'));
+                    Assert.Equal("1", Get<ToolStripItem>(form, "bsc_keyword_Position").Text);
+                    Assert.Equal(Get<DataTable>(form, "dt").Rows[0][0], grid.Rows[0].Cells[0].Value);
+                }
 
                 answers.OnForm = When<KeywordSearch>(dialog =>
                 {

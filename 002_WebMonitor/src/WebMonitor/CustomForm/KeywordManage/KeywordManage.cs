@@ -178,13 +178,13 @@ namespace WebMonitor.CustomForm.KeywordManage
 		private void tb_Page_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			// Enter or Space jumps to the page typed in the box. Text that is not a number parses
-			// to 0. The value is then clamped to the range 0 to PageCount.
+			// to 0. The value is then clamped to the range 1 to PageCount.
 			if (e.KeyChar == '\r' || e.KeyChar ==' ')
 			{
 				Int32 iPosition = 0;
 				Int32.TryParse(bsc_keyword_Position.Text, out iPosition);
 				iPosition = System.Math.Min(iPosition, PageCount);
-				iPosition = System.Math.Max(iPosition, 0);
+				iPosition = System.Math.Max(iPosition, 1);
 				this.CurrentPage = iPosition;
 				this.CurNum = this.SearchCount * (this.CurrentPage - 1);
 				bindData();
