@@ -286,6 +286,26 @@ namespace WebMonitor.Tests
         }
 
         [Fact]
+        public void NewsWithoutPublishTimeKeepsItUnlessThePickerIsChanged()
+        {
+            Mysql.ExecuteNoneQuery("INSERT INTO sitenews (newstitle) VALUES ('无时间')", CommandType.Text, null);
+            object id = Scalar("SELECT MAX(newsid) FROM sitenews");
+            var picked = new DateTime(2020, 5, 6, 7, 8, 0);
+            using (new ModalAnswerer())
+            {
+                foreach (DateTime? pubtime in new DateTime?[] { null, picked })
+                {
+                    var form = Shown(new NewsEdit { NewsID = Convert.ToInt32(id) });
+                    Get<TextBox>(form, "txtTitle").Text = Unique("标题");
+                    if (pubtime != null)
+                        Get<DateTimePicker>(form, "dtPubTime").Value = picked;
+                    Get<Button>(form, "btnSave").PerformClick();
+                    Assert.Equal(pubtime, (DateTime?)Scalar("SELECT pubtime FROM sitenews WHERE newsid = @p0", id));
+                }
+            }
+        }
+
+        [Fact]
         public void ReportCatalogAndReportAreAddedAndRenamed()
         {
             using (new ModalAnswerer())

@@ -57,7 +57,7 @@ namespace WebMonitor.CustomForm.News {
                             this.txtAuthor.Text ?? string.Empty, 
                             this.txtSource.Text ?? string.Empty,
                             Convert.ToInt32((this.cmbNewsType.SelectedItem as DevComponents.DotNetBar.ComboBoxItem).Tag ?? 0),
-                            dtPubTime.Value,
+                            dtPubTime.Value == this.shownWithoutPubTime ? null : (DateTime?)dtPubTime.Value,
                             content);
                 if (!b_OK) {
                     throw new Exception("操作失败。");
@@ -89,10 +89,12 @@ namespace WebMonitor.CustomForm.News {
             this.txtTitle.Text = entity.NewsTitle;
             this.txtAuthor.Text = entity.NewsAuthor;
             this.txtSource.Text = entity.NewsSource;
-            // A null PubTime leaves the picker at its current value, which is then saved as the
-            // publish time.
+            // A null PubTime leaves the picker at its current value, which is saved only if the
+            // user changes it.
             if (entity.PubTime != null) {
                 this.dtPubTime.Value = entity.PubTime.Value;
+            } else {
+                this.shownWithoutPubTime = this.dtPubTime.Value;
             }
             this.txtDescription.Text = entity.NewsDescription;
             // The type is matched by display text, so NewsTypeStr must equal one of the three item
@@ -116,6 +118,7 @@ namespace WebMonitor.CustomForm.News {
 
         #region 注册事件
         public int? NewsID;
+        private DateTime? shownWithoutPubTime;
 
         protected override void OnUpdate() {
             base.OnUpdate();
