@@ -127,6 +127,54 @@ namespace WebMonitor.Tests
         }
 
         [Fact]
+        public void SiteManageListShowsWhatTheDatabaseHoldsAfterDeletesAndReloads()
+        {
+            string[] urls = { "http://" + Unique("c") + ".test/", "http://" + Unique("d") + ".test/" };
+            string err;
+            foreach (string url in urls)
+                Assert.True(UrldbClass.AddSimpleURL(new UrldbModel { URL = url, URLNAME = Unique("站点"), DEPTH = 1, TYPEID = "2", CATALOGID = 1 }, out err), err);
+            using (new ModalAnswerer(DialogResult.Yes))
+            {
+                var form = Shown(new SiteManage());
+                var grid = Get<DataGridView>(form, "urldbDataGridView1");
+                Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["url"].Value.ToString()).ToArray();
+                Select(grid, "url", urls[0]);
+                Click(form, "buttonDelete_Click");
+                // Page 1 again, typed in the page box.
+                Call(form, "bindingNavigatorPositionItem_KeyPress", form, new KeyPressEventArgs('\r'));
+                Assert.DoesNotContain(urls[0], shown());
+                Assert.Contains(urls[1], shown());
+
+                // Every site deleted: the reload finds none.
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.Selected = true;
+                Click(form, "buttonDelete_Click");
+                Click(form, "buttonRefresh_Click");
+                Assert.Null(Scalar("SELECT COUNT(*) FROM mysite HAVING COUNT(*) > 0"));
+                Assert.Empty(shown());
+            }
+        }
+
+        [Fact]
+        public void SiteCatalogUpdateAddsTheCatalogUnderItsParent()
+        {
+            string name = Unique("栏目");
+            using (var answerer = new ModalAnswerer())
+            {
+                foreach (int attempt in new[] { 1, 2 })
+                {
+                    var form = Shown(new SiteCatalogUpdate { parentCataLogId = 1 });
+                    Get<TextBox>(form, "txtCatalogName").Text = name;
+                    Get<Button>(form, "btnOK").PerformClick();
+                    Assert.Equal(attempt == 1, form.IsDisposed);
+                }
+                // The same name again under the same parent is refused with the procedure's message.
+                Assert.Equal(new[] { "同级目录下已有此名称" }, answerer.Messages);
+            }
+            Assert.Equal("1", Scalar("SELECT C_ParentID FROM sitecatalog WHERE C_Name = @p0", name));
+        }
+
+        [Fact]
         public void AddSiteSimpleTestCrawlsTheChannelThroughTheEngine()
         {
             using (var server = new LocalWebServer())
@@ -236,6 +284,26 @@ namespace WebMonitor.Tests
             Assert.Equal("记者", row.Rows[0]["newsauthor"]);
             Assert.Equal(2, Convert.ToInt32(row.Rows[0]["newstype"]));
             Assert.Contains("<p>正文</p>", row.Rows[0]["content"].ToString());
+        }
+
+        [Fact]
+        public void NewsWithoutPublishTimeKeepsItUnlessThePickerIsChanged()
+        {
+            Mysql.ExecuteNoneQuery("INSERT INTO sitenews (newstitle) VALUES ('无时间')", CommandType.Text, null);
+            object id = Scalar("SELECT MAX(newsid) FROM sitenews");
+            var picked = new DateTime(2020, 5, 6, 7, 8, 0);
+            using (new ModalAnswerer())
+            {
+                foreach (DateTime? pubtime in new DateTime?[] { null, picked })
+                {
+                    var form = Shown(new NewsEdit { NewsID = Convert.ToInt32(id) });
+                    Get<TextBox>(form, "txtTitle").Text = Unique("标题");
+                    if (pubtime != null)
+                        Get<DateTimePicker>(form, "dtPubTime").Value = picked;
+                    Get<Button>(form, "btnSave").PerformClick();
+                    Assert.Equal(pubtime, (DateTime?)Scalar("SELECT pubtime FROM sitenews WHERE newsid = @p0", id));
+                }
+            }
         }
 
         [Fact]

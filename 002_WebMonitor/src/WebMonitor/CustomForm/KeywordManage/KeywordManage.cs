@@ -178,13 +178,13 @@ namespace WebMonitor.CustomForm.KeywordManage
 		private void tb_Page_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			// Enter or Space jumps to the page typed in the box. Text that is not a number parses
-			// to 0. The value is then clamped to the range 0 to PageCount.
+			// to 0. The value is then clamped to the range 1 to PageCount.
 			if (e.KeyChar == '\r' || e.KeyChar ==' ')
 			{
 				Int32 iPosition = 0;
 				Int32.TryParse(bsc_keyword_Position.Text, out iPosition);
 				iPosition = System.Math.Min(iPosition, PageCount);
-				iPosition = System.Math.Max(iPosition, 0);
+				iPosition = System.Math.Max(iPosition, 1);
 				this.CurrentPage = iPosition;
 				this.CurNum = this.SearchCount * (this.CurrentPage - 1);
 				bindData();
@@ -218,10 +218,6 @@ namespace WebMonitor.CustomForm.KeywordManage
 							bool bl = keywordClass.KeywordDelete(strKeywordID, out strErrorMessage);
 							if (bl == true)
 							{
-								dgvList.Rows.Remove(dr);
-								// Only RecordCount is lowered here. dt and PageCount keep their
-								// old values until the next reload.
-								this.RecordCount--;
 								StaticCommon.ChangeKeyWord();
 								if (DeleteThemeTree_Keyword != null)
 									DeleteThemeTree_Keyword(strKeywordID);
@@ -232,6 +228,8 @@ namespace WebMonitor.CustomForm.KeywordManage
 								iFalseNumber++;
 							}
 						}
+						// The list is read again from the database, from page 1.
+						initializeForm();
 						DevComponents.DotNetBar.MessageBoxEx.Show(this, "一次删除成功数:" + iSucessNumber.ToString() + "  一次删除失败数" + iFalseNumber + " ", "操作结果");
 					}
 				}
