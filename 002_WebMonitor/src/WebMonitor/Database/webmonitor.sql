@@ -133,7 +133,7 @@ CREATE TABLE sitenews (
   newsenums VARCHAR(50) NULL,               -- the kind of monitor that found it
   PinglunCount INT NOT NULL DEFAULT 0,
   newslable INT NOT NULL DEFAULT 0,
-  content MEDIUMTEXT NULL,
+  content MEDIUMTEXT NULL,                  -- named by NewsClass.DefaultColums only; the body is in sitenews_contents
   bgcolor VARCHAR(20) NULL,
   titlecolor VARCHAR(20) NULL,
   istitlebold TINYINT(1) NOT NULL DEFAULT 0,
@@ -159,11 +159,15 @@ CREATE TABLE newslable (
 ) DEFAULT CHARSET=utf8mb4;
 
 -- The news with their full text, as the pager reads them with content.
-CREATE VIEW seeds_pros AS SELECT * FROM sitenews;
+CREATE VIEW seeds_pros AS
+  SELECT n.newsid, n.siteid, n.newstitle, n.newsauthor, n.newssource, n.crawltime, n.pubtime, n.newsflag, n.newstype, n.keywords,
+    n.kwids, n.url, n.newsdescription, n.theme, n.newsenums, n.PinglunCount, n.newslable, c.content, n.bgcolor, n.titlecolor,
+    n.istitlebold, n.state, n.alert, n.md5
+  FROM sitenews n LEFT JOIN sitenews_contents c ON c.newsid = n.newsid;
 -- The news and their sites under the names the export dialog queries.
 CREATE VIEW tb_sitenews AS
   SELECT n.*, n.siteid AS SiteNum, n.newslable AS LableID, n.newstype AS NewsClass, 1 AS IsValid, n.crawltime AS CrawlDate
-  FROM sitenews n;
+  FROM seeds_pros n;
 CREATE VIEW tb_siteconfig AS SELECT s.*, s.siteid AS SiteNum FROM mysite s;
 
 -- ---------------------------------------------------------------- settings and reports
@@ -708,7 +712,7 @@ END$$
 CREATE PROCEDURE sp_sitenews_getbyids(IN rNewsIds TEXT)
 BEGIN
   SELECT n.newsid, n.siteid, n.newstitle, n.newsauthor, n.newssource, n.crawltime, n.pubtime, n.newsflag, n.newstype, n.keywords,
-    n.url, n.newsdescription, n.theme, n.newsenums, n.PinglunCount, n.newslable, IFNULL(c.content, n.content) AS content
+    n.url, n.newsdescription, n.theme, n.newsenums, n.PinglunCount, n.newslable, c.content
   FROM sitenews n LEFT JOIN sitenews_contents c ON c.newsid = n.newsid
   WHERE FIND_IN_SET(n.newsid, REPLACE(REPLACE(rNewsIds, ' ', ''), '''', '')) ORDER BY n.newsid;
 END$$
@@ -796,7 +800,7 @@ END$$
 -- The news of a report, as the Word export fills its bookmarks.
 CREATE PROCEDURE usp_report_GetContent(IN REPORTID INT)
 BEGIN
-  SELECT IFNULL(c.content, n.content) AS content, r.COMMENT AS comment, n.newstitle AS Title, n.url AS Url, n.newsauthor AS Author,
+  SELECT c.content, r.COMMENT AS comment, n.newstitle AS Title, n.url AS Url, n.newsauthor AS Author,
     n.newsenums AS MediaType, IFNULL(s.sitename, n.newssource) AS SiteName, n.crawltime AS CreateTime, n.pubtime AS CommitTime
   FROM report r JOIN sitenews n ON FIND_IN_SET(n.newsid, REPLACE(IFNULL(r.NEWSIDLIST, ''), ' ', ''))
     LEFT JOIN sitenews_contents c ON c.newsid = n.newsid LEFT JOIN mysite s ON s.siteid = n.siteid
@@ -1001,10 +1005,11 @@ BEGIN
   SET _outputid = NULL;
   IF NOT EXISTS (SELECT 1 FROM sitenews WHERE md5 = _md5) THEN
     INSERT INTO sitenews (siteid, url, newsdescription, newstitle, newsauthor, newssource, state, pubtime, alert, kwids,
-      content, md5, keywords, newsenums, theme)
+      md5, keywords, newsenums, theme)
     VALUES (IFNULL(_siteid, 0), _url, _describe, _title, _author, _comments, IFNULL(_state, 0), _pubdatetime, _alert,
-      _MYWEBWARNINGROWIDS, _content, _md5, _kwnames, _sitetype, _themename);
+      _MYWEBWARNINGROWIDS, _md5, _kwnames, _sitetype, _themename);
     SET _outputid = LAST_INSERT_ID();
+    INSERT INTO sitenews_contents (newsid, content) VALUES (_outputid, _content);
   END IF;
 END$$
 
