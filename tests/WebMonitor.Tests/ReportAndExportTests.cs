@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Gartador.Monitor.Engine.Common;
 using MySql.Data.MySqlClient;
 using NPOI.HSSF.UserModel;
 using WebMonitor.CustomClass;
@@ -14,6 +15,7 @@ using WebMonitor.DBHelper;
 using WebMonitor.Model;
 using WebMonitor.Utility;
 using Xunit;
+using static WebMonitor.Tests.Reach;
 
 namespace WebMonitor.Tests
 {
@@ -108,6 +110,35 @@ namespace WebMonitor.Tests
             Assert.Contains("标题乙", pages[2]);
             Assert.Contains("正文乙", pages[2]);
             Assert.DoesNotContain("正文甲", pages[2]);
+        }
+
+        [Fact]
+        public void EngineStoredNewsKeepsItsBodyThroughATitleOnlyEditIntoTheReport()
+        {
+            string title = Unique("引擎"), body = Unique("引擎正文");
+            StaticCommon.listDatainfo.Add(new DataInfo { Url = "http://body.test/" + title, Title = title, Body = "<p>" + body + "</p>", Type = "1" });
+            StaticCommon.StorageList();
+            int id = Convert.ToInt32(Mysql.ExecuteScaler("select newsid from sitenews where newstitle = ?t", CommandType.Text, new[] { new MySqlParameter("?t", title) }));
+
+            using (var answerer = new ModalAnswerer())
+            using (var form = new WebMonitor.CustomForm.News.NewsEdit { NewsID = id })
+            {
+                form.Show();
+                Assert.Contains(body, Get<Control>(form, "htmlContent").Text);
+                Get<TextBox>(form, "txtTitle").Text = title + "改";
+                Get<Button>(form, "btnSave").PerformClick();
+                Assert.Empty(answerer.Messages);
+                Assert.True(form.IsDisposed);
+            }
+
+            string err;
+            var report = new ReportModel { REPORTID = "", REPORTNAME = Unique("报"), PARENTID = "0" };
+            Assert.True(ReportClass.ReportUpdate(report, out err), err);
+            Assert.True(ReportClass.ReportNewsUpdate(report.REPORTID, id.ToString(), out err), err);
+            string file = NewFile(".doc");
+            List<string> messages = Export(() => ReportClass.CreateReport(report.REPORTID, report.REPORTNAME), report.REPORTNAME, file);
+            Assert.True(File.Exists(file), string.Join("\n", messages));
+            Assert.Contains(body, File.ReadAllText(file));
         }
 
         [Fact]
