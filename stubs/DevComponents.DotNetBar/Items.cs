@@ -100,13 +100,13 @@ namespace DevComponents.DotNetBar
         }
 
         /// <summary>Builds the ToolStrip item that shows this item: in a menu, a menu item; in a bar, a
-        /// button, or a drop-down button when there are sub-items.</summary>
+        /// button, or a split button when there are sub-items (its arrow opens them, its button clicks).</summary>
         internal virtual ToolStripItem CreateView(bool inMenu)
         {
             ToolStripItem view;
             if (inMenu || SubItems.Count > 0)
             {
-                ToolStripDropDownItem dropDown = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+                ToolStripDropDownItem dropDown = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripSplitButton();
                 foreach (BaseItem sub in SubItems)
                 {
                     dropDown.DropDownItems.Add(sub.CreateView(true));
@@ -139,11 +139,19 @@ namespace DevComponents.DotNetBar
             view.Image = image;
             view.Visible = visible;
             view.Enabled = enabled;
-            view.Click += (sender, e) =>
+            EventHandler click = (sender, e) =>
             {
                 Host?.TabClicked(this);
                 OnClick(e);
             };
+            if (view is ToolStripSplitButton split)
+            {
+                split.ButtonClick += click;
+            }
+            else
+            {
+                view.Click += click;
+            }
             return view;
         }
     }
