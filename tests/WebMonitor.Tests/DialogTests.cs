@@ -36,12 +36,6 @@ namespace WebMonitor.Tests
             Call(owner, method, owner, EventArgs.Empty);
         }
 
-        static object Scalar(string sql, params object[] values)
-        {
-            var parameters = values.Select((v, i) => new MySqlParameter("@p" + i, v)).ToArray();
-            return Mysql.ExecuteScaler(sql, CommandType.Text, parameters);
-        }
-
         static int NewNews(string title, string theme, string source, int lable)
         {
             Mysql.ExecuteNoneQuery("INSERT INTO sitenews (newstitle, newssource, theme, newslable, newsdescription, pubtime) VALUES (@p0, @p1, @p2, @p3, '摘要', '2026-12-01 10:00:00')",

@@ -171,7 +171,7 @@ namespace WebMonitor.Tests
             Assert.Equal("删除站点", delete.Text);
             delete.PerformClick();
             sites.ContextMenuStrip.Close();
-            Assert.Null(Mysql.ExecuteScaler("select siteid from mysite where siteid = " + siteId, CommandType.Text, null));
+            Assert.Null(Scalar("select siteid from mysite where siteid = @p0", siteId));
             Assert.Null(Find(sites, site));
         }
 

@@ -1,10 +1,14 @@
 using System;
+using System.Data;
+using System.Linq;
 using System.Reflection;
+using MySql.Data.MySqlClient;
+using WebMonitor.DBHelper;
 
 namespace WebMonitor.Tests
 {
-    // What the test classes share: names no earlier run has used, and the private fields and
-    // handlers of the forms they drive.
+    // What the test classes share: names no earlier run has used, the private fields and
+    // handlers of the forms they drive, and one value read from the database.
     static class Reach
     {
         public static string Unique(string prefix)
@@ -28,6 +32,12 @@ namespace WebMonitor.Tests
         public static void Call(object owner, string method, params object[] args)
         {
             owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        public static object Scalar(string sql, params object[] values)
+        {
+            var parameters = values.Select((v, i) => new MySqlParameter("@p" + i, v)).ToArray();
+            return Mysql.ExecuteScaler(sql, CommandType.Text, parameters);
         }
     }
 }

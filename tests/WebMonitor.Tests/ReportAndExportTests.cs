@@ -40,8 +40,7 @@ namespace WebMonitor.Tests
             MySqlParameter[] p = { new MySqlParameter("?t", title), new MySqlParameter("?c", content), new MySqlParameter("?th", theme),
                 new MySqlParameter("?s", state), new MySqlParameter("?ct", crawltime), new MySqlParameter("?k", "敏感" + title) };
             Mysql.ExecuteNoneQuery("insert into sitenews(newstitle, theme, state, crawltime, keywords) values(?t, ?th, ?s, ?ct, ?k)", CommandType.Text, p);
-            int id = Convert.ToInt32(Mysql.ExecuteScaler("select max(newsid) from sitenews where newstitle = ?t", CommandType.Text,
-                new[] { new MySqlParameter("?t", title) }));
+            int id = Convert.ToInt32(Scalar("select max(newsid) from sitenews where newstitle = @p0", title));
             Mysql.ExecuteNoneQuery("insert into sitenews_contents(newsid, content) values(?id, ?c)", CommandType.Text,
                 new[] { new MySqlParameter("?id", id), new MySqlParameter("?c", content) });
             return id;
@@ -118,7 +117,7 @@ namespace WebMonitor.Tests
             string title = Unique("引擎"), body = Unique("引擎正文");
             StaticCommon.listDatainfo.Add(new DataInfo { Url = "http://body.test/" + title, Title = title, Body = "<p>" + body + "</p>", Type = "1" });
             StaticCommon.StorageList();
-            int id = Convert.ToInt32(Mysql.ExecuteScaler("select newsid from sitenews where newstitle = ?t", CommandType.Text, new[] { new MySqlParameter("?t", title) }));
+            int id = Convert.ToInt32(Scalar("select newsid from sitenews where newstitle = @p0", title));
 
             using (var answerer = new ModalAnswerer())
             using (var form = new WebMonitor.CustomForm.News.NewsEdit { NewsID = id })
