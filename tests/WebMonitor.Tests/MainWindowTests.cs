@@ -240,6 +240,21 @@ namespace WebMonitor.Tests
         }
 
         [Fact]
+        public void TheGuideTabAndTheRibbonsSubItemsOpenTheWindowsNothingElseOpens()
+        {
+            Assert.True(Get<SuperTabItem>(form, "tabItemGuide").Visible);
+            var opened = new System.Collections.Generic.List<string>();
+            using (var answers = new ModalAnswerer { OnForm = window => { opened.Add(window.GetType().Name); window.Close(); } })
+            {
+                Call(Get<Label>(form, "lblEditTask"), "OnClick", EventArgs.Empty);
+                foreach (string item in new[] { "btnDataQuery", "btnFenxi", "btnFeedBack", "btnAddDirectionalMonitor", "btnSiteCatalogUpdate", "btnAddThemeType" })
+                    Call(Get<ButtonItem>(form, item), "OnClick", EventArgs.Empty);
+                Assert.Empty(answers.Messages);
+            }
+            Assert.Equal(new[] { "KeywordManage", "DataQuery", "FenxiManage", "FeedbackForm", "AddDirectionalMonitor", "SiteCatalogUpdate", "AddThemeType" }, opened);
+        }
+
+        [Fact]
         public void CheckingForUpdatesStartsTheUpdaterWhichFetchesTheNewerVersionsFile()
         {
             // The program's folder is Application.StartupPath, under the test runner the runner's.

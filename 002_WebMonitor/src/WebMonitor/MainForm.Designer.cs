@@ -136,6 +136,20 @@ namespace WebMonitor
 
         private DevComponents.DotNetBar.ButtonItem btnUpgrade;
 
+        private DevComponents.DotNetBar.ButtonItem btnDataQuery;
+
+        private DevComponents.DotNetBar.ButtonItem btnFenxi;
+
+        private DevComponents.DotNetBar.ButtonItem btnFeedBack;
+
+        private DevComponents.DotNetBar.ButtonItem btnMonitorItem;
+
+        private DevComponents.DotNetBar.ButtonItem btnAddDirectionalMonitor;
+
+        private DevComponents.DotNetBar.ButtonItem btnSiteCatalogUpdate;
+
+        private DevComponents.DotNetBar.ButtonItem btnAddThemeType;
+
         /// <summary>
         /// colorDialog
         /// </summary>
@@ -363,6 +377,13 @@ namespace WebMonitor
             this.btnFile = new DevComponents.DotNetBar.ButtonItem();
             this.btnFile2 = new DevComponents.DotNetBar.ButtonItem();
             this.btnUpgrade = new DevComponents.DotNetBar.ButtonItem();
+            this.btnDataQuery = new DevComponents.DotNetBar.ButtonItem();
+            this.btnFenxi = new DevComponents.DotNetBar.ButtonItem();
+            this.btnFeedBack = new DevComponents.DotNetBar.ButtonItem();
+            this.btnMonitorItem = new DevComponents.DotNetBar.ButtonItem();
+            this.btnAddDirectionalMonitor = new DevComponents.DotNetBar.ButtonItem();
+            this.btnSiteCatalogUpdate = new DevComponents.DotNetBar.ButtonItem();
+            this.btnAddThemeType = new DevComponents.DotNetBar.ButtonItem();
             this.btnHelp = new DevComponents.DotNetBar.ButtonItem();
             this.btnHomePage = new DevComponents.DotNetBar.ButtonItem();
             this.btnAbout = new DevComponents.DotNetBar.ButtonItem();
@@ -676,7 +697,9 @@ namespace WebMonitor
             this.btnHelp.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.btnHomePage,
             this.btnAbout,
-            this.btnUserHelp});
+            this.btnUserHelp,
+            this.btnFeedBack,
+            this.btnMonitorItem});
             this.btnHelp.SubItemsExpandWidth = 14;
             this.btnHelp.Text = "帮助";
             this.btnHelp.Click += new System.EventHandler(this.btnHelp_Click);
@@ -701,6 +724,18 @@ namespace WebMonitor
             this.btnUserHelp.Name = "btnUserHelp";
             this.btnUserHelp.Text = "用户手册";
             this.btnUserHelp.Click += new System.EventHandler(this.btnUserHelp_Click);
+            //
+            // btnFeedBack
+            //
+            this.btnFeedBack.Name = "btnFeedBack";
+            this.btnFeedBack.Text = "意见反馈";
+            this.btnFeedBack.Click += new System.EventHandler(this.FeedBackMenuItem_Click);
+            //
+            // btnMonitorItem
+            //
+            this.btnMonitorItem.Name = "btnMonitorItem";
+            this.btnMonitorItem.Text = "监测网站";
+            this.btnMonitorItem.Click += new System.EventHandler(this.MonitorItemMenuItem_Click);
             // 
             // btnItemQuit
             // 
@@ -755,9 +790,31 @@ namespace WebMonitor
             this.btnViewWeb.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             this.btnViewWeb.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.btnViewWeb.Name = "btnViewWeb";
+            this.btnViewWeb.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.btnAddDirectionalMonitor,
+            this.btnSiteCatalogUpdate});
             this.btnViewWeb.SubItemsExpandWidth = 14;
             this.btnViewWeb.Text = "监控网页";
             this.btnViewWeb.Click += new System.EventHandler(this.cgWebBrowser);
+            //
+            // btnAddDirectionalMonitor
+            //
+            this.btnAddDirectionalMonitor.Name = "btnAddDirectionalMonitor";
+            this.btnAddDirectionalMonitor.Text = "添加定向网站监测";
+            this.btnAddDirectionalMonitor.Click += new System.EventHandler(delegate
+            {
+                var monitor = new WebMonitor.CustomForm.AddMonitors.AddDirectionalMonitor();
+                monitor.RefreshData += delegate { this.menuItemSiteManage_ReLoadTree_Clickauto(this, System.EventArgs.Empty); };
+                monitor.ShowDialog(this);
+            });
+            //
+            // btnSiteCatalogUpdate
+            //
+            this.btnSiteCatalogUpdate.Name = "btnSiteCatalogUpdate";
+            this.btnSiteCatalogUpdate.Text = "栏目修改";
+            // The dialog refuses 0 (no catalog chosen) and this window has no catalog tree, so the
+            // catalog goes under the default catalog 1, where sites fall back.
+            this.btnSiteCatalogUpdate.Click += new System.EventHandler(delegate { new WebMonitor.CustomForm.Site.SiteCatalogUpdate { parentCataLogId = 1 }.ShowDialog(this); });
             // 
             // btnViewAllWeb
             // 
@@ -786,9 +843,17 @@ namespace WebMonitor
             this.btnDirectPlaylist.Image = global::WebMonitor.Properties.Resources.Play1;
             this.btnDirectPlaylist.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             this.btnDirectPlaylist.Name = "btnDirectPlaylist";
+            this.btnDirectPlaylist.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.btnAddThemeType});
             this.btnDirectPlaylist.SubItemsExpandWidth = 14;
             this.btnDirectPlaylist.Text = "播放文件";
             this.btnDirectPlaylist.Click += new System.EventHandler(this.btnDirectPlaylist_Click);
+            //
+            // btnAddThemeType
+            //
+            this.btnAddThemeType.Name = "btnAddThemeType";
+            this.btnAddThemeType.Text = "添加主题类型";
+            this.btnAddThemeType.Click += new System.EventHandler(delegate { new WebMonitor.CustomForm.Theme.AddThemeType(null, "0").ShowDialog(this); });
             // 
             // cg3
             // 
@@ -949,10 +1014,25 @@ namespace WebMonitor
             this.btnSearchWeb.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             this.btnSearchWeb.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.btnSearchWeb.Name = "btnSearchWeb";
+            this.btnSearchWeb.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.btnDataQuery,
+            this.btnFenxi});
             this.btnSearchWeb.SubItemsExpandWidth = 14;
             this.btnSearchWeb.Tag = "search";
             this.btnSearchWeb.Text = "网页搜索";
             this.btnSearchWeb.Click += new System.EventHandler(this.btnWeb_Click);
+            //
+            // btnDataQuery
+            //
+            this.btnDataQuery.Name = "btnDataQuery";
+            this.btnDataQuery.Text = "数据查询";
+            this.btnDataQuery.Click += new System.EventHandler(delegate { new WebMonitor.DataAnalyse.DataQuery().ShowDialog(this); });
+            //
+            // btnFenxi
+            //
+            this.btnFenxi.Name = "btnFenxi";
+            this.btnFenxi.Text = "数据分析";
+            this.btnFenxi.Click += new System.EventHandler(delegate { new WebMonitor.CustomForm.Fenxi.FenxiManage().ShowDialog(this); });
             // 
             // RibbonTabHome
             // 
@@ -1768,7 +1848,6 @@ namespace WebMonitor
             this.tabItemGuide.GlobalItem = false;
             this.tabItemGuide.Name = "tabItemGuide";
             this.tabItemGuide.Text = "使用向导";
-            this.tabItemGuide.Visible = false;
             // 
             // superTabControlPanel2
             // 
