@@ -130,9 +130,8 @@ namespace WebMonitor.Tests
 
         static int AddNews(int siteId, string title, DateTime pubTime)
         {
-            Mysql.ExecuteNoneQuery("INSERT INTO sitenews (siteid, newstitle, newsauthor, pubtime, url, content) VALUES (@s, @t, '作者', @p, 'http://127.0.0.1/n', '摘要')",
-                CommandType.Text, new[] { new MySql.Data.MySqlClient.MySqlParameter("@s", siteId), new MySql.Data.MySqlClient.MySqlParameter("@t", title), new MySql.Data.MySqlClient.MySqlParameter("@p", pubTime) });
-            int id = Convert.ToInt32(Mysql.ExecuteScaler("SELECT MAX(newsid) FROM sitenews", CommandType.Text, null));
+            int id = Insert("INSERT INTO sitenews (siteid, newstitle, newsauthor, pubtime, url, content) VALUES (@p0, @p1, '作者', @p2, 'http://127.0.0.1/n', '摘要')",
+                siteId, title, pubTime);
             Mysql.ExecuteNoneQuery("INSERT INTO sitenews_contents (newsid, content) VALUES (" + id + ", '<p>正文</p>')", CommandType.Text);
             return id;
         }

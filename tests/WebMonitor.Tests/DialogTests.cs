@@ -38,9 +38,8 @@ namespace WebMonitor.Tests
 
         static int NewNews(string title, string theme, string source, int lable)
         {
-            Mysql.ExecuteNoneQuery("INSERT INTO sitenews (newstitle, newssource, theme, newslable, newsdescription, pubtime) VALUES (@p0, @p1, @p2, @p3, '摘要', '2026-12-01 10:00:00')",
-                CommandType.Text, new[] { new MySqlParameter("@p0", title), new MySqlParameter("@p1", source), new MySqlParameter("@p2", theme), new MySqlParameter("@p3", lable) });
-            return Convert.ToInt32(Scalar("SELECT MAX(newsid) FROM sitenews WHERE newstitle = @p0", title));
+            return Insert("INSERT INTO sitenews (newstitle, newssource, theme, newslable, newsdescription, pubtime) VALUES (@p0, @p1, @p2, @p3, '摘要', '2026-12-01 10:00:00')",
+                title, source, theme, lable);
         }
 
         T Shown<T>(T form) where T : Form
@@ -283,14 +282,13 @@ namespace WebMonitor.Tests
         [Fact]
         public void NewsWithoutPublishTimeKeepsItUnlessThePickerIsChanged()
         {
-            Mysql.ExecuteNoneQuery("INSERT INTO sitenews (newstitle) VALUES ('无时间')", CommandType.Text, null);
-            object id = Scalar("SELECT MAX(newsid) FROM sitenews");
+            int id = Insert("INSERT INTO sitenews (newstitle) VALUES ('无时间')");
             var picked = new DateTime(2020, 5, 6, 7, 8, 0);
             using (new ModalAnswerer())
             {
                 foreach (DateTime? pubtime in new DateTime?[] { null, picked })
                 {
-                    var form = Shown(new NewsEdit { NewsID = Convert.ToInt32(id) });
+                    var form = Shown(new NewsEdit { NewsID = id });
                     Get<TextBox>(form, "txtTitle").Text = Unique("标题");
                     if (pubtime != null)
                         Get<DateTimePicker>(form, "dtPubTime").Value = picked;

@@ -92,13 +92,6 @@ namespace WebMonitor.Tests
             form = window.Form;
         }
 
-        static int Insert(string sql, params object[] values)
-        {
-            MySqlParameter[] p = values.Select((v, i) => new MySqlParameter("?p" + i, v)).ToArray();
-            Mysql.ExecuteNoneQuery(sql, CommandType.Text, p);
-            return Convert.ToInt32(Mysql.ExecuteScaler("select last_insert_id()", CommandType.Text, null));
-        }
-
         static TreeNode Find(TreeView tree, string text)
         {
             return tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Prepend(n)).FirstOrDefault(n => n.Text == text);
@@ -118,10 +111,10 @@ namespace WebMonitor.Tests
         public void TheSiteAndReportTreesListTheDatabaseAndShowTheirNews()
         {
             string site = Unique("站点");
-            int siteId = Insert("insert into mysite(url, sitename) values('http://127.0.0.1/', ?p0)", site);
-            int newsId = Insert("insert into sitenews(siteid, newstitle) values(?p0, ?p1)", siteId, Unique("站点新闻"));
+            int siteId = Insert("insert into mysite(url, sitename) values('http://127.0.0.1/', @p0)", site);
+            int newsId = Insert("insert into sitenews(siteid, newstitle) values(@p0, @p1)", siteId, Unique("站点新闻"));
             string report = Unique("报表");
-            Insert("insert into report(PARENT_ID, REPORT_NAME, REPORTTYPE, NEWSIDLIST) values(0, ?p0, 1, ?p1)", report, newsId.ToString());
+            Insert("insert into report(PARENT_ID, REPORT_NAME, REPORTTYPE, NEWSIDLIST) values(0, @p0, 1, @p1)", report, newsId.ToString());
 
             Call(form, "InitStatusView", null, EventArgs.Empty);
             Call(form, "InitReportView", null, EventArgs.Empty);
@@ -144,7 +137,7 @@ namespace WebMonitor.Tests
         {
             // Two catalogs side by side, each holding a report, and a catalog inside the first.
             string first = Unique("目录"), second = Unique("目录"), inner = Unique("子目录"), report1 = Unique("报表"), report2 = Unique("报表");
-            string add = "insert into report(PARENT_ID, REPORT_NAME, REPORTTYPE) values(?p0, ?p1, ?p2)";
+            string add = "insert into report(PARENT_ID, REPORT_NAME, REPORTTYPE) values(@p0, @p1, @p2)";
             int firstId = Insert(add, 0, first, 0), secondId = Insert(add, 0, second, 0);
             Insert(add, firstId, inner, 0);
             Insert(add, firstId, report1, 1);
@@ -162,7 +155,7 @@ namespace WebMonitor.Tests
         public void TheSiteMenusDeleteItemSaysSoAndDeletesTheSite()
         {
             string site = Unique("站点");
-            int siteId = Insert("insert into mysite(url, sitename) values('http://127.0.0.1/', ?p0)", site);
+            int siteId = Insert("insert into mysite(url, sitename) values('http://127.0.0.1/', @p0)", site);
             Call(form, "InitStatusView", null, EventArgs.Empty);
             TreeView sites = Get<TreeView>(form, "treeView3");
             sites.SelectedNode = Find(sites, site);
@@ -180,7 +173,7 @@ namespace WebMonitor.Tests
         {
             string keyword = Unique("词");
             for (int i = 0; i < 51; i++)
-                Insert("insert into sitenews(newstitle, keywords, newssource) values(?p0, ?p1, '来源')", "标题" + i, keyword);
+                Insert("insert into sitenews(newstitle, keywords, newssource) values(@p0, @p1, '来源')", "标题" + i, keyword);
 
             List.columstr = "0,10";
             List.ReloadColums();
@@ -197,7 +190,7 @@ namespace WebMonitor.Tests
         public void PickingANewsPreparesItsPageInTheBrowser()
         {
             string title = Unique("新闻");
-            int id = Insert("insert into sitenews(newstitle, url) values(?p0, 'http://127.0.0.1/a.html')", title);
+            int id = Insert("insert into sitenews(newstitle, url) values(@p0, 'http://127.0.0.1/a.html')", title);
             MainForm.ChangeWebBrowserNews(id);
             Assert.Equal(title, Get<Label>(form, "lblProMonitor").Text);
             Assert.Equal(id, ((tb_sitenews)Get<WebBrowser>(form, "BNOQ6ZeioI").Tag).NewsID);

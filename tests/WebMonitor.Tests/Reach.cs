@@ -8,7 +8,7 @@ using WebMonitor.DBHelper;
 namespace WebMonitor.Tests
 {
     // What the test classes share: names no earlier run has used, the private fields and
-    // handlers of the forms they drive, and one value read from the database.
+    // handlers of the forms they drive, one value read from the database, and the id of a row inserted.
     static class Reach
     {
         public static string Unique(string prefix)
@@ -38,6 +38,12 @@ namespace WebMonitor.Tests
         {
             var parameters = values.Select((v, i) => new MySqlParameter("@p" + i, v)).ToArray();
             return Mysql.ExecuteScaler(sql, CommandType.Text, parameters);
+        }
+
+        /// <summary>Runs an INSERT with Scalar's parameters and gives the id it made.</summary>
+        public static int Insert(string sql, params object[] values)
+        {
+            return Convert.ToInt32(Scalar(sql + "; SELECT LAST_INSERT_ID()", values));
         }
     }
 }
