@@ -40,12 +40,13 @@ namespace AutoUpdate
             string updated = "";
             try
             {
+                string listAddress = url.InnerText.Trim();
                 string installed = version.InnerText.Trim();
                 if (installed.Length == 0)
                 {
                     installed = FileVersionInfo.GetVersionInfo(Path.Combine(folder, "WebMonitor.exe")).ProductVersion;
                 }
-                server.Load(url.InnerText.Trim());
+                server.Load(listAddress);
                 XmlNode serverVersion = server.SelectSingleNode("//Version");
                 if (serverVersion == null || new Version(serverVersion.InnerText.Trim()) <= new Version(installed))
                 {
@@ -56,7 +57,7 @@ namespace AutoUpdate
                 {
                     foreach (XmlElement file in server.SelectNodes("//File"))
                     {
-                        Uri address = new Uri(new Uri(url.InnerText.Trim()), file.GetAttribute("Url"));
+                        Uri address = new Uri(new Uri(listAddress), file.GetAttribute("Url"));
                         client.DownloadFile(address, Path.Combine(folder, file.GetAttribute("Name")));
                         updated += "\n" + file.GetAttribute("Name");
                     }
