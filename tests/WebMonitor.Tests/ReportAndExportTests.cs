@@ -37,10 +37,8 @@ namespace WebMonitor.Tests
 
         static int AddNews(string title, string content, string theme, int state, DateTime crawltime)
         {
-            MySqlParameter[] p = { new MySqlParameter("?t", title), new MySqlParameter("?c", content), new MySqlParameter("?th", theme),
-                new MySqlParameter("?s", state), new MySqlParameter("?ct", crawltime), new MySqlParameter("?k", "敏感" + title) };
-            Mysql.ExecuteNoneQuery("insert into sitenews(newstitle, theme, state, crawltime, keywords) values(?t, ?th, ?s, ?ct, ?k)", CommandType.Text, p);
-            int id = Convert.ToInt32(Scalar("select max(newsid) from sitenews where newstitle = @p0", title));
+            int id = Insert("insert into sitenews(newstitle, theme, state, crawltime, keywords) values(@p0, @p1, @p2, @p3, @p4)",
+                title, theme, state, crawltime, "敏感" + title);
             Mysql.ExecuteNoneQuery("insert into sitenews_contents(newsid, content) values(?id, ?c)", CommandType.Text,
                 new[] { new MySqlParameter("?id", id), new MySqlParameter("?c", content) });
             return id;
@@ -185,7 +183,7 @@ namespace WebMonitor.Tests
             using (var form = new WebMonitor.CustomForm.Fenxi.FenxiManage())
             {
                 form.Show();
-                List<string> messages = Export(() => Field<Button>(form, "buttonX1").PerformClick(), "显示近一周数据分析统计报表！", file);
+                List<string> messages = Export(() => Get<Button>(form, "buttonX1").PerformClick(), "显示近一周数据分析统计报表！", file);
                 Assert.True(File.Exists(file), string.Join("\n", messages));
             }
             Assert.Contains(title, File.ReadAllText(file));
@@ -231,11 +229,6 @@ namespace WebMonitor.Tests
             return list;
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         // Opens the export wizard on the list, lets set choose on its pages, presses Next (from the
         // first page) and Export, and answers the save dialog with file; gives the messages shown.
         static List<string> ExportWizard(MyListViewEx list, Action<DocExportForm> set, string file)
@@ -244,7 +237,7 @@ namespace WebMonitor.Tests
             form.Show();
             set(form);
             Func<string, Button> button = text => Controls(form).OfType<Button>().Single(b => b.Text == text);
-            if (Field<DevComponents.DotNetBar.Wizard>(form, "wizard1").SelectedPage == Field<DevComponents.DotNetBar.WizardPage>(form, "wizardPage1"))
+            if (Get<DevComponents.DotNetBar.Wizard>(form, "wizard1").SelectedPage == Get<DevComponents.DotNetBar.WizardPage>(form, "wizardPage1"))
                 button("下一步").PerformClick();
             List<string> messages = Export(() => button("导出").PerformClick(), "采集信息", file);
             Assert.True(form.IsDisposed);
@@ -294,7 +287,7 @@ namespace WebMonitor.Tests
         {
             string file = NewFile(".doc");
             List<string> messages = null, none = null;
-            Action<DocExportForm> word = f => Field<RadioButton>(f, "rb_wordList").Checked = true;
+            Action<DocExportForm> word = f => Get<RadioButton>(f, "rb_wordList").Checked = true;
             WithTemplateFolder(() =>
             {
                 messages = ExportWizard(SelectOne(NewsList("导出乙", 3)), word, file);
@@ -315,9 +308,9 @@ namespace WebMonitor.Tests
             Assert.Contains(ExportWizard(NewsList("导出无", 0), f => { }, file), m => m.StartsWith("当前没有可导出的文档信息!"));
             Assert.Contains(ExportWizard(NewsList("导出无", 0), f =>
             {
-                Field<RadioButton>(f, "rbCustiomExport").Checked = true;
-                Field<DateTimePicker>(f, "dtp_Start").Value = new DateTime(1990, 1, 1);
-                Field<DateTimePicker>(f, "dtp_End").Value = new DateTime(1990, 1, 2);
+                Get<RadioButton>(f, "rbCustiomExport").Checked = true;
+                Get<DateTimePicker>(f, "dtp_Start").Value = new DateTime(1990, 1, 1);
+                Get<DateTimePicker>(f, "dtp_End").Value = new DateTime(1990, 1, 2);
             }, file), m => m.StartsWith("没有数据可以导出"));
             Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(file), Path.GetFileNameWithoutExtension(file) + "*"));
         }
@@ -325,8 +318,7 @@ namespace WebMonitor.Tests
         [Fact]
         public void QueryPageExportsTheNewsOfItsDateRangeOnly()
         {
-            Mysql.ExecuteNoneQuery("insert into mysite(url, sitename) values('http://127.0.0.1/q', '查询站')", CommandType.Text, null);
-            int site = Convert.ToInt32(Mysql.ExecuteScaler("select max(siteid) from mysite", CommandType.Text, null));
+            int site = Insert("insert into mysite(url, sitename) values('http://127.0.0.1/q', '查询站')");
             var day = new DateTime(2004, 3, 1, 12, 0, 0);
             NewsList("查询前", 1, site, day.AddDays(-2));
             NewsList("查询中", 1, site, day);
@@ -334,9 +326,9 @@ namespace WebMonitor.Tests
             string file = NewFile(".xls");
             List<string> messages = ExportWizard(null, f =>
             {
-                Field<RadioButton>(f, "rbCustiomExport").Checked = true;
-                Field<DateTimePicker>(f, "dtp_Start").Value = day.Date;
-                Field<DateTimePicker>(f, "dtp_End").Value = day.Date.AddDays(1);
+                Get<RadioButton>(f, "rbCustiomExport").Checked = true;
+                Get<DateTimePicker>(f, "dtp_Start").Value = day.Date;
+                Get<DateTimePicker>(f, "dtp_End").Value = day.Date.AddDays(1);
             }, file);
             string first = file.Replace(".xls", "-1.xls");
             Assert.True(File.Exists(first), string.Join("\n", messages));
@@ -347,7 +339,7 @@ namespace WebMonitor.Tests
         public void CurrentListIsExportedInFilesOf100News()
         {
             string file = NewFile(".xls");
-            List<string> messages = ExportWizard(NewsList("导出页", 150), f => Field<RadioButton>(f, "radioButton2").Checked = true, file);
+            List<string> messages = ExportWizard(NewsList("导出页", 150), f => Get<RadioButton>(f, "radioButton2").Checked = true, file);
             Assert.True(File.Exists(file.Replace(".xls", "-1.xls")), string.Join("\n", messages));
             Assert.Equal(100, XlsColumn(file.Replace(".xls", "-1.xls"), 0).Length);
             Assert.Equal(50, XlsColumn(file.Replace(".xls", "-2.xls"), 0).Length);
