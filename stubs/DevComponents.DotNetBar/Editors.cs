@@ -32,6 +32,9 @@ namespace DevComponents.Editors
         {
             Minimum = int.MinValue;
             Maximum = int.MaxValue;
+            // Mono docks the text box (Fill) before the spinner, so right-aligned text lay under the
+            // spinner; brought to the front, the text box is docked last, beside the spinner.
+            Controls[1].BringToFront();
         }
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();

@@ -192,13 +192,13 @@ namespace WebMonitor.Tests
             var settings = new SysSettingsClass();
             string err;
             Assert.True(settings.UpdateBasicSysSettings("30", "8", "2", "3", out err), err);
-            Assert.True(settings.UpdateAcquisitionSettings(5000, out err), err);
+            Assert.True(settings.UpdateAcquisitionSettings(2000, out err), err);
             var values = settings.GetSysSettings().Rows.Cast<DataRow>().ToDictionary(r => r["index"].ToString(), r => r["value"].ToString());
             Assert.Equal("30", values["SchOptTime"]);
             Assert.Equal("8", values["SchOptNum"]);
             Assert.Equal("2", values["ReListTime"]);
             Assert.Equal("3", values["PermStation"]);
-            Assert.Equal("5000", values["autoDeleteMax"]);
+            Assert.Equal("2000", values["autoDeleteMax"]);
         }
 
         [Fact]
