@@ -133,11 +133,17 @@ namespace Gartador.Monitor.Engine.Baseengine
                     MySql.Data.MySqlClient.MySqlParameter[] parameters = { parameter2, parameter1, parameter3, parameter4 };
                     mysqlParameters.Add(parameters);
                 }
-                // The flag is set only around the database write; if ExecuteNonQuery throws, it is
-                // never reset and Consumption stops reading links until restart.
+                // The flag is set only around the database write; it is reset even if
+                // ExecuteNonQuery throws.
                 isconsumer = true;
-                WebMonitor.DBHelper.Mysql.ExecuteNonQuery(procedureName, System.Data.CommandType.StoredProcedure, mysqlParameters);
-                isconsumer = false;
+                try
+                {
+                    WebMonitor.DBHelper.Mysql.ExecuteNonQuery(procedureName, System.Data.CommandType.StoredProcedure, mysqlParameters);
+                }
+                finally
+                {
+                    isconsumer = false;
+                }
                 Thread.Sleep(1000);
             }
         }
