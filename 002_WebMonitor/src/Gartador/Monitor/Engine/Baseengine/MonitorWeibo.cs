@@ -195,7 +195,7 @@ namespace Gartador.Monitor.Engine.Baseengine
                                                         //信息类型;
                                                         data.Type = EnumType.Weibo.ToString();
                                                         //发布时间、来源或摘要为空的时候不推送
-                                                        if (data.PubDateTime.Length > 0 && data.Comments.Length > 0 && data.Description.Length > 0)
+                                                        if (!String.IsNullOrEmpty(data.PubDateTime) && !String.IsNullOrEmpty(data.Comments) && !String.IsNullOrEmpty(data.Description))
                                                         {
                                                             //保存微博类数据至数据栈;
                                                             StaticCommon.dataStack.Push(data);
