@@ -45,8 +45,7 @@ public class MonitorWhole
             while (StaticCommon.station)
             {
                 // The inner catch logs and keeps looping, so one failed cycle does not end the
-                // thread; a failing cycle retries immediately with no sleep, because the sleeps
-                // sit inside the try.
+                // thread; a failing cycle waits 2 minutes before it retries.
                 try
                 {
                     int childCount = 0;
@@ -81,6 +80,7 @@ public class MonitorWhole
                 catch (Exception emsg)
                 {
                     Logger.LogWriter.Error(emsg, "");
+                    Thread.Sleep(TimeSpan.FromMinutes(2));
                 }
 
             }
@@ -142,6 +142,7 @@ public class MonitorWhole
                 catch (Exception emsg)
                 {
                     Logger.LogWriter.Error(emsg, "");
+                    Thread.Sleep(TimeSpan.FromMinutes(2));
                 }
 
             }
