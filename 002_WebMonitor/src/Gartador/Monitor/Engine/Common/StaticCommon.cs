@@ -464,10 +464,8 @@ namespace Gartador.Monitor.Engine.Common
                             }
                             if (dr["KW_ALARMVALUE"] != null)
                             {
-                                // The "?? 100" never applies, because the value is DBNull and not
-                                // null. A DBNull threshold makes Convert throw, and that keyword
-                                // is dropped.
-                                model.KW_ALARMVALUE = Convert.ToInt32(dr["KW_ALARMVALUE"] ?? 100);
+                                // A DBNull threshold falls back to 100.
+                                model.KW_ALARMVALUE = Convert.ToInt32(dr["KW_ALARMVALUE"] == DBNull.Value ? 100 : dr["KW_ALARMVALUE"]);
                             }
 
                             list.Add(model);
@@ -535,7 +533,7 @@ namespace Gartador.Monitor.Engine.Common
                     }
                     if (dt.Rows[0]["KW_ALARMVALUE"] != null)
                     {
-                        model.KW_ALARMVALUE = Convert.ToInt32(dt.Rows[0]["KW_ALARMVALUE"] ?? 100);
+                        model.KW_ALARMVALUE = Convert.ToInt32(dt.Rows[0]["KW_ALARMVALUE"] == DBNull.Value ? 100 : dt.Rows[0]["KW_ALARMVALUE"]);
                     }
 
                     // Only a keyword with a non-empty all-words field is returned, and that field
