@@ -67,6 +67,8 @@ namespace WebMonitor.CustomControl
                 {
                     Settings.Default.NewsColumns = newColumn;
                     Settings.Default.Save();
+                    MainForm.E_ChangeCloums();
+                    this.Close();
                 }
                 else
                 {
