@@ -109,7 +109,7 @@ namespace WebMonitor.CustomForm.AddMonitors
                 if (superValidator.Validate())
                 {
                     // The root folder cannot hold sites; the user must pick a real catalog node.
-                    if (labelCatalogId.Text == "D0000")
+                    if (labelCatalogId.Text == "D0000" || labelCatalogId.Text == "0")
                     {
                         MessageBox.Show(this, "请选择网站目录，分类未选择", "提示");
                         return;
