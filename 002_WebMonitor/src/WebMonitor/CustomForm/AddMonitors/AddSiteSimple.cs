@@ -290,8 +290,14 @@ namespace WebMonitor.CustomForm.AddMonitors
 				});
 				Application.DoEvents();
 			}
-			catch
+			catch (Exception ex)
 			{
+				Invoke((MethodInvoker)delegate
+				{
+					ButtonX4.Enabled = true;
+					LabelX7.Visible = false;
+					MessageBoxEx.Show(ex.Message);
+				});
 			}
 		}
 
