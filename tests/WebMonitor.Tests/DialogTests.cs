@@ -354,6 +354,10 @@ namespace WebMonitor.Tests
                     TreeNode template = reportNode.Parent.Nodes.Cast<TreeNode>().Single(n => n.Text == "新模板");
                     Call(select, "tvList_AfterLabelEdit", tree, new NodeLabelEditEventArgs(template, "专报"));
                     Assert.Equal("专报", Scalar("SELECT REPORT_NAME FROM report WHERE REPORT_ID = @p0 AND PARENT_ID = @p1", template.Name, catalogId));
+                    // Folders are not renamed here.
+                    var folderEdit = new NodeLabelEditEventArgs(reportNode.Parent);
+                    Call(select, "tvList_BeforeLabelEdit", tree, folderEdit);
+                    Assert.True(folderEdit.CancelEdit);
                 }
             }
         }

@@ -264,10 +264,12 @@ namespace WebMonitor.CustomForm.Report
                             if (E_ChangeReportNode != null) { E_ChangeReportNode(model); }
 
                             // After a successful save the method returns before the catch. When
-                            // ReportUpdate returns false the edit stays as typed and no message is
+                            // ReportUpdate returns false the edit is cancelled and the error is
                             // shown.
                             return;
                         }
+                        e.CancelEdit = true;
+                        MessageBoxEx.Show(this, "重命名出错：" + msg, "错误");
                     }
                 }
                 else
@@ -317,8 +319,8 @@ namespace WebMonitor.CustomForm.Report
             if (e.Node is TreeNodeEx)
             {
                 TreeNodeEx nc = e.Node as TreeNodeEx;
-                // Only the root is excluded from double-click editing; both folders and templates
-                // can still be renamed.
+                // Only the root is excluded here; BeforeLabelEdit also cancels edits of folders,
+                // so only templates can be renamed.
                 if (nc.NodeType == TreeNodeType.Root) { return; }
                 nc.BeginEdit();
             }
@@ -329,10 +331,9 @@ namespace WebMonitor.CustomForm.Report
             if (e.Node is TreeNodeEx)
             {
                 TreeNodeEx nc = e.Node as TreeNodeEx;
-                // Returning here does not cancel the edit, because e.CancelEdit is never set.
-                // These checks therefore do not block editing of folders.
-                if (nc.NodeType == TreeNodeType.Root) { return; }
-                if (nc.NodeType == TreeNodeType.ReportCatalog) { return; }
+                // These checks cancel the edit for the root and for folders.
+                if (nc.NodeType == TreeNodeType.Root) { e.CancelEdit = true; return; }
+                if (nc.NodeType == TreeNodeType.ReportCatalog) { e.CancelEdit = true; return; }
             }
         }
 
