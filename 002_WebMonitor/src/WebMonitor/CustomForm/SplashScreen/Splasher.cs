@@ -39,8 +39,14 @@ namespace WebMonitor.CustomForm.SplashScreen
 				object splashInstance = splashFormType.InvokeMember( null, System.Reflection.BindingFlags.DeclaredOnly | 
 					System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | 
 					System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.CreateInstance, null, null, null );
-				Splasher.f = splashInstance as SplashForm;
+				SplashForm form = splashInstance as SplashForm;
+				// The handle is created before the form is published, so other threads can Invoke on it.
+				if( form != null )
+				{
+					IntPtr handle = form.Handle;
+				}
 				Splasher.ispl = splashInstance as ISplash;
+				Splasher.f = form;
 				if( Splasher.f == null )
 					throw new Exception( "指定的画面类型非法" );
 
@@ -103,8 +109,16 @@ namespace WebMonitor.CustomForm.SplashScreen
 		
 		public static void Close()
 		{
-			if (_ThreadSplash == null || Splasher.f==null)
+			if (_ThreadSplash == null)
 				return;
+			// Wait for the splash thread to create the form, unless that thread has already ended.
+			while (Splasher.f == null && _ThreadSplash.IsAlive)
+				Thread.Sleep(10);
+			if (Splasher.f == null)
+			{
+				_ThreadSplash = null;
+				return;
+			}
 			
 			try
 			{
@@ -119,6 +133,8 @@ namespace WebMonitor.CustomForm.SplashScreen
 			// Clearing the thread lets a later Show start a new splash.
 			_ThreadSplash = null;
 			Splasher.f.Dispose();
+			Splasher.f = null;
+			Splasher.ispl = null;
 		}
 
 		public static void ShowCloseBotton()
