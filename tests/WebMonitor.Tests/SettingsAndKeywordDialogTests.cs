@@ -223,8 +223,13 @@ namespace WebMonitor.Tests
                 Assert.Equal(typeName, Get<TextBox>(editType, "textBoxThemeName").Text);
                 Get<TextBox>(editType, "textBoxThemeName").Text = typeName + "改";
                 Click(editType, "buttonOK");
+                // The dialog stays open for another entry, which is added beside the edited one.
+                string another = Unique("分类");
+                Get<TextBox>(editType, "textBoxThemeName").Text = another;
+                Click(editType, "buttonOK");
                 editType.Close();
                 Assert.Equal(typeName + "改", ThemeClass.ThemeTypeSelect(types[0].THEMEID, out err).THEMENAME);
+                Assert.Equal(another, ThemeClass.ThemeTypeSelect(types.Last().THEMEID, out err).THEMENAME);
 
                 var themes = new List<ThemeModel>();
                 var add = new ThemeEdit(null);

@@ -278,6 +278,7 @@ namespace WebMonitor.CustomForm.Theme
                         // another entry can be added without reopening the dialog.
                         this.textBoxThemeName.Text = "";
                         this.checkBoxStation.Checked = true;
+                        this.themeID = "";
                     }
                     else
                     {
