@@ -9,6 +9,7 @@ namespace WebMonitor
     using WebMonitor.CustomForm.SystemSet;
     using WebMonitor.Model;
     using System.Windows.Forms;
+    using System.Text.RegularExpressions;
 
     partial class MainForm
     {
@@ -392,7 +393,7 @@ namespace WebMonitor
                                     {
                                         foreach (string key in KeyWords)
                                         {
-                                            content = content.Replace(key, string.Format("<span style='color:blue'>{0}<span>", "<font color='red'>" + key + "</font>"));
+                                            content = Regex.Replace(content, "(<[^>]*>|&#?\\w+;)|" + Regex.Escape(key), delegate(Match m) { return m.Groups[1].Success ? m.Value : string.Format("<span style='color:blue'>{0}</span>", "<font color='red'>" + m.Value + "</font>"); });
                                         }
                                     }
                                     ele_Content.InnerHtml = content;
