@@ -428,7 +428,7 @@ namespace WebMonitor
             // descendants, is not already the dragged node's parent, and is a CatalogBase node,
             // and only Catalog or CatalogBase nodes may be dragged. Any other case leaves the
             // effect at None, so DragDrop is not raised.
-            if ((((hit != null) && !this.IsSelfOrDescendant(data, hit)) && !data.Parent.Equals(hit)) && (((data.NodeType == TreeNodeType.CatalogBase) || (data.NodeType == TreeNodeType.Catalog)) && (hit.NodeType == TreeNodeType.CatalogBase)))
+            if ((((hit != null) && (data != null) && !this.IsSelfOrDescendant(data, hit)) && !data.Parent.Equals(hit)) && (((data.NodeType == TreeNodeType.CatalogBase) || (data.NodeType == TreeNodeType.Catalog)) && (hit.NodeType == TreeNodeType.CatalogBase)))
             {
                 e.Effect = DragDropEffects.Move | DragDropEffects.Scroll;
             }
