@@ -213,6 +213,17 @@ namespace WebMonitor.Tests
         }
 
         [Fact]
+        public void DeletingAThemeWithNoThemeChosenSaysSo()
+        {
+            Get<TreeView>(form, "eYFQMab9De").SelectedNode = null;
+            using (var answers = new ModalAnswerer())
+            {
+                Call(form, "menuItem1_ThemeManage_ClickAuto", form, EventArgs.Empty);
+                Assert.Equal(new[] { "请在主题管理选中一个主题再让点击此操作" }, answers.Messages);
+            }
+        }
+
+        [Fact]
         public void StartingMonitoringIsRefusedWithoutALicence()
         {
             StaticCommon.registModel = new Authentication().GetRegistraInfo();

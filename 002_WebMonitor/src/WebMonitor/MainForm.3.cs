@@ -30,15 +30,15 @@ namespace WebMonitor
         private void menuItem1_ThemeManage_ClickAuto(object c, EventArgs d)
         {
             // The catalog id lives in Tag; a node without a Tag, or a plain TreeNode, is not a
-            // theme and falls through to the exception below.
+            // theme and falls through to the message below.
             if (this.eYFQMab9De.SelectedNode != null && this.eYFQMab9De.SelectedNode.Tag != null && this.eYFQMab9De.SelectedNode is TreeNodeEx)
             {
                 var node = this.eYFQMab9De.SelectedNode as TreeNodeEx;
                 if (node.NodeType != TreeNodeType.Catalog)
                 {
-                    // These throws are not caught inside this handler, unlike the edit handlers,
-                    // so they leave the menu click unhandled.
-                    throw new Exception("非主题目录不能被删除");
+                    // A non-theme node is reported to the user and the handler returns.
+                    MessageBox.Show(this, "非主题目录不能被删除", "提示");
+                    return;
                 }
                 if (DialogResult.Yes == MessageBox.Show(this, "删除目录将连同该目录下的全部关键词一起删除，真的要这样吗？", "确认操作", MessageBoxButtons.YesNo,MessageBoxIcon.Asterisk))
                 {
@@ -59,7 +59,7 @@ namespace WebMonitor
             }
             else
             {
-                throw new Exception("请在主题管理选中一个主题再让点击此操作");
+                MessageBox.Show(this, "请在主题管理选中一个主题再让点击此操作", "提示");
             }
         }
 
