@@ -72,8 +72,8 @@ namespace WebMonitor
                     if (tagStr == "span" || tagStr == "em")
                     {
                         // When the number parses but no key matches, cmtCount still holds that
-                        // number; the scan goes on, and a later element may overwrite it or leave
-                        // it as it is.
+                        // number; the scan goes on, and a later element may overwrite it. After
+                        // the scan a count with no key is reset to -1.
                         if (ele.InnerHtml != null && ele.InnerHtml.Length < 10 && int.TryParse(ele.InnerHtml, out cmtCount))
                         {
                             foreach (string key in keys)
@@ -114,6 +114,10 @@ namespace WebMonitor
                     {
                         break;
                     }
+                }
+                if (!found)
+                {
+                    cmtCount = -1;
                 }
             }
 
