@@ -57,7 +57,13 @@ namespace WebMonitor
                 // only the relaunched copy goes on.
                 info.FileName = Application.ExecutablePath;
                 info.Verb = rVIuAMTuOLu3Qqgiou.cxg5YTBrSegLP09cP8.QcxJPfmU47(53002);
-                Process.Start(info);
+                try
+                {
+                    Process.Start(info);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
                 Application.Exit();
             }
         }
@@ -252,6 +258,7 @@ namespace WebMonitor
                         {
                             MessageBox.Show(rVIuAMTuOLu3Qqgiou.cxg5YTBrSegLP09cP8.QcxJPfmU47(53734), rVIuAMTuOLu3Qqgiou.cxg5YTBrSegLP09cP8.QcxJPfmU47(53748), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             Application.Exit();
+                            return;
                         }
                         CustomForm.SplashScreen.Splasher.Status = rVIuAMTuOLu3Qqgiou.cxg5YTBrSegLP09cP8.QcxJPfmU47(53760);
                         Thread.Sleep(200);
