@@ -10,10 +10,10 @@ namespace WebMonitor.Utility
     public class BrowserUtility
     {
         /// <summary>
-        /// This is the MSHTML command group. The command ids passed to Exec below are interpreted
+        /// This is the web browser command group. The command ids passed to Exec below are interpreted
         /// within this group.
         /// </summary>
-        static Guid CGID_MSHTML = new Guid("{DE4BA900-59CA-11CF-9592-444553540000}");
+        static Guid CGID_MSHTML = new Guid("{ED016940-BD5B-11CF-BA4E-00C04FD70816}");
 
         /// <summary>
         /// 使用超链接接调用IE打开指定网址
