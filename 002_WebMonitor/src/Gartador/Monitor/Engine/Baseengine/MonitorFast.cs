@@ -85,6 +85,7 @@ namespace Gartador.Monitor.Engine.Baseengine
                         // The error is logged inside the loop, so one failed poll does not stop
                         // the producer while StaticCommon.station stays true.
                         Logger.LogWriter.Error(ex, "");
+                        Thread.Sleep(TimeSpan.FromMinutes(2));
                     }
                 }
             }
@@ -137,6 +138,7 @@ namespace Gartador.Monitor.Engine.Baseengine
                     catch (Exception ex)
                     {
                         Logger.LogWriter.Error(ex, "");
+                        Thread.Sleep(TimeSpan.FromMinutes(2));
                     }
                 }
             }
@@ -187,6 +189,7 @@ namespace Gartador.Monitor.Engine.Baseengine
                     catch (Exception ex)
                     {
                         Logger.LogWriter.Error(ex, "");
+                        Thread.Sleep(TimeSpan.FromMinutes(2));
                     }
                 }
             }
