@@ -125,7 +125,7 @@ namespace WebMonitor.Tests
             Call(form, "treeViewSiteManage_AfterSelect", sites, new TreeViewEventArgs(siteNode, TreeViewAction.ByMouse));
             Assert.Equal(new object[] { newsId }, List.listViewEx_NewsList.Items.Cast<ListViewItem>().Select(i => (object)((tb_sitenews)i.Tag).NewsID));
 
-            TreeView reports = Get<TreeView>(form, "uD2QGht4u0");
+            TreeView reports = Get<TreeView>(form, "treeViewReport");
             TreeNodeEx reportNode = reports.Nodes[0].Nodes.Cast<TreeNodeEx>().First(n => n.Text == report && n.NodeType == TreeNodeType.Report);
             List.ItemClear();
             reports.SelectedNode = reportNode;
@@ -146,7 +146,7 @@ namespace WebMonitor.Tests
             Call(form, "InitReportView", null, EventArgs.Empty);
             Func<TreeNodeEx, string> shape = null;
             shape = n => n.NodeType + ":" + n.Text + "(" + string.Join(",", n.Nodes.Cast<TreeNodeEx>().Select(shape)) + ")";
-            TreeNode root = Get<TreeView>(form, "uD2QGht4u0").Nodes[0];
+            TreeNode root = Get<TreeView>(form, "treeViewReport").Nodes[0];
             Assert.Equal(new[] { "ReportCatalog:" + first + "(ReportCatalog:" + inner + "(),Report:" + report1 + "())", "ReportCatalog:" + second + "(Report:" + report2 + "())" },
                 root.Nodes.Cast<TreeNodeEx>().Where(n => n.Text == first || n.Text == second).Select(shape));
         }
@@ -193,7 +193,7 @@ namespace WebMonitor.Tests
             int id = Insert("insert into sitenews(newstitle, url) values(@p0, 'http://127.0.0.1/a.html')", title);
             MainForm.ChangeWebBrowserNews(id);
             Assert.Equal(title, Get<Label>(form, "lblProMonitor").Text);
-            Assert.Equal(id, ((tb_sitenews)Get<WebBrowser>(form, "BNOQ6ZeioI").Tag).NewsID);
+            Assert.Equal(id, ((tb_sitenews)Get<WebBrowser>(form, "newsBrowser").Tag).NewsID);
         }
 
         [Fact]
@@ -215,7 +215,7 @@ namespace WebMonitor.Tests
         [Fact]
         public void DeletingAThemeWithNoThemeChosenSaysSo()
         {
-            Get<TreeView>(form, "eYFQMab9De").SelectedNode = null;
+            Get<TreeView>(form, "tvThemeList").SelectedNode = null;
             using (var answers = new ModalAnswerer())
             {
                 Call(form, "menuItem1_ThemeManage_ClickAuto", form, EventArgs.Empty);

@@ -24,11 +24,11 @@ namespace WebMonitor
         {
             try
             {
-                if (uD2QGht4u0.SelectedNode != null)
+                if (treeViewReport.SelectedNode != null)
                 {
-                    if ((object)uD2QGht4u0.SelectedNode is TreeNodeEx)
+                    if ((object)treeViewReport.SelectedNode is TreeNodeEx)
                     {
-                        TreeNodeEx node = (object)uD2QGht4u0.SelectedNode as TreeNodeEx;
+                        TreeNodeEx node = (object)treeViewReport.SelectedNode as TreeNodeEx;
 
                         if (node.NodeType == TreeNodeType.ReportCatalog)
                         {//报表目录点击后进启动编辑窗口
@@ -36,7 +36,7 @@ namespace WebMonitor
                             edit.UpdateReportTree += new CustomForm.Report.ReportEdit.UpdateTreeViewReport(delegate(Model.ReportModel bt)
                             {
                                 #region 添加或更新报表节点
-                                UiEsDsoX8B(bt);
+                                UpdateReportNode(bt);
                                 #endregion
                             });
                             edit.Owner = this;
@@ -66,11 +66,11 @@ namespace WebMonitor
             try
             {
 
-                if (uD2QGht4u0.SelectedNode != null)
+                if (treeViewReport.SelectedNode != null)
                 {
-                    if ((object)uD2QGht4u0.SelectedNode is TreeNodeEx)
+                    if ((object)treeViewReport.SelectedNode is TreeNodeEx)
                     {
-                        TreeNodeEx node = (object)uD2QGht4u0.SelectedNode as TreeNodeEx;
+                        TreeNodeEx node = (object)treeViewReport.SelectedNode as TreeNodeEx;
 
                         if (node.NodeType == TreeNodeType.Report)
                         {
@@ -100,11 +100,11 @@ namespace WebMonitor
         {
             try
             {
-                if (uD2QGht4u0.SelectedNode != null)
+                if (treeViewReport.SelectedNode != null)
                 {
-                    if ((object)uD2QGht4u0.SelectedNode is TreeNodeEx)
+                    if ((object)treeViewReport.SelectedNode is TreeNodeEx)
                     {
-                        TreeNodeEx node = (object)uD2QGht4u0.SelectedNode as TreeNodeEx;
+                        TreeNodeEx node = (object)treeViewReport.SelectedNode as TreeNodeEx;
 
                         if (node.NodeType == TreeNodeType.Report)
                         {
@@ -142,16 +142,16 @@ namespace WebMonitor
         {
             try
             {
-                if (uD2QGht4u0.SelectedNode != null)
+                if (treeViewReport.SelectedNode != null)
                 {
-                    if ((object)uD2QGht4u0.SelectedNode is TreeNodeEx)
+                    if ((object)treeViewReport.SelectedNode is TreeNodeEx)
                     {
-                		TreeNodeEx node = (object)uD2QGht4u0.SelectedNode as TreeNodeEx;
+                		TreeNodeEx node = (object)treeViewReport.SelectedNode as TreeNodeEx;
 
                         if (node.NodeType == TreeNodeType.Report)
                         {
                             CustomForm.Report.ReportEdit edit = new CustomForm.Report.ReportEdit(node.Name, node.Parent.Name);
-                            edit.UpdateReportTree += new CustomForm.Report.ReportEdit.UpdateTreeViewReport(delegate(ReportModel bt) { UiEsDsoX8B(bt); });
+                            edit.UpdateReportTree += new CustomForm.Report.ReportEdit.UpdateTreeViewReport(delegate(ReportModel bt) { UpdateReportNode(bt); });
                             edit.ShowDialog(this);
                         }
                     }
@@ -174,11 +174,11 @@ namespace WebMonitor
         {
             try
             {
-                if (uD2QGht4u0.SelectedNode != null)
+                if (treeViewReport.SelectedNode != null)
                 {
-                    if ((object)uD2QGht4u0.SelectedNode is TreeNodeEx)
+                    if ((object)treeViewReport.SelectedNode is TreeNodeEx)
                     {
-                        TreeNodeEx node = (object)uD2QGht4u0.SelectedNode as TreeNodeEx;
+                        TreeNodeEx node = (object)treeViewReport.SelectedNode as TreeNodeEx;
 
                         if (node.NodeType == TreeNodeType.Report)
                         {
@@ -215,7 +215,7 @@ namespace WebMonitor
         {
             try
             {
-                BNOQ6ZeioI.Navigate(html);
+                newsBrowser.Navigate(html);
             }
             catch { }
         }
@@ -240,7 +240,7 @@ namespace WebMonitor
                 }
                 CustomForm.News.NewsEdit update = new CustomForm.News.NewsEdit();
                 update.NewsID = news.NewsID;
-                update.update += new BaseForm.Del_Update(nuwadmO9Ii);
+                update.update += new BaseForm.Del_Update(RefreshAfterNewsEdit);
                 update.ShowDialog(this);
             }
         }
@@ -257,9 +257,9 @@ namespace WebMonitor
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void NewsSelectAll_Click(object sender, System.EventArgs e)
         {
-            if (BNOQ6ZeioI.Document != null)
+            if (newsBrowser.Document != null)
             {
-                BNOQ6ZeioI.Document.ExecCommand("SelectAll", false, null);
+                newsBrowser.Document.ExecCommand("SelectAll", false, null);
             }
         }
 
@@ -272,9 +272,9 @@ namespace WebMonitor
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void NewsCopy_Click(object sender, System.EventArgs e)
         {
-            if (BNOQ6ZeioI.Document != null)
+            if (newsBrowser.Document != null)
             {
-                BNOQ6ZeioI.Document.ExecCommand("Copy", false, null);
+                newsBrowser.Document.ExecCommand("Copy", false, null);
             }
         }
 
@@ -311,7 +311,7 @@ namespace WebMonitor
         {
             try
             {
-                if (string.Equals(e.Url.LocalPath, eWwQHVEZrw))//输入的URL和跳转页面的URL一致
+                if (string.Equals(e.Url.LocalPath, newsPagePath))//输入的URL和跳转页面的URL一致
                 {
                     if (sender == null)
                     {
@@ -329,52 +329,52 @@ namespace WebMonitor
                                 return;
                             }
                             //新闻标题
-                            System.Windows.Forms.HtmlElement ele_NewsTitle = BNOQ6ZeioI.Document.GetElementById("NEWSTITLE");
+                            System.Windows.Forms.HtmlElement ele_NewsTitle = newsBrowser.Document.GetElementById("NEWSTITLE");
                             if (ele_NewsTitle != null)
                             {
                                 ele_NewsTitle.InnerText = news.NewsTitle;
                             }
 
                             //新闻ID
-                            System.Windows.Forms.HtmlElement ele_NewsID = BNOQ6ZeioI.Document.GetElementById("NEWSID");
+                            System.Windows.Forms.HtmlElement ele_NewsID = newsBrowser.Document.GetElementById("NEWSID");
                             if (ele_NewsID != null)
                             {
                                 ele_NewsID.InnerText = news.NewsID.ToString();
                             }
 
                             //新闻发布时间
-                            System.Windows.Forms.HtmlElement ele_NewsPubDate = BNOQ6ZeioI.Document.GetElementById("PUBDATE");
+                            System.Windows.Forms.HtmlElement ele_NewsPubDate = newsBrowser.Document.GetElementById("PUBDATE");
                             if (ele_NewsPubDate != null)
                             {
                                 ele_NewsPubDate.InnerText = news.PubTime == null ? null : news.PubTime.Value.ToString("yyyy-MM-dd  HH:mm:ss");
                             }
                             //采集时间
-                            System.Windows.Forms.HtmlElement ele_CrawlTime = BNOQ6ZeioI.Document.GetElementById("CRAWLTIME");
+                            System.Windows.Forms.HtmlElement ele_CrawlTime = newsBrowser.Document.GetElementById("CRAWLTIME");
                             if (ele_CrawlTime != null)
                             {
                                 ele_CrawlTime.InnerText = news.CrawlTime == null ? null : news.CrawlTime.Value.ToString("yyyy-MM-dd  HH:mm:ss");
                             }
                             //来源
-                            System.Windows.Forms.HtmlElement ele_NewsSource = BNOQ6ZeioI.Document.GetElementById("NEWSSOURCE");
+                            System.Windows.Forms.HtmlElement ele_NewsSource = newsBrowser.Document.GetElementById("NEWSSOURCE");
                             if (ele_NewsSource != null)
                             {
                                 ele_NewsSource.InnerText = news.NewsSource;
                             }
                             //关键词
-                            System.Windows.Forms.HtmlElement ele_KeyWords = BNOQ6ZeioI.Document.GetElementById("KEYWORDS");
+                            System.Windows.Forms.HtmlElement ele_KeyWords = newsBrowser.Document.GetElementById("KEYWORDS");
                             if (ele_KeyWords != null)
                             {
                                 ele_KeyWords.InnerText = news.KeyWords;
                             }
 
                             //评论
-                            System.Windows.Forms.HtmlElement ele_PinglunCount = BNOQ6ZeioI.Document.GetElementById("PINGLUNCOUNT");
+                            System.Windows.Forms.HtmlElement ele_PinglunCount = newsBrowser.Document.GetElementById("PINGLUNCOUNT");
                             if (ele_PinglunCount != null)
                             {
                                 ele_PinglunCount.InnerText = news.PinglunCount.ToString();
                             }
                             //网址
-                            System.Windows.Forms.HtmlElement ele_NEWSURL= BNOQ6ZeioI.Document.GetElementById("NEWSURL");
+                            System.Windows.Forms.HtmlElement ele_NEWSURL= newsBrowser.Document.GetElementById("NEWSURL");
                             if (ele_NEWSURL != null)
                             {
                                 ele_NEWSURL.InnerText = news.Url;
@@ -382,7 +382,7 @@ namespace WebMonitor
                             }
 
                             //内容
-                            System.Windows.Forms.HtmlElement ele_Content = BNOQ6ZeioI.Document.GetElementById("NEWSCONTENT");
+                            System.Windows.Forms.HtmlElement ele_Content = newsBrowser.Document.GetElementById("NEWSCONTENT");
                             if (ele_Content != null)
                             {
                                 string content = news.Content;
@@ -571,7 +571,7 @@ namespace WebMonitor
         private void UpdateThemeNode(Model.ThemeModel theme)
         {
             string key = string.Format("theme_{0}", theme.THEMEID); ;
-            TreeNode[] treeNdoe_find = eYFQMab9De.Nodes.Find(key, true);
+            TreeNode[] treeNdoe_find = tvThemeList.Nodes.Find(key, true);
             if (treeNdoe_find != null && treeNdoe_find.Length > 0)
             {
                 treeNdoe_find[0].Text = theme.THEMENAME;
@@ -583,8 +583,8 @@ namespace WebMonitor
                 nodeTheme.NodeType = TreeNodeType.Catalog;
                 nodeTheme.Text = nodeTheme.TextValue = theme.THEMENAME;
                 nodeTheme.Tag = int.Parse(theme.THEMEID);
-                nodeTheme.ImageKey = XyLQgr7dU0;
-                eYFQMab9De.Nodes[0].Nodes.Add(nodeTheme);
+                nodeTheme.ImageKey = catalogImageKey;
+                tvThemeList.Nodes[0].Nodes.Add(nodeTheme);
 
             }
         }
@@ -607,11 +607,11 @@ namespace WebMonitor
                 {
                     return;
                 }
-                TreeNode[] roottheme = eYFQMab9De.Nodes.Find(string.Format("theme_{0}", keyword.THEMEID), true);
+                TreeNode[] roottheme = tvThemeList.Nodes.Find(string.Format("theme_{0}", keyword.THEMEID), true);
 
                 if (roottheme != null && roottheme.Length > 0)
                 {
-                    TreeNode[] treeNdoe_find = eYFQMab9De.Nodes.Find(string.Format("keyword_{0}", keyword.KW_ID), true);
+                    TreeNode[] treeNdoe_find = tvThemeList.Nodes.Find(string.Format("keyword_{0}", keyword.KW_ID), true);
                     if (treeNdoe_find != null && treeNdoe_find.Length > 0)
                     {
                         TreeNodeEx oldnode = treeNdoe_find[0] as TreeNodeEx;
@@ -620,7 +620,7 @@ namespace WebMonitor
 
                         oldnode.Remove();
                         roottheme[0].Nodes.Add(oldnode);
-                        eYFQMab9De.SelectedNode = oldnode;
+                        tvThemeList.SelectedNode = oldnode;
                         ShowNewsList(null, null, oldnode.Text);
                         ShowThemeDetail(oldnode.CloneNode());
                     }
@@ -630,11 +630,11 @@ namespace WebMonitor
                         node.Name = string.Format("keyword_{0}", keyword.KW_ID);
                         node.Text = node.TextValue = keyword.KW_NAMEALL;
                         node.Enable = true;
-                        node.ImageKey = node.SelectedImageKey = hjVQCfkRfg;
+                        node.ImageKey = node.SelectedImageKey = keywordImageKey;
                         node.Tag = int.Parse(keyword.KW_ID);
                         node.NodeType = TreeNodeType.KeyWord;
                         roottheme[0].Nodes.Add(node);
-                        eYFQMab9De.SelectedNode = node;
+                        tvThemeList.SelectedNode = node;
                     }
                 }
             }
@@ -658,7 +658,7 @@ namespace WebMonitor
                 {
                     return;
                 }
-                TreeNode[] treeNdoe_find = eYFQMab9De.Nodes.Find(string.Format("keyword_{0}", keywordId), true);
+                TreeNode[] treeNdoe_find = tvThemeList.Nodes.Find(string.Format("keyword_{0}", keywordId), true);
 
                 if (treeNdoe_find != null && treeNdoe_find.Length > 0)
                 {
@@ -685,7 +685,7 @@ namespace WebMonitor
                 {
                     return;
                 }
-                TreeNode[] treeNdoe_find = eYFQMab9De.Nodes.Find(string.Format("theme_{0}", themeId), true);
+                TreeNode[] treeNdoe_find = tvThemeList.Nodes.Find(string.Format("theme_{0}", themeId), true);
 
                 if (treeNdoe_find != null && treeNdoe_find.Length > 0)
                 {

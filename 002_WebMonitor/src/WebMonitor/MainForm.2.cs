@@ -34,18 +34,18 @@ namespace WebMonitor
         /// </summary>
         public static MainForm CreateInstance()
         {
-            if (RpRtboK3IS != null)
+            if (instance != null)
             {
-                return RpRtboK3IS;
+                return instance;
             }
-            return (RpRtboK3IS = new MainForm());
+            return (instance = new MainForm());
         }
 
         private MainForm()
         {
-            this.eWwQHVEZrw = System.IO.Path.Combine(Environment.CurrentDirectory, "News.html");
-            this.O5hQjXxnR1 = new ThemeClass();
-            this.J06Qq6Pv0l = new KeywordClass();
+            this.newsPagePath = System.IO.Path.Combine(Environment.CurrentDirectory, "News.html");
+            this.themeClass = new ThemeClass();
+            this.keywordClass = new KeywordClass();
             this.text1 = string.Empty;
             this.text2 = string.Empty;
             this.text3 = string.Empty;
@@ -126,7 +126,7 @@ namespace WebMonitor
             superTabControl.SelectedTabChanged += handler4;
             if (node == null)
             {
-                node = new ReportSelect.Dele_ChangeReportNode(this.UiEsDsoX8B);
+                node = new ReportSelect.Dele_ChangeReportNode(this.UpdateReportNode);
             }
             ReportSelect.E_ChangeReportNode = node;
         }
@@ -259,14 +259,14 @@ namespace WebMonitor
 
         private void LoadThemeTree(object sender, EventArgs e)
         {
-            this.eYFQMab9De.Nodes.Clear();
+            this.tvThemeList.Nodes.Clear();
             TreeNodeEx _baseNode = new TreeNodeEx
             {
                 Text = @"CC1.2.3.19",
                 NodeType = TreeNodeType.Root,
                 IsSystem = true
             };
-            this.eYFQMab9De.Nodes.Add(_baseNode);
+            this.tvThemeList.Nodes.Add(_baseNode);
             // If the catalog query fails, only the bare root node is shown. If the theme query
             // fails, the catalogs are still listed, just without children.
             DataTable dataTable = Mysql.GetDataTable(@"CC1.2.3.20", CommandType.StoredProcedure, null);
@@ -282,7 +282,7 @@ namespace WebMonitor
                 _catalogNode.Tag = ObjectEx.GetInt(row2["el_id"]);
                 _catalogNode.Name = string.Format(@"CC1.2.3.20", _catalogNode.Tag);
                 _catalogNode.Text = _catalogNode.TextValue = ObjectEx.GetString(row2[@"CC1.2.3.20"]) ?? string.Empty;
-                _catalogNode.ImageKey = _catalogNode.SelectedImageKey = XyLQgr7dU0;
+                _catalogNode.ImageKey = _catalogNode.SelectedImageKey = catalogImageKey;
                 _catalogNode.NodeType = TreeNodeType.Catalog;
                 _catalogNode.IsSystem = ObjectEx.GetBoolean(row2["el_system"]).Value;
                 if ((dataTable2 != null) && (dataTable2.Rows.Count > 0))
@@ -300,7 +300,7 @@ namespace WebMonitor
                         // A null enable column reads as an empty string and gives a disabled node,
                         // shown with the disabled image.
                         _themeNode.Enable = (view2[@"CC1.2.3.36"] ?? "").ToString().ToLower() == @"CC1.2.3.24";
-                        _themeNode.ImageKey = _themeNode.SelectedImageKey = (_themeNode.Enable ? hjVQCfkRfg : sharedText3);
+                        _themeNode.ImageKey = _themeNode.SelectedImageKey = (_themeNode.Enable ? keywordImageKey : disabledKeywordImageKey);
                         _themeNode.Tag = ObjectEx.GetInt(view2["el_id"]);
                         _themeNode.NodeType = TreeNodeType.KeyWord;
                         _catalogNode.Nodes.Add(_themeNode);
@@ -356,7 +356,7 @@ namespace WebMonitor
                 // A right click does not select a node by default in TreeView. Selecting it here
                 // makes the context menu act on the clicked node rather than the previous
                 // selection.
-                this.eYFQMab9De.SelectedNode = this.eYFQMab9De.GetNodeAt(e.X, e.Y);
+                this.tvThemeList.SelectedNode = this.tvThemeList.GetNodeAt(e.X, e.Y);
             }
         }
 
@@ -365,14 +365,14 @@ namespace WebMonitor
             // The field is cleared before DoDragDrop because DoDragDrop blocks until the drag
             // ends. The drag handlers reassign the field meanwhile, and after the drop it is set
             // to the dragged node.
-            this.fkrQe4mDKA = null;
+            this.dragOverNode = null;
             TreeNodeEx item = e.Item as TreeNodeEx;
             // The root node cannot be dragged. A null item would fail here, since only the node
             // type is checked.
             if ((e.Button == MouseButtons.Left) && (item.NodeType != TreeNodeType.Root))
             {
                 base.DoDragDrop(item, DragDropEffects.Move);
-                this.fkrQe4mDKA = item;
+                this.dragOverNode = item;
             }
         }
 
@@ -388,41 +388,41 @@ namespace WebMonitor
                 e.Effect = DragDropEffects.None;
             }
             TreeView view = (TreeView)sender;
-            TreeNodeEx node = view.GetNodeAt(this.eYFQMab9De.PointToClient(new Point(e.X, e.Y))) as TreeNodeEx;
+            TreeNodeEx node = view.GetNodeAt(this.tvThemeList.PointToClient(new Point(e.X, e.Y))) as TreeNodeEx;
             if (node != null)
             {
                 node.BackColor = Color.BurlyWood;
-                this.fkrQe4mDKA = node;
+                this.dragOverNode = node;
             }
         }
 
         private void tvThemeList_DragOver(object sender, DragEventArgs e)
         {
-            Point point = this.eYFQMab9De.PointToClient(Cursor.Position);
+            Point point = this.tvThemeList.PointToClient(Cursor.Position);
             // Auto-scrolls while dragging: within 20 pixels of the bottom edge the tree gets a
             // WM_VSCROLL line-down, within 20 pixels of the top a line-up, so a drop target
             // outside the visible rows can still be reached.
-            if ((point.Y + 20f) > this.eYFQMab9De.Height)
+            if ((point.Y + 20f) > this.tvThemeList.Height)
             {
-                Win32.SendMessage(this.eYFQMab9De.Handle, 0x115, 1, 0);//scroll down
+                Win32.SendMessage(this.tvThemeList.Handle, 0x115, 1, 0);//scroll down
             }
-            else if (point.Y < (this.eYFQMab9De.Top + 20f))
+            else if (point.Y < (this.tvThemeList.Top + 20f))
             {
-                Win32.SendMessage(this.eYFQMab9De.Handle, 0x115, 0, 0);//scroll up
+                Win32.SendMessage(this.tvThemeList.Handle, 0x115, 0, 0);//scroll up
             }
             TreeNodeEx data = e.Data.GetData(typeof(TreeNodeEx)) as TreeNodeEx;
-            TreeNodeEx hit = ((TreeView)sender).GetNodeAt(this.eYFQMab9De.PointToClient(new Point(e.X, e.Y))) as TreeNodeEx;
+            TreeNodeEx hit = ((TreeView)sender).GetNodeAt(this.tvThemeList.PointToClient(new Point(e.X, e.Y))) as TreeNodeEx;
             // Clears the highlight on the previously hovered node before marking the current one.
             // The field then tracks the hovered node so that DragLeave can reset its colour.
-            if (this.fkrQe4mDKA != null)
+            if (this.dragOverNode != null)
             {
-                this.fkrQe4mDKA.BackColor = SystemColors.Window;
+                this.dragOverNode.BackColor = SystemColors.Window;
             }
             if (hit != null)
             {
                 hit.BackColor = Color.BurlyWood;
             }
-            this.fkrQe4mDKA = hit;
+            this.dragOverNode = hit;
             e.Effect = DragDropEffects.None;
             // A move is offered only when the target exists, is not the dragged node or one of its
             // descendants, is not already the dragged node's parent, and is a CatalogBase node,
@@ -441,7 +441,7 @@ namespace WebMonitor
         private void tvThemeList_DragDrop(object sender, DragEventArgs e)
         {
             TreeNodeEx data = (TreeNodeEx)e.Data.GetData(typeof(TreeNodeEx));
-            TreeNode hit = ((TreeView)sender).GetNodeAt(this.eYFQMab9De.PointToClient(new Point(e.X, e.Y)));
+            TreeNode hit = ((TreeView)sender).GetNodeAt(this.tvThemeList.PointToClient(new Point(e.X, e.Y)));
             // DragDrop repeats the self-or-descendant check because the drop position is read
             // again from the event and may differ from the last DragOver hit.
             if ((hit != null) && !this.IsSelfOrDescendant(data, hit))
@@ -495,9 +495,9 @@ namespace WebMonitor
 
         private void tvThemeType_DragLeave(object sender, EventArgs e)
         {
-            if (this.fkrQe4mDKA != null)
+            if (this.dragOverNode != null)
             {
-                this.fkrQe4mDKA.BackColor = SystemColors.Window;
+                this.dragOverNode.BackColor = SystemColors.Window;
             }
         }
 
@@ -505,7 +505,7 @@ namespace WebMonitor
         {
             // The menu is cancelled when nothing is selected, so every item handler can assume a
             // TreeNodeEx is selected.
-            if ((this.eYFQMab9De.SelectedNode == null) || !(this.eYFQMab9De.SelectedNode is TreeNodeEx))
+            if ((this.tvThemeList.SelectedNode == null) || !(this.tvThemeList.SelectedNode is TreeNodeEx))
             {
                 e.Cancel = true;
             }
@@ -528,7 +528,7 @@ namespace WebMonitor
                 this.tssOpen.Enabled = false;
                 this.tssDirectPlaylist.Visible = false;
                 this.tssDirectPlaylist.Enabled = false;
-                TreeNodeEx selectedNode = this.eYFQMab9De.SelectedNode as TreeNodeEx;
+                TreeNodeEx selectedNode = this.tvThemeList.SelectedNode as TreeNodeEx;
                 if (selectedNode != null)
                 {
                     switch (selectedNode.NodeType)
@@ -590,9 +590,9 @@ namespace WebMonitor
             {
                 // Creating a theme needs a selected catalog node with an int id. Any other case is
                 // reported in a message box rather than opening the editor.
-                if (((this.eYFQMab9De.SelectedNode != null) && (this.eYFQMab9De.SelectedNode.Tag != null)) && (this.eYFQMab9De.SelectedNode is TreeNodeEx))
+                if (((this.tvThemeList.SelectedNode != null) && (this.tvThemeList.SelectedNode.Tag != null)) && (this.tvThemeList.SelectedNode is TreeNodeEx))
                 {
-                    TreeNodeEx node = this.eYFQMab9De.SelectedNode as TreeNodeEx;
+                    TreeNodeEx node = this.tvThemeList.SelectedNode as TreeNodeEx;
                     if (node.NodeType != TreeNodeType.Catalog)
                     {
                         throw new Exception(@"CC1.2.3.33");

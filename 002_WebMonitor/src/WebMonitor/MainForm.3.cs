@@ -31,9 +31,9 @@ namespace WebMonitor
         {
             // The catalog id lives in Tag; a node without a Tag, or a plain TreeNode, is not a
             // theme and falls through to the message below.
-            if (this.eYFQMab9De.SelectedNode != null && this.eYFQMab9De.SelectedNode.Tag != null && this.eYFQMab9De.SelectedNode is TreeNodeEx)
+            if (this.tvThemeList.SelectedNode != null && this.tvThemeList.SelectedNode.Tag != null && this.tvThemeList.SelectedNode is TreeNodeEx)
             {
-                var node = this.eYFQMab9De.SelectedNode as TreeNodeEx;
+                var node = this.tvThemeList.SelectedNode as TreeNodeEx;
                 if (node.NodeType != TreeNodeType.Catalog)
                 {
                     // A non-theme node is reported to the user and the handler returns.
@@ -46,7 +46,7 @@ namespace WebMonitor
                     // Deleting a theme also removes its keywords according to the prompt; the tree
                     // node is only removed when the data layer reports success, and SqlErr is not
                     // shown.
-                    var result = this.O5hQjXxnR1.ThemeDelete(node.Tag.ToString(), out SqlErr);
+                    var result = this.themeClass.ThemeDelete(node.Tag.ToString(), out SqlErr);
                     if (result)
                     {
                         node.Remove();
@@ -69,15 +69,15 @@ namespace WebMonitor
         {
             try
             {
-                if (this.eYFQMab9De.SelectedNode == null)
+                if (this.tvThemeList.SelectedNode == null)
                 {
                     throw new Exception("此操作需要先选选中一个节点");
                 }
-                if (this.eYFQMab9De.SelectedNode is TreeNodeEx)
+                if (this.tvThemeList.SelectedNode is TreeNodeEx)
                 {
                     KeywordEdit themeManageForm;
                     KeywordEdit.UpdateTreeViewTheme_Keyword theme_KeywordDelegate = null;
-                    var themeNode = this.eYFQMab9De.SelectedNode as TreeNodeEx;
+                    var themeNode = this.tvThemeList.SelectedNode as TreeNodeEx;
                     if (themeNode.NodeType != TreeNodeType.Catalog)
                     {
                         throw new Exception("非主题目录");
@@ -111,15 +111,15 @@ namespace WebMonitor
         {
             try
             {
-                if (this.eYFQMab9De.SelectedNode == null)
+                if (this.tvThemeList.SelectedNode == null)
                 {
                     throw new Exception("对不起，你没有选中任何节点，请你重新选择一次");
                 }
-                if (this.eYFQMab9De.SelectedNode is TreeNodeEx)
+                if (this.tvThemeList.SelectedNode is TreeNodeEx)
                 {
                     KeywordEdit themeManageForm;
                     KeywordEdit.UpdateTreeViewTheme_Keyword theme_KeywordDelegate = null;
-                    var keyNode = this.eYFQMab9De.SelectedNode as TreeNodeEx;
+                    var keyNode = this.tvThemeList.SelectedNode as TreeNodeEx;
                     if (keyNode.NodeType != TreeNodeType.KeyWord)
                     {
                         throw new Exception("非关键词配置");
@@ -151,13 +151,13 @@ namespace WebMonitor
         {
             try
             {
-                if (this.eYFQMab9De.SelectedNode == null)
+                if (this.tvThemeList.SelectedNode == null)
                 {
                     throw new Exception("请先选中一个正确节点，再进行此操作");
                 }
-                if (this.eYFQMab9De.SelectedNode is TreeNodeEx)
+                if (this.tvThemeList.SelectedNode is TreeNodeEx)
                 {
-                    var keyNode = this.eYFQMab9De.SelectedNode as TreeNodeEx;
+                    var keyNode = this.tvThemeList.SelectedNode as TreeNodeEx;
                     if (keyNode.NodeType != TreeNodeType.KeyWord)
                     {
                         throw new Exception("非关键词配置");
@@ -170,7 +170,7 @@ namespace WebMonitor
                             DialogResult.Yes)
                         {
                             string SqlErr = "";
-                            var result = this.J06Qq6Pv0l.KeywordDelete(keyNode.Tag.ToString(), out SqlErr);
+                            var result = this.keywordClass.KeywordDelete(keyNode.Tag.ToString(), out SqlErr);
                             if (result)
                             {
                                 keyNode.Remove();
@@ -228,7 +228,7 @@ namespace WebMonitor
             {
                 // Missing values fall back to an empty URL text and a non-system site; the Tag
                 // holds the site id as an int, which the Root branch of AfterSelect relies on.
-                node = new TreeNodeEx {Text = row["Url"].GetString() ?? string.Empty, Tag = row["CId"].GetInt(), IsSystem = row["IsSystem"].GetBoolean() ?? false, ImageKey = sharedText4, SelectedImageKey = sharedText4, NodeType = TreeNodeType.Url};
+                node = new TreeNodeEx {Text = row["Url"].GetString() ?? string.Empty, Tag = row["CId"].GetInt(), IsSystem = row["IsSystem"].GetBoolean() ?? false, ImageKey = siteImageKey, SelectedImageKey = siteImageKey, NodeType = TreeNodeType.Url};
                 node.TextValue = node.Text;
                 rootNode.Nodes.Add(node);
             }
@@ -410,7 +410,7 @@ namespace WebMonitor
         {
             try
             {
-                this.uD2QGht4u0.Nodes.Clear();
+                this.treeViewReport.Nodes.Clear();
 
                 var rootNode = new TreeNodeEx
                 {
@@ -419,7 +419,7 @@ namespace WebMonitor
                     Name = "Root",
                     IsSystem = true,
                 };
-                this.uD2QGht4u0.Nodes.Add(rootNode);
+                this.treeViewReport.Nodes.Add(rootNode);
 
                 var dt = ReportClass.GetReportList();
                 var dv = dt == null ? null : dt.DefaultView;
@@ -452,7 +452,7 @@ namespace WebMonitor
                 var node = new TreeNodeEx();
                 node.Text = node.TextValue = drv["REPORT_NAME"].ToString();
                 node.Name = drv["REPORT_ID"].ToString();
-                node.ImageKey = node.SelectedImageKey = sharedText5;
+                node.ImageKey = node.SelectedImageKey = reportCatalogImageKey;
                 node.NodeType = TreeNodeType.ReportCatalog;
                 pNode.Nodes.Add(node);
                 // The recursive call reassigns RowFilter on the shared DataView while this loop is
@@ -479,7 +479,7 @@ namespace WebMonitor
                 // The report key travels in Tag as a string; treeViewReport_AfterSelect reads it
                 // back and passes it as the data-list argument.
                 node.Tag = drv["SIGN_VALUE"].ToString();
-                node.ImageKey = node.SelectedImageKey = EhEQDyM6DP;
+                node.ImageKey = node.SelectedImageKey = reportImageKey;
                 node.NodeType = TreeNodeType.Report;
                 pNode.Nodes.Add(node);
             }
@@ -489,7 +489,7 @@ namespace WebMonitor
         /// </summary>
         private void treeViewReport_AfterSelect(object c, TreeViewEventArgs d)
         {
-            var nodeSelected = this.uD2QGht4u0.SelectedNode as TreeNodeEx;
+            var nodeSelected = this.treeViewReport.SelectedNode as TreeNodeEx;
             if (nodeSelected != null && nodeSelected.NodeType == TreeNodeType.Report)
             {
                 if (nodeSelected.Tag != null)
@@ -518,7 +518,7 @@ namespace WebMonitor
         {
             if (d.Button == MouseButtons.Right)
             {
-                this.uD2QGht4u0.SelectedNode = this.uD2QGht4u0.GetNodeAt(d.X, d.Y);
+                this.treeViewReport.SelectedNode = this.treeViewReport.GetNodeAt(d.X, d.Y);
             }
         }
 
@@ -526,7 +526,7 @@ namespace WebMonitor
         /// </summary>
         private void ReportCatalogContextMenuStrip_Opening(object c, CancelEventArgs d)
         {
-            if (this.uD2QGht4u0.SelectedNode == null || !(this.uD2QGht4u0.SelectedNode is TreeNodeEx))
+            if (this.treeViewReport.SelectedNode == null || !(this.treeViewReport.SelectedNode is TreeNodeEx))
             {
                 d.Cancel = true;
                 return;
@@ -537,7 +537,7 @@ namespace WebMonitor
             {
                 item.Visible = false; //隐藏右键菜单中所有的选项
             }
-            var node = this.uD2QGht4u0.SelectedNode as TreeNodeEx;
+            var node = this.treeViewReport.SelectedNode as TreeNodeEx;
             if (node == null)
             {
                 return;
@@ -588,11 +588,11 @@ namespace WebMonitor
         {
             try
             {
-                if (this.uD2QGht4u0.SelectedNode != null && this.uD2QGht4u0.SelectedNode is TreeNodeEx)
+                if (this.treeViewReport.SelectedNode != null && this.treeViewReport.SelectedNode is TreeNodeEx)
                 {
                     ReportCatalogEdit rtForm;
                     ReportCatalogEdit.UpdateTreeViewReport mdl = null;
-                    var node = this.uD2QGht4u0.SelectedNode as TreeNodeEx;
+                    var node = this.treeViewReport.SelectedNode as TreeNodeEx;
                     if (node.NodeType == TreeNodeType.Root || node.NodeType == TreeNodeType.ReportCatalog)
                     {
                         // The selected node's Name is the parent id for the new folder; for the
@@ -630,11 +630,11 @@ namespace WebMonitor
         {
             try
             {
-                if (this.uD2QGht4u0.SelectedNode != null && this.uD2QGht4u0.SelectedNode is TreeNodeEx)
+                if (this.treeViewReport.SelectedNode != null && this.treeViewReport.SelectedNode is TreeNodeEx)
                 {
                     ReportCatalogEdit rtForm;
                     ReportCatalogEdit.UpdateTreeViewReport mdl = null;
-                    var node = this.uD2QGht4u0.SelectedNode as TreeNodeEx;
+                    var node = this.treeViewReport.SelectedNode as TreeNodeEx;
                     if (node.NodeType == TreeNodeType.ReportCatalog)
                     {
                         rtForm = new ReportCatalogEdit(node.Name, node.Text);
@@ -663,9 +663,9 @@ namespace WebMonitor
         {
             try
             {
-                if (this.uD2QGht4u0.SelectedNode != null && this.uD2QGht4u0.SelectedNode is TreeNodeEx)
+                if (this.treeViewReport.SelectedNode != null && this.treeViewReport.SelectedNode is TreeNodeEx)
                 {
-                    var node = this.uD2QGht4u0.SelectedNode as TreeNodeEx;
+                    var node = this.treeViewReport.SelectedNode as TreeNodeEx;
                     // Only folders can be deleted here; the prompt is skipped entirely for other
                     // node types.
                     if (node.NodeType == TreeNodeType.ReportCatalog && DevComponents.DotNetBar.MessageBoxEx.Show(this, "确定要删除此报表目录吗？", "确认操作", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)

@@ -128,7 +128,7 @@ namespace WebMonitor
                 int oldCount = 0;
                 // The article page shows the previous count in this element; its old value is read
                 // before it is overwritten so the database is written only when the count changes.
-                HtmlElement element = BNOQ6ZeioI.Document.GetElementById("txtPingLunCount");
+                HtmlElement element = newsBrowser.Document.GetElementById("txtPingLunCount");
                 if (element !=null)
                 {
                     int.TryParse(element.InnerText, out oldCount);
@@ -324,7 +324,7 @@ namespace WebMonitor
         {
             // Searches every level of the tree and changes only the first node found with this
             // name.
-            TreeNode[] tns = this.uD2QGht4u0.Nodes.Find(keyworkids, true);
+            TreeNode[] tns = this.treeViewReport.Nodes.Find(keyworkids, true);
             if (tns != null && tns.Length > 0)
             {
                 CustomControl.TreeNodeEx keyNode = tns[0] as CustomControl.TreeNodeEx;
@@ -359,27 +359,27 @@ namespace WebMonitor
         {
             try
             {
-                if (this.BNOQ6ZeioI.InvokeRequired)
+                if (this.newsBrowser.InvokeRequired)
                 {
-                    BNOQ6ZeioI.Invoke(ChangeWebBrowserNews, url);
+                    newsBrowser.Invoke(ChangeWebBrowserNews, url);
                 }
                 else
                 {
                     // The article page is a local file; with no such file, nothing is shown.
-                    if (!File.Exists(eWwQHVEZrw))
+                    if (!File.Exists(newsPagePath))
                         return;
                     tb_sitenews news = NewsClass.GetNewsEntity(url.ToString());
                     if (news == null)
                     {
                         return;
                     }
-                    this.BNOQ6ZeioI.Tag = news;
+                    this.newsBrowser.Tag = news;
                     this.lblProMonitor.Text = news.NewsTitle;
                     this.lblProMonitor.Tag = news;
                     // The entity is kept in the browser's Tag before navigation so the page can
                     // read it once it has loaded.
-                    BNOQ6ZeioI.Navigate(eWwQHVEZrw);
-                    BNOQ6ZeioI.ContextMenuStrip = this.cmsTabTask;
+                    newsBrowser.Navigate(newsPagePath);
+                    newsBrowser.ContextMenuStrip = this.cmsTabTask;
                     // The comment tab is loaded right away only when the setting asks for it;
                     // otherwise the other tab is selected.
                     if (Program.ClickGetPingLun)
@@ -416,7 +416,7 @@ namespace WebMonitor
             }
         }
 
-        private void UiEsDsoX8B(WebMonitor.Model.ReportModel model)
+        private void UpdateReportNode(WebMonitor.Model.ReportModel model)
         {
             if (model == null)
             {
@@ -427,7 +427,7 @@ namespace WebMonitor
                 return;
             }
             //如果存在该节点则修改
-            TreeNode[] tns = this.uD2QGht4u0.Nodes.Find(model.REPORTID, true);
+            TreeNode[] tns = this.treeViewReport.Nodes.Find(model.REPORTID, true);
             bool ModifySucceed = false;
             if (tns != null && tns.Length > 0)
             {
@@ -450,7 +450,7 @@ namespace WebMonitor
                 {
                     return;
                 }
-                tns = this.uD2QGht4u0.Nodes.Find(model.PARENTID, true);
+                tns = this.treeViewReport.Nodes.Find(model.PARENTID, true);
                 if (tns != null && tns.Length > 0)
                 {
                     for (int i = 0; i < tns.Length; i++)
@@ -463,7 +463,7 @@ namespace WebMonitor
                             newNode.Name = model.REPORTID;
                             // The empty Tag marks a node with no pending change state.
                             newNode.Tag = string.Empty;
-                            newNode.ImageKey = newNode.SelectedImageKey = EhEQDyM6DP;
+                            newNode.ImageKey = newNode.SelectedImageKey = reportImageKey;
                             newNode.NodeType = CustomControl.TreeNodeType.Report;
                             tns[i].Nodes.Add(newNode);
                             return;
@@ -661,7 +661,7 @@ namespace WebMonitor
         /// </summary>
         private void LoadPingLun()
         {
-            tb_sitenews news = this.BNOQ6ZeioI.Tag as tb_sitenews;
+            tb_sitenews news = this.newsBrowser.Tag as tb_sitenews;
             if (news == null || string.IsNullOrEmpty(news.Url))
             {
                 return;
@@ -674,7 +674,7 @@ namespace WebMonitor
         /// <summary>
         /// After the news was edited: the list and the news shown again.
         /// </summary>
-        private void nuwadmO9Ii()
+        private void RefreshAfterNewsEdit()
         {
             this.CurrentNewsList().ReLoadData();
             tb_sitenews news = this.lblProMonitor.Tag as tb_sitenews;

@@ -223,7 +223,7 @@ namespace WebMonitor
 
         private System.Windows.Forms.ToolStripMenuItem tssAddFavotire;
 
-        private System.Windows.Forms.TreeView eYFQMab9De;
+        private System.Windows.Forms.TreeView tvThemeList;
 
         private System.Windows.Forms.SplitContainer splitContainer1;
 
@@ -245,7 +245,7 @@ namespace WebMonitor
 
         private System.Windows.Forms.TreeView treeView3;
 
-        private System.Windows.Forms.TreeView uD2QGht4u0;
+        private System.Windows.Forms.TreeView treeViewReport;
 
         private DevComponents.DotNetBar.LabelItem labelItem1;
 
@@ -345,7 +345,7 @@ namespace WebMonitor
 
         private DevComponents.DotNetBar.LabelX lblGuide;
 
-        private System.Windows.Forms.WebBrowser BNOQ6ZeioI;
+        private System.Windows.Forms.WebBrowser newsBrowser;
 
         private System.Windows.Forms.WebBrowser m_WebBrowser;
 
@@ -460,14 +460,14 @@ namespace WebMonitor
             this.bar1 = new DevComponents.DotNetBar.Bar();
             this.panelDockContainer1 = new DevComponents.DotNetBar.PanelDockContainer();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.eYFQMab9De = new System.Windows.Forms.TreeView();
+            this.tvThemeList = new System.Windows.Forms.TreeView();
             this.groupBox = new System.Windows.Forms.GroupBox();
             this.treeViewWebsite = new System.Windows.Forms.TreeView();
             this.panelDockContainer2 = new DevComponents.DotNetBar.PanelDockContainer();
             this.groupPanel1 = new DevComponents.DotNetBar.Controls.GroupPanel();
             this.treeView3 = new System.Windows.Forms.TreeView();
             this.panelDockContainer4 = new DevComponents.DotNetBar.PanelDockContainer();
-            this.uD2QGht4u0 = new System.Windows.Forms.TreeView();
+            this.treeViewReport = new System.Windows.Forms.TreeView();
             this.dockContainerItem1 = new DevComponents.DotNetBar.DockContainerItem();
             this.dockContainerItem2 = new DevComponents.DotNetBar.DockContainerItem();
             this.dockContainerItem3 = new DevComponents.DotNetBar.DockContainerItem();
@@ -485,7 +485,7 @@ namespace WebMonitor
             this.tabItemWeb = new DevComponents.DotNetBar.SuperTabItem();
             this.tab_pannelweb = new System.Windows.Forms.TabControl();
             this.tabPage3 = new System.Windows.Forms.TabPage();
-            this.BNOQ6ZeioI = new System.Windows.Forms.WebBrowser();
+            this.newsBrowser = new System.Windows.Forms.WebBrowser();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.m_WebBrowser = new System.Windows.Forms.WebBrowser();
             this.pnlWebTitle = new System.Windows.Forms.Panel();
@@ -1508,7 +1508,7 @@ namespace WebMonitor
             // 
             // splitContainer1.Panel1
             // 
-            this.splitContainer1.Panel1.Controls.Add(this.eYFQMab9De);
+            this.splitContainer1.Panel1.Controls.Add(this.tvThemeList);
             this.splitContainer1.Panel1MinSize = 170;
             // 
             // splitContainer1.Panel2
@@ -1521,23 +1521,23 @@ namespace WebMonitor
             // 
             // treeView1
             // 
-            this.eYFQMab9De.AllowDrop = true;
-            this.eYFQMab9De.ContextMenuStrip = this.cms_webgrab;
-            this.eYFQMab9De.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.eYFQMab9De.ImageIndex = 0;
-            this.eYFQMab9De.ImageList = this.imListTask;
-            this.eYFQMab9De.Location = new System.Drawing.Point(0, 0);
-            this.eYFQMab9De.Name = "treeView1";
-            this.eYFQMab9De.SelectedImageKey = "WatchType";
-            this.eYFQMab9De.Size = new System.Drawing.Size(144, 228);
-            this.eYFQMab9De.TabIndex = 7;
-            this.eYFQMab9De.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvThemeType_AfterSelect);
-            this.eYFQMab9De.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvThemeType_NodeMouseClick);
-            this.eYFQMab9De.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.tvThemeList_ItemDrag);
-            this.eYFQMab9De.DragEnter += new System.Windows.Forms.DragEventHandler(this.tvThemeList_DragEnter);
-            this.eYFQMab9De.DragOver += new System.Windows.Forms.DragEventHandler(this.tvThemeList_DragOver);
-            this.eYFQMab9De.DragDrop += new System.Windows.Forms.DragEventHandler(this.tvThemeList_DragDrop);
-            this.eYFQMab9De.DragLeave += new System.EventHandler(this.tvThemeType_DragLeave);
+            this.tvThemeList.AllowDrop = true;
+            this.tvThemeList.ContextMenuStrip = this.cms_webgrab;
+            this.tvThemeList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tvThemeList.ImageIndex = 0;
+            this.tvThemeList.ImageList = this.imListTask;
+            this.tvThemeList.Location = new System.Drawing.Point(0, 0);
+            this.tvThemeList.Name = "treeView1";
+            this.tvThemeList.SelectedImageKey = "WatchType";
+            this.tvThemeList.Size = new System.Drawing.Size(144, 228);
+            this.tvThemeList.TabIndex = 7;
+            this.tvThemeList.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvThemeType_AfterSelect);
+            this.tvThemeList.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvThemeType_NodeMouseClick);
+            this.tvThemeList.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.tvThemeList_ItemDrag);
+            this.tvThemeList.DragEnter += new System.Windows.Forms.DragEventHandler(this.tvThemeList_DragEnter);
+            this.tvThemeList.DragOver += new System.Windows.Forms.DragEventHandler(this.tvThemeList_DragOver);
+            this.tvThemeList.DragDrop += new System.Windows.Forms.DragEventHandler(this.tvThemeList_DragDrop);
+            this.tvThemeList.DragLeave += new System.EventHandler(this.tvThemeType_DragLeave);
             // 
             // groupBox
             // 
@@ -1647,7 +1647,7 @@ namespace WebMonitor
             // panelDockContainer4
             // 
             this.panelDockContainer4.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-            this.panelDockContainer4.Controls.Add(this.uD2QGht4u0);
+            this.panelDockContainer4.Controls.Add(this.treeViewReport);
             this.panelDockContainer4.Location = new System.Drawing.Point(3, 23);
             this.panelDockContainer4.Name = "panelDockContainer4";
             this.panelDockContainer4.Size = new System.Drawing.Size(144, 381);
@@ -1663,18 +1663,18 @@ namespace WebMonitor
             // 
             // treeView4
             // 
-            this.uD2QGht4u0.AllowDrop = true;
-            this.uD2QGht4u0.ContextMenuStrip = this.cmsFavorite;
-            this.uD2QGht4u0.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uD2QGht4u0.ImageIndex = 2;
-            this.uD2QGht4u0.ImageList = this.imListTask;
-            this.uD2QGht4u0.Location = new System.Drawing.Point(0, 0);
-            this.uD2QGht4u0.Name = "treeView4";
-            this.uD2QGht4u0.SelectedImageIndex = 3;
-            this.uD2QGht4u0.Size = new System.Drawing.Size(144, 381);
-            this.uD2QGht4u0.TabIndex = 2;
-            this.uD2QGht4u0.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeViewReport_AfterSelect);
-            this.uD2QGht4u0.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeViewReport_NodeMouseClick);
+            this.treeViewReport.AllowDrop = true;
+            this.treeViewReport.ContextMenuStrip = this.cmsFavorite;
+            this.treeViewReport.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.treeViewReport.ImageIndex = 2;
+            this.treeViewReport.ImageList = this.imListTask;
+            this.treeViewReport.Location = new System.Drawing.Point(0, 0);
+            this.treeViewReport.Name = "treeView4";
+            this.treeViewReport.SelectedImageIndex = 3;
+            this.treeViewReport.Size = new System.Drawing.Size(144, 381);
+            this.treeViewReport.TabIndex = 2;
+            this.treeViewReport.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeViewReport_AfterSelect);
+            this.treeViewReport.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeViewReport_NodeMouseClick);
             // 
             // dockContainerItem1
             // 
@@ -1888,7 +1888,7 @@ namespace WebMonitor
             // 
             // tabPage3
             // 
-            this.tabPage3.Controls.Add(this.BNOQ6ZeioI);
+            this.tabPage3.Controls.Add(this.newsBrowser);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
@@ -1899,16 +1899,16 @@ namespace WebMonitor
             // 
             // m_pWebLogin
             // 
-            this.BNOQ6ZeioI.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.BNOQ6ZeioI.IsWebBrowserContextMenuEnabled = false;
-            this.BNOQ6ZeioI.Location = new System.Drawing.Point(3, 3);
-            this.BNOQ6ZeioI.MinimumSize = new System.Drawing.Size(20, 20);
-            this.BNOQ6ZeioI.Name = "m_pWebLogin";
-            this.BNOQ6ZeioI.ScriptErrorsSuppressed = true;
-            this.BNOQ6ZeioI.Size = new System.Drawing.Size(860, 117);
-            this.BNOQ6ZeioI.TabIndex = 4;
-            this.BNOQ6ZeioI.WebBrowserShortcutsEnabled = false;
-            this.BNOQ6ZeioI.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.NewsBrowser_DocumentCompleted);
+            this.newsBrowser.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.newsBrowser.IsWebBrowserContextMenuEnabled = false;
+            this.newsBrowser.Location = new System.Drawing.Point(3, 3);
+            this.newsBrowser.MinimumSize = new System.Drawing.Size(20, 20);
+            this.newsBrowser.Name = "m_pWebLogin";
+            this.newsBrowser.ScriptErrorsSuppressed = true;
+            this.newsBrowser.Size = new System.Drawing.Size(860, 117);
+            this.newsBrowser.TabIndex = 4;
+            this.newsBrowser.WebBrowserShortcutsEnabled = false;
+            this.newsBrowser.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.NewsBrowser_DocumentCompleted);
             // 
             // tabPage1
             // 

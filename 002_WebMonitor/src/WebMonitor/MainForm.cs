@@ -142,22 +142,22 @@ namespace WebMonitor
         public static ListViewItem CurrentListItem;
 
         /// <summary>
-        /// The shared texts are static readonly, so they can be assigned only in a static
+        /// The image keys are static readonly, so they can be assigned only in a static
         /// constructor or initializer and stay fixed for the process.
         /// </summary>
-        private static readonly string XyLQgr7dU0;
+        private static readonly string catalogImageKey;
 
-        private static readonly string hjVQCfkRfg;
+        private static readonly string keywordImageKey;
 
-        private static readonly string sharedText3;
+        private static readonly string disabledKeywordImageKey;
 
-        private static readonly string sharedText4;
+        private static readonly string siteImageKey;
 
-        private static readonly string sharedText5;
+        private static readonly string reportCatalogImageKey;
 
-        private static readonly string EhEQDyM6DP;
+        private static readonly string reportImageKey;
 
-        private CustomControl.TreeNodeEx fkrQe4mDKA;
+        private CustomControl.TreeNodeEx dragOverNode;
 
         /// <summary>
         /// Public static delegate field: any code can replace or clear it, so callers need to check
@@ -165,11 +165,11 @@ namespace WebMonitor
         /// </summary>
         public static CustomControl.Dele_ChangeWebBrowserNews ChangeWebBrowserNews;
 
-        private string eWwQHVEZrw;
+        private string newsPagePath;
 
-        private ThemeClass O5hQjXxnR1;
+        private ThemeClass themeClass;
 
-        private KeywordClass J06Qq6Pv0l;
+        private KeywordClass keywordClass;
 
         private string text1;
 
@@ -187,7 +187,7 @@ namespace WebMonitor
         /// Holds a single form reference statically, which keeps the form reachable after it closes
         /// unless the field is reset.
         /// </summary>
-        private static MainForm RpRtboK3IS;
+        private static MainForm instance;
 
         private static BaseForm.Del_Update updateDelegate;
 
