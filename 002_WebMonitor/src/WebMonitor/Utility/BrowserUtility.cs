@@ -13,7 +13,7 @@ namespace WebMonitor.Utility
         /// This is the web browser command group. The command ids passed to Exec below are interpreted
         /// within this group.
         /// </summary>
-        static Guid CGID_MSHTML = new Guid("{ED016940-BD5B-11CF-BA4E-00C04FD70816}");
+        static Guid CGID_DocHostCommandHandler = new Guid("{ED016940-BD5B-11CF-BA4E-00C04FD70816}");
 
         /// <summary>
         /// 使用超链接接调用IE打开指定网址
@@ -63,7 +63,7 @@ namespace WebMonitor.Utility
                 cmdt = (IOleCommandTarget)GetDocument(browser);
                 
                 // The same object o is passed as both the input and the output argument of Exec.
-                cmdt.Exec(ref CGID_MSHTML, 2, 0, ref o, ref o);
+                cmdt.Exec(ref CGID_DocHostCommandHandler, 2, 0, ref o, ref o);
             }
             catch (Exception ex)
             {
@@ -79,7 +79,7 @@ namespace WebMonitor.Utility
             {
                 cmdt = (IOleCommandTarget)GetDocument(browser);
 
-                cmdt.Exec(ref CGID_MSHTML, 1, 0, ref o, ref o);
+                cmdt.Exec(ref CGID_DocHostCommandHandler, 1, 0, ref o, ref o);
             }
             catch (Exception ex)
             {
@@ -95,7 +95,7 @@ namespace WebMonitor.Utility
             {
                 cmdt = (IOleCommandTarget)GetDocument(browser);
                 // Unlike ViewSource and Find, any failure here is silently ignored.
-                cmdt.Exec(ref CGID_MSHTML, 3, 0, ref o, ref o);
+                cmdt.Exec(ref CGID_DocHostCommandHandler, 3, 0, ref o, ref o);
             }
             catch
             {
