@@ -19,7 +19,7 @@ using static WebMonitor.Tests.Reach;
 
 namespace WebMonitor.Tests
 {
-    // The dialogs of issue 6, driven through their controls under Xvfb, against the shared database.
+    // The settings, registration, keyword and theme dialogs, driven through their controls under Xvfb, against the shared database.
     public class SettingsAndKeywordDialogTests
     {
         static void Set(object form, string field, object value)
