@@ -3,8 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
-// MainForm.3.cs names this namespace in a using directive; the class itself sits in WebMonitor,
-// where MainForm.2.cs, which has no such using, finds it.
+// MainForm.SiteAndReportTrees.cs names this namespace in a using directive; the class itself sits in WebMonitor,
+// where MainForm.ThemeTree.cs, which has no such using, finds it.
 namespace WebMonitor.CustomForm.MsgForm
 {
 }
