@@ -6,6 +6,7 @@ using System.Text;
 using MySql.Data.MySqlClient;
 using System.Management;
 using WebMonitor.Model;
+using WebMonitor.Utility;
 using DBHelper = WebMonitor.DBHelper;
 
 namespace Gartador.Monitor.Engine.Common
@@ -465,7 +466,7 @@ namespace Gartador.Monitor.Engine.Common
                             if (dr["KW_ALARMVALUE"] != null)
                             {
                                 // A DBNull threshold falls back to 100.
-                                model.KW_ALARMVALUE = Convert.ToInt32(dr["KW_ALARMVALUE"] == DBNull.Value ? 100 : dr["KW_ALARMVALUE"]);
+                                model.KW_ALARMVALUE = ObjectEx.GetInt(dr["KW_ALARMVALUE"]) ?? 100;
                             }
 
                             list.Add(model);
@@ -533,7 +534,7 @@ namespace Gartador.Monitor.Engine.Common
                     }
                     if (dt.Rows[0]["KW_ALARMVALUE"] != null)
                     {
-                        model.KW_ALARMVALUE = Convert.ToInt32(dt.Rows[0]["KW_ALARMVALUE"] == DBNull.Value ? 100 : dt.Rows[0]["KW_ALARMVALUE"]);
+                        model.KW_ALARMVALUE = ObjectEx.GetInt(dt.Rows[0]["KW_ALARMVALUE"]) ?? 100;
                     }
 
                     // Only a keyword with a non-empty all-words field is returned, and that field
