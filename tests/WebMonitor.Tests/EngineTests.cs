@@ -106,9 +106,11 @@ namespace WebMonitor.Tests
             int kwid = Keyword(w1 + " " + w2, "");
             string hit = Page("/news/1.html", "消息一", "有关 " + w1 + " 和 " + w2 + " 的消息。");
             string miss = Page("/news/2.html", "消息二", "只有 " + w1 + " 的消息。");
+            string relative = Page("/news/3.html", "消息三", "又有 " + w1 + " 和 " + w2 + " 的消息。");
             server.Add("/s", "text/html; charset=utf-8", Encoding.UTF8.GetBytes("<html><body>" +
                 "<div class=\"result\"><h3><a href=\"" + hit + "\">消息一</a></h3></div>" +
-                "<div class=\"result\"><h3><a href=\"" + miss + "\">消息二</a></h3></div></body></html>"));
+                "<div class=\"result\"><h3><a href=\"" + miss + "\">消息二</a></h3></div>" +
+                "<div class=\"result\"><h3><a href=\"/news/3.html\">消息三</a></h3></div></body></html>"));
             // "3" is the search type the directional-monitor dialog gives (EnumType.Yuan).
             MysiteModel site = Site(server.Url("/s?utf-8=1&wd=&utf-8="), "3", s => { s.DivXpath = "//div[@class='result']"; s.LinkXpath = "/h3/a"; });
 
@@ -129,6 +131,8 @@ namespace WebMonitor.Tests
             // The excerpt begins at the first matched word.
             Assert.StartsWith(w1, row["newsdescription"].ToString());
             Assert.Null(Stored(miss, 0));
+            // A link relative to the result page is taken on that page's host.
+            Assert.NotNull(Stored(relative));
         }
 
         [Fact]
@@ -178,11 +182,13 @@ namespace WebMonitor.Tests
         public void TheLinkTestOfAChannelPageShowsTheLinksTheCrawlTakes()
         {
             server.Add("/channel/index.html", "text/html; charset=utf-8", Encoding.UTF8.GetBytes("<html><body>" +
-                "<a href=\"/news/3.html\">第三篇新闻的标题很长很长</a> <a href=\"4.html\">第四篇新闻的标题很长很长</a></body></html>"));
+                "<a href=\"/news/3.html\">第三篇新闻的标题很长很长</a> <a href=\"4.html\">第四篇新闻的标题很长很长</a>" +
+                "<a href=\"\">没有链接地址的标题很长很长</a></body></html>"));
             var model = new MysiteModel(server.Url("/channel/index.html"), 0) { LinkXpath = "//a" };
             var common = new MonitorCommon();
+            // The anchor with no address does not cost the page its other links.
             List<string> crawled = common.ProductChildLinkCommon(model);
-            Assert.Equal(2, crawled.Count);
+            Assert.Equal(3, crawled.Count);
             Assert.Equal(crawled, common.ProductChildLinkCommonTest(model).ConvertAll(link => link.Url));
         }
 

@@ -563,9 +563,9 @@ namespace Gartador.Monitor.Engine.Baseengine
                                                                 if (a != null && a.Attributes["href"] != null)
                                                                 {
                                                                     datainfo.Url = a.Attributes["href"].Value.ToString();
-                                                                    if (!datainfo.Url.StartsWith("http://"))
+                                                                    if (datainfo.Url.IndexOf("://") == -1)
                                                                     {
-                                                                        datainfo.Url = "http://" + datainfo.Url;
+                                                                        datainfo.Url = new Uri(new Uri(childsite.Url), datainfo.Url).AbsoluteUri;
                                                                     }
                                                                 }
                                                                 try

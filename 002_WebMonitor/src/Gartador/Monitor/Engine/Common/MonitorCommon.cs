@@ -129,7 +129,7 @@ namespace Gartador.Monitor.Engine.Common
                     string url = model.ToString();
                     // The Uri constructor below needs a scheme, so one is added when the stored
                     // address has none.
-                    if (url.IndexOf("http://") == -1)
+                    if (url.IndexOf("://") == -1)
                     {
                         url = "http://" + url;
                     }
@@ -223,7 +223,7 @@ namespace Gartador.Monitor.Engine.Common
                                             }
                                             else if (value.IndexOf(uri1.Host) == -1 && value.IndexOf("//") == -1)
                                             {
-                                                if (value.Substring(0, 1) == "/")
+                                                if (value.StartsWith("/"))
                                                 {
                                                     value = uri1.Host + value;
                                                 }
@@ -294,7 +294,7 @@ namespace Gartador.Monitor.Engine.Common
                 if (model.LinkXpath != "")
                 {
                     string url = model.ToString();
-                    if (url.IndexOf("http://") == -1)
+                    if (url.IndexOf("://") == -1)
                     {
                         url = "http://" + url;
                     }
