@@ -480,8 +480,14 @@ namespace WebMonitor.Tests
                     Click(dialog, "buttonSearch");
                 });
                 ClickItem(form, "刷新");
+                // A search cleared on the last page shows that page again.
+                ClickItem(form, "尾页");
+                Func<object[]> page = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray();
+                object[] last = page();
                 ClickItem(form, "搜索");
                 Assert.Equal(120, grid.Rows.Count);
+                Call(form, "btnClear_Click", form, EventArgs.Empty);
+                Assert.Equal(last, page());
                 form.Close();
                 // The monitors work through every keyword there is: leave none of these behind.
                 foreach (string id in ids) new KeywordClass().KeywordDelete(id, out err);

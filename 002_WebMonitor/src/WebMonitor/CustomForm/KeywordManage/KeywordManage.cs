@@ -405,7 +405,7 @@ namespace WebMonitor.CustomForm.KeywordManage
 				bindingNavigator1.Enabled = true;
 				isSearch = false;
 				bindingNavigatorCountItem.Text = "";
-				this.CurNum -= this.SearchCount;
+				this.CurNum = this.SearchCount * (this.CurrentPage - 1);
                 bindData();
 			}
 		}
