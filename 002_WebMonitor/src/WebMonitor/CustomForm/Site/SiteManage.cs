@@ -509,7 +509,7 @@ namespace WebMonitor.CustomForm.Site
                         // The connection string is built from the chosen file path and names sheet
                         // headers (HDR=YES), so the first row of Sheet1 must hold the column names
                         // read below.
-                        string strcon = "Provider = Microsoft.Jet.OLEDB.4.0 ; Data Source =" + filename + ";Extended Properties='Excel 12.0 Xml;IMEX=1;HDR=YES'";
+                        string strcon = "Provider = Microsoft.Jet.OLEDB.4.0 ; Data Source =" + filename + ";Extended Properties='Excel 8.0;IMEX=1;HDR=YES'";
                         DataSet myDataSet = new DataSet();
                         System.Data.OleDb.OleDbConnection con = new System.Data.OleDb.OleDbConnection(strcon);
                         System.Data.OleDb.OleDbCommand Mycommand = con.CreateCommand(); Mycommand.CommandText = "SELECT   *   From   [Sheet1$]";
@@ -614,14 +614,14 @@ namespace WebMonitor.CustomForm.Site
                             DevComponents.DotNetBar.MessageBoxEx.Show("excelÊý¾Ý¹²¼Æ£º" + paraArrayList.Count + "Ìõ£¬Æäµ¼ÈëÊý¾Ý±íÐÐÊý£º" + iRows + "Ìõ¡£");
                         }
                     }
-                    catch (Exception) { }
+                    catch (Exception ex) { DevComponents.DotNetBar.MessageBoxEx.Show("µ¼³öÊý¾Ý·¢Éú´íÎó£º" + ex.Message); }
                 }
 
             }
             catch (Exception ex)
             {
                 // Only errors from opening the dialog reach here. Errors while reading or
-                // importing are caught by the inner empty catch and show nothing.
+                // importing are caught by the inner catch, which shows the same message.
                 DevComponents.DotNetBar.MessageBoxEx.Show("µ¼³öÊý¾Ý·¢Éú´íÎó£º" + ex.Message);
             }
         }
