@@ -81,7 +81,7 @@ namespace WebMonitor.DBHelper
             total = 0;
             List<tb_sitenews> ListNews = new List<tb_sitenews>();
             tb_sitenews sitenews = null;
-            string orderstr = "ORDER BY ";
+            string orderstr = "";
 
             string newsenumstr = "";
             try
@@ -98,14 +98,14 @@ namespace WebMonitor.DBHelper
                 }
                 // sortfield and ordertype are concatenated into the query, so only word characters
                 // are allowed for the field and only asc/desc for the direction, with desc as the
-                // default. If sortfield fails the check, the query keeps a bare "ORDER BY ".
+                // default. If sortfield fails the check, the query has no ORDER BY.
                 if (sortfield.Length > 0 && Regex.IsMatch(sortfield, @"^\w+$"))
                 {
                     if (ordertype.Length == 0 || !Regex.IsMatch(ordertype, "^(asc|desc)$", RegexOptions.IgnoreCase))
                     {
                         ordertype = "desc";
                     }
-                    orderstr = orderstr + sortfield + " " + ordertype;
+                    orderstr = "ORDER BY " + sortfield + " " + ordertype;
                 }
                 // newsenum is checked with the same digits/commas pattern as DeleteSphinx before
                 // being concatenated into the IN list.
@@ -191,7 +191,7 @@ namespace WebMonitor.DBHelper
             total = 0;
             List<tb_sitenews> ListNews = new List<tb_sitenews>();
             tb_sitenews sitenews = null;
-            string orderstr = "ORDER BY ";
+            string orderstr = "";
 
             string newsenumstr = "";
             try
@@ -210,7 +210,7 @@ namespace WebMonitor.DBHelper
                     {
                         ordertype = "desc";
                     }
-                    orderstr = orderstr + sortfield + " " + ordertype;
+                    orderstr = "ORDER BY " + sortfield + " " + ordertype;
                 }
                 if (newsenum.Length > 0 && Regex.IsMatch(newsenum, @"^[\d,\s]+$"))
                 {
@@ -224,9 +224,9 @@ namespace WebMonitor.DBHelper
                 if (ds != null && ds.Tables.Count > 1)
                 {
                     DataTable dttotal = ds.Tables[1];
-                    // The total is read from the first cell of the second table, not looked up by
-                    // variable name as in SelectSphinx.
-                    int.TryParse(dttotal.Rows[0][0].ToString(), out total);
+                    // The total is read from the value cell of the second table's first row
+                    // (total), not looked up by variable name as in SelectSphinx.
+                    int.TryParse(dttotal.Rows[0][1].ToString(), out total);
 
                     if (total == 0)
                     {

@@ -360,13 +360,17 @@ namespace WebMonitor.DataAnalyse
 			this.toolStripTextBox1.Text = this.curpage.ToString();
 			this.toolStripLabel2.Text = string.Format("/ {0}", this.maxpage);
 			this.toolStripLabel1.Text = string.Format("共有 {0} 条记录，每页显示 {1} 条，共有 {2} 页!", this.imax, this.PageIndex_Per, this.maxpage);
+			// The navigator has no binding source, so it keeps its page items disabled; they follow the page here.
+			this.toolStripButton4.Enabled = this.toolStripButton3.Enabled = this.curpage > 1;
+			this.toolStripButton2.Enabled = this.toolStripButton1.Enabled = this.curpage < this.maxpage;
+			this.toolStripTextBox1.Enabled = this.maxpage > 0;
 		}
 
 		private void bindingNavigator1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
 		{
 			if (e.ClickedItem.Text == "上一页")
 			{
-				if (this.curpage > 0)
+				if (this.curpage > 1)
 				{
 					this.curpage--;
 					// Every branch recomputes the offset from curpage before reloading, so the
@@ -411,10 +415,10 @@ namespace WebMonitor.DataAnalyse
 				int num = 0;
 				// Text that doesn't parse leaves num at 0.
 				int.TryParse(this.toolStripTextBox1.Text, out num);
-				// The typed page is clamped to 0..maxpage. With maxpage 5, typing 9 gives page 5
+				// The typed page is clamped to 1..maxpage. With maxpage 5, typing 9 gives page 5
 				// and offset 80.
 				num = Math.Min(num, this.maxpage);
-				num = Math.Max(num, 0);
+				num = Math.Max(num, 1);
 				this.curpage = num;
 				// PageIndex is the zero-based row offset of the page, 20 rows per page: page 3
 				// gives 20 * (3 - 1) = 40.
