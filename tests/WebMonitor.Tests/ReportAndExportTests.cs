@@ -333,6 +333,19 @@ namespace WebMonitor.Tests
             string first = file.Replace(".xls", "-1.xls");
             Assert.True(File.Exists(first), string.Join("\n", messages));
             Assert.Equal(new[] { "查询中标题0" }, XlsColumn(first, 0));
+
+            // The next-week box alone takes the news crawled a week from today.
+            NewsList("下周", 1, site, DateTime.Today.AddDays(7).AddHours(12));
+            string week = NewFile(".xls");
+            messages = ExportWizard(null, f =>
+            {
+                Get<RadioButton>(f, "rbCustiomExport").Checked = true;
+                Get<CheckBox>(f, "cb_DateNextWeek").Checked = true;
+                Get<CheckBox>(f, "cb_DateWeek").Checked = false;
+                Get<CheckBox>(f, "checkBox1").Checked = false;
+            }, week);
+            Assert.True(File.Exists(week.Replace(".xls", "-1.xls")), string.Join("\n", messages));
+            Assert.Contains("下周标题0", XlsColumn(week.Replace(".xls", "-1.xls"), 0));
         }
 
         [Fact]

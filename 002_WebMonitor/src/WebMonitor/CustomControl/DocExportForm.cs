@@ -861,9 +861,9 @@ namespace WebMonitor.CustomControl
                     if (this.cb_DateNextWeek.Checked)
                     {
                         if (strBuilder.ToString().EndsWith(" AND"))
-                            strBuilder.Append(" d.`CrawlTime`>CURDATE() + INTERVAL 1 WEEK AND d.`CrawlTime`<CURDATE() + INTERVAL (1 WEEK + 1 DAY) ");
+                            strBuilder.Append(" d.`CrawlTime`>CURDATE() + INTERVAL 1 WEEK AND d.`CrawlTime`<CURDATE() + INTERVAL 8 DAY ");
                         else
-                            strBuilder.Append(" AND d.`CrawlTime`>CURDATE() + INTERVAL 1 WEEK AND d.`CrawlTime`<CURDATE() + INTERVAL (1 WEEK + 1 DAY) ");
+                            strBuilder.Append(" AND d.`CrawlTime`>CURDATE() + INTERVAL 1 WEEK AND d.`CrawlTime`<CURDATE() + INTERVAL 8 DAY ");
                     }
                     // The explicit date range from the two pickers is added only while its
                     // checkbox is ticked; the pickers are formatted to the second and both ends
