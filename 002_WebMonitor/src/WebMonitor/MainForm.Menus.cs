@@ -385,7 +385,25 @@ namespace WebMonitor
                             System.Windows.Forms.HtmlElement ele_Content = newsBrowser.Document.GetElementById("NEWSCONTENT");
                             if (ele_Content != null)
                             {
-                                string content = news.Content;
+                                // Crawled markup is shown as HTML, so its scripts, frames, plug-ins,
+                                // event attributes and script addresses are taken out first.
+                                HtmlAgilityPack.HtmlDocument contentDoc = new HtmlAgilityPack.HtmlDocument();
+                                contentDoc.LoadHtml(news.Content ?? string.Empty);
+                                foreach (HtmlAgilityPack.HtmlNode node in System.Linq.Enumerable.ToList(contentDoc.DocumentNode.Descendants()))
+                                {
+                                    if (Regex.IsMatch(node.Name, "^(script|style|iframe|frame|frameset|object|embed|applet|meta|link|base)$"))
+                                    {
+                                        node.Remove();
+                                    }
+                                    foreach (HtmlAgilityPack.HtmlAttribute att in System.Linq.Enumerable.ToList(node.Attributes))
+                                    {
+                                        if (att.Name.StartsWith("on") || Regex.IsMatch(att.DeEntitizeValue, @"^\s*(java|vb)script:|expression\s*\(", RegexOptions.IgnoreCase))
+                                        {
+                                            att.Remove();
+                                        }
+                                    }
+                                }
+                                string content = contentDoc.DocumentNode.OuterHtml;
                                 if (!string.IsNullOrEmpty(news.KeyWords))
                                 {
                                     string[] KeyWords = news.KeyWords.Split(new char[] { ',', '，' }, StringSplitOptions.RemoveEmptyEntries);
