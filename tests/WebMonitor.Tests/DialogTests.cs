@@ -404,8 +404,10 @@ namespace WebMonitor.Tests
                 Assert.Equal("食品安全 " + word, table.Rows.Cast<DataRow>().Single()["标题"]);
                 Assert.Equal("共有 1 条记录，每页显示 20 条，共有 1 页!", Get<ToolStripLabel>(form, "toolStripLabel1").Text);
                 Assert.Equal(2, answerer.Messages.Count);
-                // Back from page 1, or a page typed as 0, stays on page 1.
+                // The page box takes a page once there are results; back from page 1, or a page
+                // typed as 0, stays on page 1.
                 var pageBox = Get<ToolStripTextBox>(form, "toolStripTextBox1");
+                Assert.True(pageBox.Enabled);
                 Call(form, "bindingNavigator1_ItemClicked", form, new ToolStripItemClickedEventArgs(Get<ToolStripItem>(form, "toolStripButton3")));
                 Assert.Equal("1", pageBox.Text);
                 pageBox.Text = "0";
